@@ -1,0 +1,6 @@
+using System.Collections.Generic;
+
+class LookupRegistry
+{
+    internal static Dictionary<string,int> Lookup = null;
+}

@@ -1,0 +1,8 @@
+using Syvetix.StandAloneFiler;
+
+namespace Syvetix.EEO
+{
+    public class EEOSubmitterState : SubmitterWizardState
+    {
+    }
+}

@@ -1,0 +1,31 @@
+using System;
+using Syvetix.Data;
+using Syvetix.GSData;
+using Syvetix.GSReports;
+using Syvetix.GSUtils;
+using Syvetix.IntegrationConfigure;
+using System.Windows.Forms;
+using Syvetix.Registration;
+
+namespace Syvetix.StandAloneFiler
+{
+	[Serializable]
+	public class TransmittalFormInfo
+	{
+		public string Name;
+		public string Description;
+		public string Link;
+		public string LinkName;
+
+		public TransmittalFormInfo()
+		{
+		}
+		
+		public TransmittalFormInfo(string name, string description, string link)
+		{
+			Name = name;
+			Description = description;
+			Link = link;
+		}
+	}
+}

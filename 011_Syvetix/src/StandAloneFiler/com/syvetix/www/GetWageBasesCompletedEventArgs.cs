@@ -1,0 +1,22 @@
+namespace Syvetix.StandAloneFiler.com.syvetix.www {
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class GetWageBasesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        private object[] results;
+        
+        internal GetWageBasesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public WageBase[] Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((WageBase[])(this.results[0]));
+            }
+        }
+    }
+}

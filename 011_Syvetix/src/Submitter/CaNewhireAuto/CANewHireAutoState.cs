@@ -1,0 +1,7 @@
+namespace Syvetix.Submitter.CaNewhireAuto
+{
+    public class CANewHireAutoState : CommonSubmitterWizardState
+    {
+        public bool AutoSubmission = true;
+    }
+}
