@@ -6,7 +6,7 @@ namespace SyveTix
     using System.Runtime.InteropServices;
     using System.Xml;
 
-    using NZlib.Streams;
+    using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 	
 
     public delegate void ProgressDelegate(string phase, long ticks, long total);

@@ -1,6 +1,6 @@
 using System;
 
-namespace Syvetix {
+namespace IIntegration {
 	public class ArgDescription {
 		public string name, desc;
 		public Type type;

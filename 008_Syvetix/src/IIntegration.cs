@@ -1,7 +1,8 @@
 using System.Collections;
 using System.Windows.Forms;
+using Syvetix;
 
-namespace Syvetix
+namespace IIntegration
 {
     public interface IIntegration
     {

@@ -6,12 +6,6 @@ namespace Syvetix
 {
 	public partial class MagDataSet : System.Data.DataSet
 	{
-		private System.Xml.XmlTextWriter xmlWriter;
-		private ProgressBar prog;
-		private ProgressBar progtot;
-		private System.Windows.Forms.Label stage;
-		private bool writingSchema;
-		public bool combined;	// If the submitter is a combined company.
 		
 		public void AddSpecialInfo() 
 		{

@@ -7,9 +7,6 @@ namespace Syvetix
 {
 	public partial class MagDataSet:DataSet
 	{
-		private XmlTextWriter xmlWriter;
-		private ProgressBar prog;
-		private bool wroteoi;
 
 		private void WriteCompanyCanadaInfo(string compid)
 		{

@@ -14,11 +14,6 @@ namespace Syvetix
 	///Represents a strongly typed in-memory cache of data.
 	///</summary>
 	public partial class MagDataSet : DataSet {
-		private XmlTextWriter xmlWriter; 
-		private bool writingSchema = false;
-        public bool combined = false;
-
-        public static StreamWriter logwriter;
 
 		private void WriteEmployeeOtherDeductionInfo(string compid, string empid) {
 			try {

@@ -10,7 +10,6 @@ namespace Syvetix
 {
 	public partial class MagDataSet : DataSet
 	{
-		private System.Windows.Forms.ProgressBar prog;
 
 		private void CombineCompanies(string combineto, string combinefrom, StreamWriter cclog, ProgressBar progbar, Label curlab, bool warning)
 		{
@@ -263,7 +262,7 @@ namespace Syvetix
 			{
 				try
 				{
-					this.MakeLog("import" + subtracter.ToString());
+					MakeLog("import" + subtracter.ToString());
 					break;
 				}
 				catch(Exception)
