@@ -947,7 +947,7 @@ namespace SyveTix
 
 
 			//Find temp merged file
-			string temppath = Path.GetDirectoryName ( GetType().Assembly.Location ) + "\\" + datafname.Substring ( datafname.LastIndexOf ( "\\" ) + 1 ) + " -- merged";
+			string temppath = Path.GetDirectoryName ( GetType().Assembly.Location ) + "\\" + Path.GetFileName ( datafname ) + " -- merged";
 
 			int i = 0;
 			while ( File.Exists ( temppath + i.ToString () + ".xml" ))

@@ -1,0 +1,36 @@
+// Stand-in for the maker's SOAP web services, used for tests and local runs.
+// Usage: Services.exe <port>   (listens on http://127.0.0.1:<port>/)
+using System;
+using System.Net;
+using System.Threading;
+
+namespace Services
+{
+    public static class Program
+    {
+        public static int Main(string[] args)
+        {
+            if (args.Length < 1)
+            {
+                Console.Error.WriteLine("usage: Services.exe <port>");
+                return 2;
+            }
+            int port = int.Parse(args[0]);
+
+            SoapHost host = new SoapHost();
+            host.Register("/webservice/magnet.asmx", MagNET.Namespace, new MagNET());
+
+            HttpListener listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Console.Out.WriteLine("ready");
+            Console.Out.Flush();
+
+            while (true)
+            {
+                HttpListenerContext context = listener.GetContext();
+                ThreadPool.QueueUserWorkItem(delegate { host.Handle(context); });
+            }
+        }
+    }
+}
