@@ -67,7 +67,7 @@ namespace FormsLite.Tests
       Assert.Equal("3", Total(dir, "Total Employees"));
       Assert.Equal("52001.00", Total(dir, "Total Wages"));
       Assert.Contains("Total Federal Tax Withheld", File.ReadAllText(Path.Combine(dir, "totals.html")));
-      string usage = File.ReadAllLines("usage.log").Last();
+      string usage = File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "usage.log")).Last();
       Assert.StartsWith(dir + "\\W2REPORT.txt\t3\t" + Company + "\t\t356\t", usage);
     }
 

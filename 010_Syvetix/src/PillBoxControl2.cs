@@ -70,7 +70,7 @@ namespace Syvetix
 		private LinkLabel submit;
 		private ToolTip ttInternet;
 		private ToolTip ttDiskette;
-		private FileBuilder fb;
+		private StandAloneFiler.FileBuilder fb;
 		/// <summary>
 		/// Backing delegate for BuildCheckChanged, changed only through the compare-and-swap
 		/// accessors below.
@@ -89,7 +89,7 @@ namespace Syvetix
 			try
 			{
 				SyveTix.InternalDll int_dll = new SyveTix.InternalDll();
-				fb = new FileBuilder(fi);
+				fb = new StandAloneFiler.FileBuilder(fi);
 			}
 			catch (Exception e1)
 			{
@@ -420,10 +420,10 @@ namespace Syvetix
 				{
 					FilingInfo.AdvancedMode = true;
 				}
-				this.fb.Build( new FileBuilder.FilingInfoDelegate(this.FilingInfoFeedback) );
+				this.fb.Build( new StandAloneFiler.FileBuilder.FilingInfoDelegate(this.FilingInfoFeedback) );
 
-				FileBuilder.FillMediaLabel(FilingInfo);
-				FileBuilder.FillTransmittalInfos(FilingInfo);
+				StandAloneFiler.FileBuilder.FillMediaLabel(FilingInfo);
+				StandAloneFiler.FileBuilder.FillTransmittalInfos(FilingInfo);
 
 				// Any reported error marks the filing Errored even though the build finished.
 				fb.FilingInfo.Status = (fb.FilingInfo.ErrorCount > 0) ? FilingStatus.Errored : FilingStatus.Complete;

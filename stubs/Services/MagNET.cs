@@ -11,7 +11,7 @@ namespace Services
     {
         public const string Namespace = "http://syvetix/MagNET";
         private const string XslNs = "http://www.w3.org/1999/XSL/Transform";
-        private static readonly object logLock = new object();
+        internal static readonly object logLock = new object();
 
         private static string SpecFolder
         {

@@ -19,6 +19,7 @@ namespace Services
 
             SoapHost host = new SoapHost();
             host.Register("/webservice/magnet.asmx", MagNET.Namespace, new MagNET());
+            host.Register("/webservices/GSService/GSService.asmx", GSService.Namespace, new GSService());
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");

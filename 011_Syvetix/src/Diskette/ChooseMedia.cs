@@ -5,9 +5,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Syvetix.WizardControl;
 using Syvetix.StandAloneFiler;
-using Syvetix.StandAloneFiler.com.syvetix.www; 
+using Syvetix.StandAloneFiler.com.syvetix.www2; 
 using Syvetix.Submitter.CommonPages;
-using Syvetix.InternetSubmitterUtilities;
 using Syvetix.GSUtils;  
 
 namespace Syvetix.Diskette

@@ -42,7 +42,7 @@ namespace Syvetix.Diskette
 	            // leaves ws.ts null.
 	            if(this.ws.ts != null)
 	                return;
-	            Syvetix.StandAloneFiler.com.syvetix.www.GSService service = new Syvetix.StandAloneFiler.com.syvetix.www.GSService();
+	            Syvetix.StandAloneFiler.com.syvetix.www2.GSService service = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 				
 	            //We need to instantiate a control to get the info on which forms are available.  We will keep this
 	            //control around for the future if the user decides to view some forms.

@@ -10,6 +10,8 @@ using System.Windows.Forms;
 
 namespace Syvetix.EEO
 {
+    using FileBuilder = Syvetix.StandAloneFiler.FileBuilder;
+
     public class EEOCCreator : ICreator
     {
         FilingInfo fiToBuild;
@@ -101,11 +103,11 @@ namespace Syvetix.EEO
                         continue;
                     }
 
-                    if (valuesNode.Name == "CompanyMultiWorksiteInfo" && eeoState.MultiSiteEmployer)
+                    if (valuesNode.Name == "Worksites" && eeoState.MultiSiteEmployer)
                     {
-                        if (valuesNode.HasChildNodes)
+                        foreach (XmlNode siteNode in valuesNode.ChildNodes)
                         {
-                            LocationInformation worksite = GetLocationInformation(valuesNode);
+                            LocationInformation worksite = GetLocationInformation(siteNode);
 
                             eeoState.MultiLocations.Add(worksite.LocationID, worksite);
                         }
@@ -218,13 +220,13 @@ namespace Syvetix.EEO
                     case "EEOPrimaryLocationID":
                         es.PrimaryLocation = eeoNode.Attributes["Value"].Value.ToUpper();
                         break;
-                    case "EEO11A":
+                    case "EEO11AIndicator":
                         es.q11a = bool.Parse(eeoNode.Attributes["Value"].Value);
                         break;
-                    case "EEO11B":
+                    case "EEO11BIndicator":
                         es.q11b = bool.Parse(eeoNode.Attributes["Value"].Value);
                         break;
-                    case "EEO11C":
+                    case "EEO11CIndicator":
                         es.q11c = bool.Parse(eeoNode.Attributes["Value"].Value);
                         break;
                     case "EEOCompanyNumber":
@@ -351,7 +353,7 @@ namespace Syvetix.EEO
                     case "wCompanyName":
                         loc.EstablishmentName = worksiteChildNode.Attributes["Value"].Value;
                         break;
-                    case "wFirstTime":
+                    case "EEOFirstTimeIndicator":
                         loc.FirstTime = bool.Parse(worksiteChildNode.Attributes["Value"].Value);
                         break;
                     case "wPhone":

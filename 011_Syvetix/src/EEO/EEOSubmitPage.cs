@@ -120,7 +120,7 @@ namespace Syvetix.EEO
 					myFile = new byte[fsr.Length];
 					fsr.Read(myFile,0,myFile.Length);
 				}
-					Syvetix.StandAloneFiler.com.syvetix.www.GSService application = new Syvetix.StandAloneFiler.com.syvetix.www.GSService();
+					Syvetix.StandAloneFiler.com.syvetix.www2.GSService application = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 					application.EmailEEOFile("YOUR_SERVICE_KEY", ws.FilingInfo.RegistrationInfo.ParentCompanyID, ws.FilingInfo.ActualCompanyName, ws.FilingInfo.ContactInfo.Name, ws.FilingInfo.ContactInfo.Email, myFile);
 					labCongrats.Visible = true;
 					this.WizButtonsEnableFinish();

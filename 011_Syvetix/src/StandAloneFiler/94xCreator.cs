@@ -16,7 +16,7 @@ namespace Syvetix.StandAloneFiler
     {
         private FilingInfo FilingInfo;
 
-        public void Build(FilingInfo fiToBuild, FilingInfoDelegate callback, out string OutputFile)
+        public void Build(FilingInfo fiToBuild, FileBuilder.FilingInfoDelegate callback, out string OutputFile)
         {
             this.FilingInfo = fiToBuild;
             OutputFile = Do94xProcessing(fiToBuild.OutputDirectory + "output.gsf");
@@ -51,7 +51,7 @@ namespace Syvetix.StandAloneFiler
                 try
                 {
                     Logger.WriteToLog("Attempting to Build 94x GSF in normal mode using XML file.");
-                    outputgsf = FileBuilder.Builder94x.BuildFromXML(FilingInfo.InputXML, outputgsf, (FilingInfo.SubType.Trim() == "940" ? Type94x.form940 : Type94x.form941), false);
+                    outputgsf = Builder94x.BuildFromXML(FilingInfo.InputXML, outputgsf, (FilingInfo.SubType.Trim() == "940" ? Type94x.Nine40 : Type94x.Nine41), false);
                 }
                 catch (Exception eee)
                 {                    
@@ -70,7 +70,7 @@ namespace Syvetix.StandAloneFiler
                 {
                     FilingInfo.Status = FilingStatus.Complete;
                     Logger.WriteToLog("Attempting to build 94x file.");
-                    return Builder94x.BuildFromGSF(outputgsf, FilingInfo.OutputDirectory, (FilingInfo.SubType.Trim() == "940" ? Type94x.form940 : Type94x.form941), false);
+                    return Builder94x.BuildFromGSF(outputgsf, FilingInfo.OutputDirectory, (FilingInfo.SubType.Trim() == "940" ? Type94x.Nine40 : Type94x.Nine41), false);
                 }
                 catch (Exception eee)
                 {
@@ -88,7 +88,7 @@ namespace Syvetix.StandAloneFiler
     {
         string key = "EFP_SERVICE_KEY_PLACEHOLDER";
 
-        public void Build(FilingInfo fiToBuild, FilingInfoDelegate callback, out string OutputFile)
+        public void Build(FilingInfo fiToBuild, FileBuilder.FilingInfoDelegate callback, out string OutputFile)
         {
             OutputFile = "";
             Syvetix.StandAloneFiler.Form94xWebServiceSpace.Form94xWebService ws = 

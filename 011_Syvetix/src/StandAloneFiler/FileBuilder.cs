@@ -14,10 +14,8 @@ namespace Syvetix.StandAloneFiler {
 	using Microsoft.Win32;
 	
 	using Syvetix.GSUtils;
-	using AuxFileCreator;
 	
-	using Syvetix.GeneralForm;
-	using Syvetix.StandAloneFiler.com.syvetix.www;
+	using Syvetix.StandAloneFiler.com.syvetix.www2;
 	using Syvetix.EEO;
 	
 	using SyveTix;

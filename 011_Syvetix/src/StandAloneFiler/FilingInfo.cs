@@ -171,7 +171,7 @@ namespace Syvetix.StandAloneFiler
             this.ContactInfo = new ContactInfo();
         }
 
-        public FilingInfo(Syvetix.StandAloneFiler.com.syvetix.www.SpecGroupWS group)
+        public FilingInfo(Syvetix.StandAloneFiler.com.syvetix.www2.SpecGroupWS group)
             : this()
         {
             this.SpecGroup = new SpecGroup(group);

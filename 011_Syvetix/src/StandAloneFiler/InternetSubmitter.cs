@@ -1,5 +1,4 @@
 using System;
-using Syvetix.Data;
 using Syvetix.GSUtils;
 using System.Collections;
 using Syvetix.WizardPages;
@@ -9,18 +8,10 @@ using System.Data.SqlClient;
 using System.Xml;
 using System.Drawing;
 using System.IO;
-using Syvetix.Source;
 using Syvetix.Registration;
-using Syvetix.StandAloneFiler.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 using WebAutomater;
-using Syvetix.GSData;
-using Syvetix.GSReports;
-using Payroll = Syvetix.Payroll;
-using Enums = Syvetix.GSData.Enumerations;
-using Syvetix.GSIntegration;
 using Syvetix.WizardControl.WizardFactories;
-using Syvetix.IntegrationConfigure;
-using Syvetix.Integration.DataXchange.ADP;
 using Branding = Syvetix.GSUtils.GeneralProperties.Branding;
 
 namespace Syvetix.StandAloneFiler

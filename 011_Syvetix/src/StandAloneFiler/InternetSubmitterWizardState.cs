@@ -14,8 +14,8 @@ namespace Syvetix.StandAloneFiler
 		public bool SendTest = false;
 		public string EFileID = null;
 		public Hashtable NhInputValues = null;
-		public Syvetix.InternetFilers.com.syvetix.www.AutoSubURL[] NhURLs = null;
-		public Syvetix.InternetFilers.com.syvetix.www.NHInstructions  NhInstructions = null;
+		public Syvetix.StandAloneFiler.com.syvetix.www2.AutoSubURL[] NhURLs = null;
+		public Syvetix.StandAloneFiler.com.syvetix.www2.NHInstructions  NhInstructions = null;
 		
 		public Hashtable WebAutomaterParams = null;
 		public ArrayList waAllParms = null;

@@ -5,7 +5,7 @@ using System.IO;
 
 using Syvetix.GSUtils;
 
-using Syvetix.StandAloneFiler.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 
 namespace Syvetix.StandAloneFiler
 {

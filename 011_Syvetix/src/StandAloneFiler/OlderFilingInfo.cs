@@ -6,7 +6,7 @@ using System.Text;
 using System.Data;
 
 using Syvetix.GSUtils;
-using Syvetix.StandAloneFiler.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 namespace Syvetix.StandAloneFiler
 {
 	[Serializable]
@@ -804,7 +804,7 @@ li { margin-left: -25px; }
 			ContactInfo = new ContactInfo(row);
 		}
 
-        public AgencyInfo(Syvetix.StandAloneFiler.com.syvetix.www.AgencyInfoWS aiws)
+        public AgencyInfo(Syvetix.StandAloneFiler.com.syvetix.www2.AgencyInfoWS aiws)
         {
             if (aiws == null) return;
             this.address1 = aiws.Address1;
@@ -848,7 +848,7 @@ li { margin-left: -25px; }
 			Email = row["ContactEmail"].ToString();
 		}
 
-        public ContactInfo(Syvetix.StandAloneFiler.com.syvetix.www.AgencyInfoWS aiws)
+        public ContactInfo(Syvetix.StandAloneFiler.com.syvetix.www2.AgencyInfoWS aiws)
         {
             if (aiws == null) return;
             this.email = aiws.ContactEmail;

@@ -1,12 +1,8 @@
 using System;
-using Syvetix.Data;
 using Syvetix.GSUtils;
 using Syvetix.WizardControl;
-using Syvetix.Source;
-using Syvetix.GSData;
-using Syvetix.GSReports;
 using Syvetix.Registration;
-using Syvetix.StandAloneFiler.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 
 namespace Syvetix.StandAloneFiler
 {

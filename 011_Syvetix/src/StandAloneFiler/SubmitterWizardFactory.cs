@@ -4,17 +4,12 @@ using System.Collections;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
-using Syvetix.Payroll;
 using Syvetix.WizardPages;
 using Syvetix.WizardControl;
 using Syvetix.GSUtils;
 using Syvetix.WizardControl.WizardFactories;
 using Syvetix.Registration;
-using Syvetix.GSReports;
-using Syvetix.GSData;
-using Syvetix.IntegrationConfigure;
 
-using Enums = Syvetix.GSData.Enumerations;
 using Branding = Syvetix.GSUtils.GeneralProperties.Branding;
 
 namespace Syvetix.StandAloneFiler

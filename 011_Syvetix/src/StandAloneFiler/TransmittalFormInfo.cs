@@ -1,9 +1,5 @@
 using System;
-using Syvetix.Data;
-using Syvetix.GSData;
-using Syvetix.GSReports;
 using Syvetix.GSUtils;
-using Syvetix.IntegrationConfigure;
 using System.Windows.Forms;
 using Syvetix.Registration;
 

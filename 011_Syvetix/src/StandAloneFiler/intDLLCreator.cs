@@ -16,7 +16,7 @@ namespace Syvetix.StandAloneFiler
     public class intDLLCreator : ICreator
     {
         private FilingInfo fiToBuild;
-        private FilingInfoDelegate senditback;
+        private FileBuilder.FilingInfoDelegate senditback;
         private static InternalDll intdll = null;
 
 
@@ -31,12 +31,12 @@ namespace Syvetix.StandAloneFiler
         }
 
 
-        public void Build(FilingInfo fi, FilingInfoDelegate callback, out string OutputName)
+        public void Build(FilingInfo fi, FileBuilder.FilingInfoDelegate callback, out string OutputName)
         {
             if (callback != null)
                 senditback = callback;
             else
-                senditback = new FilingInfoDelegate(BogusFeedback);
+                senditback = new FileBuilder.FilingInfoDelegate(BogusFeedback);
 
 
             fiToBuild = fi;

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Syvetix.GSUtils;
 using Syvetix.StandAloneFiler;
 using Syvetix.Registration;
-using Syvetix.InternetFilers.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 
 namespace Syvetix.Submitter
 {

@@ -7,7 +7,7 @@ namespace Syvetix.WizardPages
     using System.Data;
     using System.Windows.Forms;
     using System.IO;
-    using Syvetix.InternetFilers.com.syvetix.www;
+    using Syvetix.StandAloneFiler.com.syvetix.www2;
     using Syvetix.StandAloneFiler;
     using Syvetix.GSUtils;
     using Syvetix.WizardControl;

@@ -3,7 +3,7 @@ using Syvetix.WizardControl;
 using Syvetix.GSUtils;
 using Syvetix.InternetFilers;
 using System.Web.Services.Protocols;
-using Syvetix.InternetFilers.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 using System.IO;
 using System.Threading;
 using Syvetix.StandAloneFiler;
@@ -24,7 +24,7 @@ namespace Syvetix.WizardPages
 		private System.Collections.Hashtable InputValues;
 		private AutoSubURL[] URLs;
 		private System.Windows.Forms.Label lbMessage;
-		private Syvetix.InternetFilers.com.syvetix.www.NHInstructions Instructions;
+		private Syvetix.StandAloneFiler.com.syvetix.www2.NHInstructions Instructions;
 
 		public override void WizLoadState(Syvetix.WizardControl.WizardState state)
 		{

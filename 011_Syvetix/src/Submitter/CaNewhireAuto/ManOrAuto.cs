@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Syvetix.WizardControl;
 using Syvetix.StandAloneFiler;
 using Syvetix.GSUtils;
-using Syvetix.InternetFilers.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 
 namespace Syvetix.Submitter.CaNewhireAuto
 {

@@ -366,7 +366,7 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	    {
 	        // Builds the upload record from the filing and registration info; every field sent to
 	        // the service below comes from it.
-	        InternetFilers.com.syvetix.www.EFileInfo efi = SubmitterUtils.FillEInfo(ws.FilingInfo,ws.RegistrationInfo);
+	        StandAloneFiler.com.syvetix.www2.EFileInfo efi = SubmitterUtils.FillEInfo(ws.FilingInfo,ws.RegistrationInfo);
 	        Logger.WriteToLog("Finished filling up EFileInfo Object.");
 
 	        // Test mode is offered only when GeneralProperties.AtParks is set; otherwise SendTest
@@ -378,7 +378,7 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	        // single upload call.
 	        efi.ReturnFile = Crypto.CompressFileToBytes(ws.FilingInfo.OutputFileName);
 
-	        StandAloneFiler.com.syvetix.www.GSService service = new StandAloneFiler.com.syvetix.www.GSService();
+	        StandAloneFiler.com.syvetix.www2.GSService service = new StandAloneFiler.com.syvetix.www2.GSService();
 	        try
 	        {
 	            // Shows Cancel and disables Prev before the blocking upload. DoEvents lets these
@@ -451,7 +451,7 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	    private void bCancel_Click(object sender, System.EventArgs e)
 	    {
 	        this.bCancel.Enabled = false;
-	        StandAloneFiler.com.syvetix.www.GSService service = new Syvetix.StandAloneFiler.com.syvetix.www.GSService();
+	        StandAloneFiler.com.syvetix.www2.GSService service = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 	        if(!service.CancelSubsmission("SERVICE_SECURITY_KEY_PLACEHOLDER",ws.FilingInfo.EFileID))
 	        {
 	            // When the service refuses, the message depends on whether polling has already
@@ -485,7 +485,7 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	            if(submissionCancelled)
 	                return;
 
-	            StandAloneFiler.com.syvetix.www.GSService service = new StandAloneFiler.com.syvetix.www.GSService();
+	            StandAloneFiler.com.syvetix.www2.GSService service = new StandAloneFiler.com.syvetix.www2.GSService();
 	            string message = null;
 	            string status = service.GetSubStatus("SERVICE_SECURITY_KEY_PLACEHOLDER",ws.FilingInfo.EFileID,out message);
 	            // Aborted is final: Finish stays disabled, Prev comes back, and polling ends

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms; 
 using Syvetix.WizardControl;
 using Syvetix.StandAloneFiler;
-using Syvetix.StandAloneFiler.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 using Syvetix.GSUtils;  
 using System.Threading;
 
@@ -309,7 +309,7 @@ namespace Syvetix.Submitter.CaSutaAuto
 
 		private bool SubmitFile()
 		{
-            Syvetix.InternetFilers.com.syvetix.www.EFileInfo filingInfo = SubmitterUtils.FillEInfo(ws.FilingInfo, ws.RegistrationInfo);
+            Syvetix.StandAloneFiler.com.syvetix.www2.EFileInfo filingInfo = SubmitterUtils.FillEInfo(ws.FilingInfo, ws.RegistrationInfo);
 			Logger.WriteToLog("Finished filling up EFileInfo Object.");
 
 			if (GeneralProperties.AtParks && DialogResult.Yes == MessageBox.Show("You appear to be an internal user.  Would you like to submit this file in test mode?", "Test Mode", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
@@ -319,7 +319,7 @@ namespace Syvetix.Submitter.CaSutaAuto
 
 			filingInfo.ReturnFile = Crypto.CompressFileToBytes(ws.FilingInfo.OutputFileName);
 			
-			Syvetix.StandAloneFiler.com.syvetix.www.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www.GSService();
+			Syvetix.StandAloneFiler.com.syvetix.www2.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 			
 			try
 			{
@@ -372,7 +372,7 @@ namespace Syvetix.Submitter.CaSutaAuto
 		private void bCancel_Click(object sender, System.EventArgs e)
 		{
 			this.bCancel.Enabled = false;
-			Syvetix.StandAloneFiler.com.syvetix.www.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www.GSService();
+			Syvetix.StandAloneFiler.com.syvetix.www2.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 			bool returnVal = gs.CancelSubsmission(ServiceKey, ws.FilingInfo.EFileID);
 			if (!returnVal)
 			{
@@ -399,7 +399,7 @@ namespace Syvetix.Submitter.CaSutaAuto
 				if (this.submissionCancelled)
 					return;
 
-				Syvetix.StandAloneFiler.com.syvetix.www.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www.GSService();
+				Syvetix.StandAloneFiler.com.syvetix.www2.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 				string longMessage;
 				string status = gs.GetSubStatus(ServiceKey, this.ws.FilingInfo.EFileID, out longMessage);
 				if (status == "Aborted")

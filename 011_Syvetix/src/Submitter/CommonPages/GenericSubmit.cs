@@ -311,9 +311,9 @@ namespace Syvetix.Submitter.CommonPages
 		/// </summary>
         private bool SubmitFile()
 		{
-			Syvetix.InternetFilers.com.syvetix.www.GSService gsService = new Syvetix.InternetFilers.com.syvetix.www.GSService();
+			Syvetix.StandAloneFiler.com.syvetix.www2.GSService gsService = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 
-			Syvetix.InternetFilers.com.syvetix.www.EFileInfo eFileInfo = SubmitterUtils.FillEInfo(ws.FilingInfo, ws.RegistrationInfo);
+			Syvetix.StandAloneFiler.com.syvetix.www2.EFileInfo eFileInfo = SubmitterUtils.FillEInfo(ws.FilingInfo, ws.RegistrationInfo);
 
 			Syvetix.GSUtils.Logger.WriteToLog("Finished filling up EFileInfo Object.");
 
@@ -388,7 +388,7 @@ namespace Syvetix.Submitter.CommonPages
 			// disable the button so they know we're working on it
 			bCancel.Enabled = false;
 
-			Syvetix.InternetFilers.com.syvetix.www.GSService gsService = new Syvetix.InternetFilers.com.syvetix.www.GSService();
+			Syvetix.StandAloneFiler.com.syvetix.www2.GSService gsService = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 			
 			// call over to cancel it
 			if (!gsService.CancelSubsmission(Syvetix.StandAloneFiler.SubmitterWizardState.WebKey, ws.FilingInfo.EFileID))

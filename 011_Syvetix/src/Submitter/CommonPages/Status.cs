@@ -11,12 +11,11 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Syvetix.XMLIntegration;
 
 using Syvetix.GSUtils;
 using Syvetix.WizardControl;
 using Syvetix.Submitter;
-using Syvetix.StandAloneFiler.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 
 namespace Syvetix.Submitter.CommonPages
 {

@@ -2,7 +2,6 @@ using System.Windows.Forms;
 using Syvetix.WizardControl;
 using Syvetix.GSUtils;
 using Syvetix.Submitter.CommonPages;
-using Syvetix.TaxInterfaces;
 using Syvetix.StandAloneFiler;
 
 namespace Syvetix.Submitter.FedW2Auto

@@ -4,7 +4,6 @@ using Syvetix.WizardControl;
 using Syvetix.GSUtils;
 using Syvetix.Submitter.CommonPages;
 using Syvetix.StandAloneFiler;
-using Syvetix.TaxInterfaces;
 
 namespace Syvetix.Submitter.FedW2Auto
 {

@@ -5,7 +5,6 @@
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Syvetix.XMLIntegration;
 
 using Syvetix.GSUtils;
 using Syvetix.Submitter;

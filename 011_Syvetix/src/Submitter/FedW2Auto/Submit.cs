@@ -6,8 +6,7 @@ using System.Windows.Forms;
 using System.Net;
 using Syvetix.GSUtils;
 using Syvetix.InternetFilers;
-using Syvetix.InternetFilers.com.syvetix.www;
-using Syvetix.StandAloneFiler.com.syvetix.www;
+using Syvetix.StandAloneFiler.com.syvetix.www2;
 using Syvetix.StandAloneFiler;
 using Syvetix.WizardControl;
 
@@ -304,7 +303,7 @@ namespace Syvetix.Submitter.FedW2Auto
 
 		private bool SubmitFile()
 		{
-			Syvetix.InternetFilers.com.syvetix.www.EFileInfo einfo = SubmitterUtils.FillEInfo(ws.FilingInfo, ws.RegistrationInfo);
+			Syvetix.StandAloneFiler.com.syvetix.www2.EFileInfo einfo = SubmitterUtils.FillEInfo(ws.FilingInfo, ws.RegistrationInfo);
 			Logger.WriteToLog("Finished filling up EFileInfo Object.");
 
 			if (GeneralProperties.AtParks )

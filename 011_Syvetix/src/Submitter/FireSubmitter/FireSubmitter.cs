@@ -10,7 +10,6 @@ using System.Collections.Generic;
 using Syvetix.StandAloneFiler;
 using Syvetix.WizardControl;
 using Syvetix.Registration;
-using Syvetix.XMLIntegration;
 
 using Syvetix.Submitter.CommonPages;
 

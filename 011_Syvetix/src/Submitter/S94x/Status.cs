@@ -46,7 +46,7 @@ namespace Syvetix.Submitter.S94x
 
 				// get webservice status info
 				Submitter94xWizardState state = (Submitter94xWizardState)this.State;
-				Syvetix.StandAloneFiler.com.syvetix.www.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www.GSService();
+				Syvetix.StandAloneFiler.com.syvetix.www2.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 				string[] names, values;
 				if (!gs.GetGenericEFileStatus(state.FilingInfo.EFileID,out names, out values))
 				{

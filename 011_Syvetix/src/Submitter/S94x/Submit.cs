@@ -348,7 +348,7 @@ namespace Syvetix.Submitter.S94x
 		private bool SubmitFile()
 		{
 			base.WizButtonsDisablePrev();
-			InternetFilers.com.syvetix.www.EFileInfo efi = SubmitterUtils.FillEInfo(ws.FilingInfo, ws.RegistrationInfo);
+			StandAloneFiler.com.syvetix.www2.EFileInfo efi = SubmitterUtils.FillEInfo(ws.FilingInfo, ws.RegistrationInfo);
 			Logger.WriteToLog("Finished filling up EFileInfo Object.");
 
 			/* check internal users */
@@ -376,7 +376,7 @@ namespace Syvetix.Submitter.S94x
 				}
 			}
 
-			StandAloneFiler.com.syvetix.www.GSService gsService = new Syvetix.StandAloneFiler.com.syvetix.www.GSService();
+			StandAloneFiler.com.syvetix.www2.GSService gsService = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 			string myKey = "SERVICE_KEY_PLACEHOLDER";
 			int contactId = gsService.GetCRMContactID(myKey, ws.FilingInfo.ContactInfo.Name, ws.FilingInfo.ContactInfo.Email, 
 				ws.FilingInfo.ContactInfo.Phone, ws.FilingInfo.RegistrationInfo.ParentCompanyID);
@@ -423,7 +423,7 @@ namespace Syvetix.Submitter.S94x
 		{
 			bCancel.Enabled = false;
 			
-			InternetFilers.com.syvetix.www.GSService service = new Syvetix.InternetFilers.com.syvetix.www.GSService();
+			StandAloneFiler.com.syvetix.www2.GSService service = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 			bool cancelled = service.Cancel94xSubsmission("SERVICE_KEY_PLACEHOLDER", ws.FilingInfo.EFileID);
 
 			if (!cancelled)
@@ -451,7 +451,7 @@ namespace Syvetix.Submitter.S94x
 				if (submissionCancelled)
 					return;
 
-				InternetFilers.com.syvetix.www.GSService ws = new Syvetix.InternetFilers.com.syvetix.www.GSService();
+				StandAloneFiler.com.syvetix.www2.GSService ws = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 
 				string message;
 				string result = ws.Get94xSubStatus("SERVICE_KEY_PLACEHOLDER", this.ws.FilingInfo.EFileID, out message);

@@ -1,11 +1,5 @@
 namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
     /// <remarks/>
-    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
-    [System.Diagnostics.DebuggerStepThroughAttribute()]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Web.Services.WebServiceBindingAttribute(Name="GSServiceSoap", Namespace="http://www.syvetix.com/webservices/gsservice/")]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(SpecField))]
-    [System.Xml.Serialization.XmlIncludeAttribute(typeof(object[][]))]
     public partial class GSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>

@@ -20,14 +20,14 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         /// <summary>
         /// Completion callback that the base class's async machinery posts to the synchronization
         /// context captured when the call started, so on a UI thread it runs there. It casts arg to
-        /// InvokeCompletedEventArgs and, only when fw is non-null, calls it with this client and an
+        /// InvokeCompletedEventArgs and, only when UploadFileCompleted is non-null, calls it with this client and an
         /// UploadFileCompletedEventArgs built from the raw Results, Error, Cancelled flag and
-        /// userState. When fw is null the outcome, including any error, is dropped without notice.
+        /// userState. When UploadFileCompleted is null the outcome, including any error, is dropped without notice.
         /// </summary>
         private void OnUploadFileOperationCompleted(object arg) {
-            if ((this.fw != null)) {
+            if ((this.UploadFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fw(this, new UploadFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFileCompleted(this, new UploadFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -118,14 +118,14 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Forwards the finished UploadFileWithPost call to fx when fx is non-null, wrapping
+        /// Forwards the finished UploadFileWithPost call to UploadFileWithPostCompleted when UploadFileWithPostCompleted is non-null, wrapping
         /// Results, Error, Cancelled and userState in UploadFileWithPostCompletedEventArgs. A
         /// handler should check Error and Cancelled before it uses the result.
         /// </summary>
         private void OnUploadFileWithPostOperationCompleted(object arg) {
-            if ((this.fx != null)) {
+            if ((this.UploadFileWithPostCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fx(this, new UploadFileWithPostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadFileWithPostCompleted(this, new UploadFileWithPostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -172,14 +172,14 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Because the operation returns nothing, this raises fy with a plain
+        /// Because the operation returns nothing, this raises testAccessCompleted with a plain
         /// AsyncCompletedEventArgs that carries only Error, Cancelled and userState. The reply's
         /// Results are not passed on.
         /// </summary>
         private void OntestAccessOperationCompleted(object arg) {
-            if ((this.fy != null)) {
+            if ((this.testAccessCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fy(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.testAccessCompleted(this, new System.ComponentModel.AsyncCompletedEventArgs(invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -256,13 +256,13 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Raises fz with UploadOneFileCompletedEventArgs when fz is non-null. Otherwise the
+        /// Raises UploadOneFileCompleted with UploadOneFileCompletedEventArgs when UploadOneFileCompleted is non-null. Otherwise the
         /// completion, including any error, is ignored.
         /// </summary>
         private void OnUploadOneFileOperationCompleted(object arg) {
-            if ((this.fz != null)) {
+            if ((this.UploadOneFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.fz(this, new UploadOneFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadOneFileCompleted(this, new UploadOneFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -339,13 +339,13 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Passes the outcome to ga as UploadOneFileWithPostCompletedEventArgs, but only when ga is
+        /// Passes the outcome to UploadOneFileWithPostCompleted as UploadOneFileWithPostCompletedEventArgs, but only when UploadOneFileWithPostCompleted is
         /// non-null.
         /// </summary>
         private void OnUploadOneFileWithPostOperationCompleted(object arg) {
-            if ((this.ga != null)) {
+            if ((this.UploadOneFileWithPostCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ga(this, new UploadOneFileWithPostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadOneFileWithPostCompleted(this, new UploadOneFileWithPostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -426,13 +426,13 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Forwards the outcome of one piece to gb as UploadPartialFileCompletedEventArgs when gb
+        /// Forwards the outcome of one piece to UploadPartialFileCompleted as UploadPartialFileCompletedEventArgs when UploadPartialFileCompleted
         /// is non-null.
         /// </summary>
         private void OnUploadPartialFileOperationCompleted(object arg) {
-            if ((this.gb != null)) {
+            if ((this.UploadPartialFileCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gb(this, new UploadPartialFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadPartialFileCompleted(this, new UploadPartialFileCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -511,12 +511,12 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Raises gc with UploadPartialFileWithPostCompletedEventArgs when gc is non-null.
+        /// Raises UploadPartialFileWithPostCompleted with UploadPartialFileWithPostCompletedEventArgs when UploadPartialFileWithPostCompleted is non-null.
         /// </summary>
         private void OnUploadPartialFileWithPostOperationCompleted(object arg) {
-            if ((this.gc != null)) {
+            if ((this.UploadPartialFileWithPostCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gc(this, new UploadPartialFileWithPostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UploadPartialFileWithPostCompleted(this, new UploadPartialFileWithPostCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -572,12 +572,12 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Hands the outcome to gd as GetSqlUpdatesCompletedEventArgs when gd is non-null.
+        /// Hands the outcome to GetSqlUpdatesCompleted as GetSqlUpdatesCompletedEventArgs when GetSqlUpdatesCompleted is non-null.
         /// </summary>
         private void OnGetSqlUpdatesOperationCompleted(object arg) {
-            if ((this.gd != null)) {
+            if ((this.GetSqlUpdatesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gd(this, new GetSqlUpdatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSqlUpdatesCompleted(this, new GetSqlUpdatesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -624,13 +624,13 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Forwards the outcome to ge as GetSupportedFilingDeadlinesCompletedEventArgs when ge is
+        /// Forwards the outcome to GetSupportedFilingDeadlinesCompleted as GetSupportedFilingDeadlinesCompletedEventArgs when GetSupportedFilingDeadlinesCompleted is
         /// non-null.
         /// </summary>
         private void OnGetSupportedFilingDeadlinesOperationCompleted(object arg) {
-            if ((this.ge != null)) {
+            if ((this.GetSupportedFilingDeadlinesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ge(this, new GetSupportedFilingDeadlinesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSupportedFilingDeadlinesCompleted(this, new GetSupportedFilingDeadlinesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -680,12 +680,12 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Raises gf with GetIs1099BasicCompletedEventArgs when gf is non-null.
+        /// Raises GetIs1099BasicCompleted with GetIs1099BasicCompletedEventArgs when GetIs1099BasicCompleted is non-null.
         /// </summary>
         private void OnGetIs1099BasicOperationCompleted(object arg) {
-            if ((this.gf != null)) {
+            if ((this.GetIs1099BasicCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gf(this, new GetIs1099BasicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetIs1099BasicCompleted(this, new GetIs1099BasicCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -734,12 +734,12 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         /// <summary>
-        /// Forwards the outcome to gg as GetTen99BoxesCompletedEventArgs when gg is non-null.
+        /// Forwards the outcome to GetTen99BoxesCompleted as GetTen99BoxesCompletedEventArgs when GetTen99BoxesCompleted is non-null.
         /// </summary>
         private void OnGetTen99BoxesOperationCompleted(object arg) {
-            if ((this.gg != null)) {
+            if ((this.GetTen99BoxesCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gg(this, new GetTen99BoxesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetTen99BoxesCompleted(this, new GetTen99BoxesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -839,14 +839,14 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
 
         /// <summary>
-        /// Completion callback for GetTen99WithholdingBoxAsync. When gh is non-null it raises gh
+        /// Completion callback for GetTen99WithholdingBoxAsync. When GetTen99WithholdingBoxCompleted is non-null it raises GetTen99WithholdingBoxCompleted
         /// with GetTen99WithholdingBoxCompletedEventArgs built from Results, Error, Cancelled and
-        /// userState. The outcome is dropped when gh is null.
+        /// userState. The outcome is dropped when GetTen99WithholdingBoxCompleted is null.
         /// </summary>
         private void OnGetTen99WithholdingBoxOperationCompleted(object arg) {
-            if ((this.gh != null)) {
+            if ((this.GetTen99WithholdingBoxCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gh(this, new GetTen99WithholdingBoxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetTen99WithholdingBoxCompleted(this, new GetTen99WithholdingBoxCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

@@ -5,274 +5,85 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
     public partial class GSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
-        public event GetEPayFrequencyInformationCompletedEventHandler GetEPayFrequencyInformationCompleted {
-            add {
-                this.es += value;
-            }
-            remove {
-                this.es -= value;
-            }
-        }
+        public event GetEPayFrequencyInformationCompletedEventHandler GetEPayFrequencyInformationCompleted;
         
         /// <remarks/>
-        public event GetTaxTypeCodeCompletedEventHandler GetTaxTypeCodeCompleted {
-            add {
-                this.et += value;
-            }
-            remove {
-                this.et -= value;
-            }
-        }
+        public event GetTaxTypeCodeCompletedEventHandler GetTaxTypeCodeCompleted;
         
         /// <remarks/>
-        public event GetTXPFormatCompletedEventHandler GetTXPFormatCompleted {
-            add {
-                this.eu += value;
-            }
-            remove {
-                this.eu -= value;
-            }
-        }
+        public event GetTXPFormatCompletedEventHandler GetTXPFormatCompleted;
         
         /// <remarks/>
-        public event GetTaxPayerIDTypeCompletedEventHandler GetTaxPayerIDTypeCompleted {
-            add {
-                this.ev += value;
-            }
-            remove {
-                this.ev -= value;
-            }
-        }
+        public event GetTaxPayerIDTypeCompletedEventHandler GetTaxPayerIDTypeCompleted;
         
         /// <remarks/>
-        public event GetDestinationBankInfoCompletedEventHandler GetDestinationBankInfoCompleted {
-            add {
-                this.ew += value;
-            }
-            remove {
-                this.ew -= value;
-            }
-        }
+        public event GetDestinationBankInfoCompletedEventHandler GetDestinationBankInfoCompleted;
         
         /// <remarks/>
-        public event GetAcceptedPaymentInformationCompletedEventHandler GetAcceptedPaymentInformationCompleted {
-            add {
-                this.ex += value;
-            }
-            remove {
-                this.ex -= value;
-            }
-        }
+        public event GetAcceptedPaymentInformationCompletedEventHandler GetAcceptedPaymentInformationCompleted;
         
         /// <remarks/>
-        public event IsEPayAcceptedCompletedEventHandler IsEPayAcceptedCompleted {
-            add {
-                this.ey += value;
-            }
-            remove {
-                this.ey -= value;
-            }
-        }
+        public event IsEPayAcceptedCompletedEventHandler IsEPayAcceptedCompleted;
         
         /// <remarks/>
-        public event GetEPayMailingLabelCompletedEventHandler GetEPayMailingLabelCompleted {
-            add {
-                this.ez += value;
-            }
-            remove {
-                this.ez -= value;
-            }
-        }
+        public event GetEPayMailingLabelCompletedEventHandler GetEPayMailingLabelCompleted;
         
         /// <remarks/>
-        public event GetEPayVoucherLinkCompletedEventHandler GetEPayVoucherLinkCompleted {
-            add {
-                this.fa += value;
-            }
-            remove {
-                this.fa -= value;
-            }
-        }
+        public event GetEPayVoucherLinkCompletedEventHandler GetEPayVoucherLinkCompleted;
         
         /// <remarks/>
-        public event GetUpdateBlockingLevelCompletedEventHandler GetUpdateBlockingLevelCompleted {
-            add {
-                this.fc += value;
-            }
-            remove {
-                this.fc -= value;
-            }
-        }
+        public event GetUpdateBlockingLevelCompletedEventHandler GetUpdateBlockingLevelCompleted;
         
         /// <remarks/>
-        public event GetUpdateBlockingLevel2CompletedEventHandler GetUpdateBlockingLevel2Completed {
-            add {
-                this.fd += value;
-            }
-            remove {
-                this.fd -= value;
-            }
-        }
+        public event GetUpdateBlockingLevel2CompletedEventHandler GetUpdateBlockingLevel2Completed;
         
         /// <remarks/>
-        public event GetUpdatedFileCompletedEventHandler GetUpdatedFileCompleted {
-            add {
-                this.fe += value;
-            }
-            remove {
-                this.fe -= value;
-            }
-        }
+        public event GetUpdatedFileCompletedEventHandler GetUpdatedFileCompleted;
         
         /// <remarks/>
-        public event GetFileInfos2CompletedEventHandler GetFileInfos2Completed {
-            add {
-                this.ff += value;
-            }
-            remove {
-                this.ff -= value;
-            }
-        }
+        public event GetFileInfos2CompletedEventHandler GetFileInfos2Completed;
         
         /// <remarks/>
-        public event GetFileInfosCompletedEventHandler GetFileInfosCompleted {
-            add {
-                this.fg += value;
-            }
-            remove {
-                this.fg -= value;
-            }
-        }
+        public event GetFileInfosCompletedEventHandler GetFileInfosCompleted;
         
         /// <remarks/>
-        public event RefreshUpdateVersionsCompletedEventHandler RefreshUpdateVersionsCompleted {
-            add {
-                this.fh += value;
-            }
-            remove {
-                this.fh -= value;
-            }
-        }
+        public event RefreshUpdateVersionsCompletedEventHandler RefreshUpdateVersionsCompleted;
         
         /// <remarks/>
-        public event GetAvailableForms2CompletedEventHandler GetAvailableForms2Completed {
-            add {
-                this.fj += value;
-            }
-            remove {
-                this.fj -= value;
-            }
-        }
+        public event GetAvailableForms2CompletedEventHandler GetAvailableForms2Completed;
         
         /// <remarks/>
-        public event GetAvailableFormsCompletedEventHandler GetAvailableFormsCompleted {
-            add {
-                this.fk += value;
-            }
-            remove {
-                this.fk -= value;
-            }
-        }
+        public event GetAvailableFormsCompletedEventHandler GetAvailableFormsCompleted;
         
         /// <remarks/>
-        public event GetFormSpecFromInfoCompletedEventHandler GetFormSpecFromInfoCompleted {
-            add {
-                this.fl += value;
-            }
-            remove {
-                this.fl -= value;
-            }
-        }
+        public event GetFormSpecFromInfoCompletedEventHandler GetFormSpecFromInfoCompleted;
         
         /// <remarks/>
-        public event GetFormSpecCompletedEventHandler GetFormSpecCompleted {
-            add {
-                this.fm += value;
-            }
-            remove {
-                this.fm -= value;
-            }
-        }
+        public event GetFormSpecCompletedEventHandler GetFormSpecCompleted;
         
         /// <remarks/>
-        public event SubmitAutoMailFileCompletedEventHandler SubmitAutoMailFileCompleted {
-            add {
-                this.fn += value;
-            }
-            remove {
-                this.fn -= value;
-            }
-        }
+        public event SubmitAutoMailFileCompletedEventHandler SubmitAutoMailFileCompleted;
         
         /// <remarks/>
-        public event GetBDSCodeCompletedEventHandler GetBDSCodeCompleted {
-            add {
-                this.fo += value;
-            }
-            remove {
-                this.fo -= value;
-            }
-        }
+        public event GetBDSCodeCompletedEventHandler GetBDSCodeCompleted;
         
         /// <remarks/>
-        public event GetIRSPasswordCompletedEventHandler GetIRSPasswordCompleted {
-            add {
-                this.fp += value;
-            }
-            remove {
-                this.fp -= value;
-            }
-        }
+        public event GetIRSPasswordCompletedEventHandler GetIRSPasswordCompleted;
         
         /// <remarks/>
-        public event GetFIREContactNameCompletedEventHandler GetFIREContactNameCompleted {
-            add {
-                this.fq += value;
-            }
-            remove {
-                this.fq -= value;
-            }
-        }
+        public event GetFIREContactNameCompletedEventHandler GetFIREContactNameCompleted;
         
         /// <remarks/>
-        public event GetFIREContactEmailCompletedEventHandler GetFIREContactEmailCompleted {
-            add {
-                this.fr += value;
-            }
-            remove {
-                this.fr -= value;
-            }
-        }
+        public event GetFIREContactEmailCompletedEventHandler GetFIREContactEmailCompleted;
         
         /// <remarks/>
-        public event GetRecentChangesCompletedEventHandler GetRecentChangesCompleted {
-            add {
-                this.fs += value;
-            }
-            remove {
-                this.fs -= value;
-            }
-        }
+        public event GetRecentChangesCompletedEventHandler GetRecentChangesCompleted;
         
         /// <remarks/>
-        public event GetWageBasesCompletedEventHandler GetWageBasesCompleted {
-            add {
-                this.ft += value;
-            }
-            remove {
-                this.ft -= value;
-            }
-        }
+        public event GetWageBasesCompletedEventHandler GetWageBasesCompleted;
         
         /// <remarks/>
-        public event GetTransFormsCompletedEventHandler GetTransFormsCompleted {
-            add {
-                this.fu += value;
-            }
-            remove {
-                this.fu -= value;
-            }
-        }
+        public event GetTransFormsCompletedEventHandler GetTransFormsCompleted;
     }
 }
 

@@ -11,174 +11,55 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
     public partial class GSService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         /// <remarks/>
-        public event SendCompletedEventHandler SendCompleted {
-            add {
-                this.fv += value;
-            }
-            remove {
-                this.fv -= value;
-            }
-        }
+        public event SendCompletedEventHandler SendCompleted;
         
         /// <remarks/>
-        public event UploadFileCompletedEventHandler UploadFileCompleted {
-            add {
-                this.fw += value;
-            }
-            remove {
-                this.fw -= value;
-            }
-        }
+        public event UploadFileCompletedEventHandler UploadFileCompleted;
         
         /// <remarks/>
-        public event UploadFileWithPostCompletedEventHandler UploadFileWithPostCompleted {
-            add {
-                this.fx += value;
-            }
-            remove {
-                this.fx -= value;
-            }
-        }
+        public event UploadFileWithPostCompletedEventHandler UploadFileWithPostCompleted;
         
         /// <remarks/>
-        public event testAccessCompletedEventHandler testAccessCompleted {
-            add {
-                this.fy += value;
-            }
-            remove {
-                this.fy -= value;
-            }
-        }
+        public event testAccessCompletedEventHandler testAccessCompleted;
         
         /// <remarks/>
-        public event UploadOneFileCompletedEventHandler UploadOneFileCompleted {
-            add {
-                this.fz += value;
-            }
-            remove {
-                this.fz -= value;
-            }
-        }
+        public event UploadOneFileCompletedEventHandler UploadOneFileCompleted;
         
         /// <remarks/>
-        public event UploadOneFileWithPostCompletedEventHandler UploadOneFileWithPostCompleted {
-            add {
-                this.ga += value;
-            }
-            remove {
-                this.ga -= value;
-            }
-        }
+        public event UploadOneFileWithPostCompletedEventHandler UploadOneFileWithPostCompleted;
         
         /// <remarks/>
-        public event UploadPartialFileCompletedEventHandler UploadPartialFileCompleted {
-            add {
-                this.gb += value;
-            }
-            remove {
-                this.gb -= value;
-            }
-        }
+        public event UploadPartialFileCompletedEventHandler UploadPartialFileCompleted;
         
         /// <remarks/>
-        public event UploadPartialFileWithPostCompletedEventHandler UploadPartialFileWithPostCompleted {
-            add {
-                this.gc += value;
-            }
-            remove {
-                this.gc -= value;
-            }
-        }
+        public event UploadPartialFileWithPostCompletedEventHandler UploadPartialFileWithPostCompleted;
         
         /// <remarks/>
-        public event GetSqlUpdatesCompletedEventHandler GetSqlUpdatesCompleted {
-            add {
-                this.gd += value;
-            }
-            remove {
-                this.gd -= value;
-            }
-        }
+        public event GetSqlUpdatesCompletedEventHandler GetSqlUpdatesCompleted;
         
         /// <remarks/>
-        public event GetSupportedFilingDeadlinesCompletedEventHandler GetSupportedFilingDeadlinesCompleted {
-            add {
-                this.ge += value;
-            }
-            remove {
-                this.ge -= value;
-            }
-        }
+        public event GetSupportedFilingDeadlinesCompletedEventHandler GetSupportedFilingDeadlinesCompleted;
         
         /// <remarks/>
-        public event GetIs1099BasicCompletedEventHandler GetIs1099BasicCompleted {
-            add {
-                this.gf += value;
-            }
-            remove {
-                this.gf -= value;
-            }
-        }
+        public event GetIs1099BasicCompletedEventHandler GetIs1099BasicCompleted;
         
         /// <remarks/>
-        public event GetTen99BoxesCompletedEventHandler GetTen99BoxesCompleted {
-            add {
-                this.gg += value;
-            }
-            remove {
-                this.gg -= value;
-            }
-        }
+        public event GetTen99BoxesCompletedEventHandler GetTen99BoxesCompleted;
         
         /// <remarks/>
-        public event GetTen99WithholdingBoxCompletedEventHandler GetTen99WithholdingBoxCompleted {
-            add {
-                this.gh += value;
-            }
-            remove {
-                this.gh -= value;
-            }
-        }
+        public event GetTen99WithholdingBoxCompletedEventHandler GetTen99WithholdingBoxCompleted;
         
         /// <remarks/>
-        public event Include1099CompletedEventHandler Include1099Completed {
-            add {
-                this.gi += value;
-            }
-            remove {
-                this.gi -= value;
-            }
-        }
+        public event Include1099CompletedEventHandler Include1099Completed;
         
         /// <remarks/>
-        public event Get1099BoxMinsCompletedEventHandler Get1099BoxMinsCompleted {
-            add {
-                this.gj += value;
-            }
-            remove {
-                this.gj -= value;
-            }
-        }
+        public event Get1099BoxMinsCompletedEventHandler Get1099BoxMinsCompleted;
         
         /// <remarks/>
-        public event GetVendorBoxesCompletedEventHandler GetVendorBoxesCompleted {
-            add {
-                this.gk += value;
-            }
-            remove {
-                this.gk -= value;
-            }
-        }
+        public event GetVendorBoxesCompletedEventHandler GetVendorBoxesCompleted;
         
         /// <remarks/>
-        public event GetCompanyAdvancedPasswordCompletedEventHandler GetCompanyAdvancedPasswordCompleted {
-            add {
-                this.gl += value;
-            }
-            remove {
-                this.gl -= value;
-            }
-        }
+        public event GetCompanyAdvancedPasswordCompletedEventHandler GetCompanyAdvancedPasswordCompleted;
         
         /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://www.syvetix.com/webservices/gsservice/GetRegistrationInfo", RequestNamespace="http://www.syvetix.com/webservices/gsservice/", ResponseNamespace="http://www.syvetix.com/webservices/gsservice/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
@@ -226,9 +107,9 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         private void OnGetRegistrationInfoOperationCompleted(object arg) {
-            if ((this.g != null)) {
+            if ((this.GetRegistrationInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.g(this, new GetRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetRegistrationInfoCompleted(this, new GetRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,9 +151,9 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         private void OnRefreshFormRegistrationInfoOperationCompleted(object arg) {
-            if ((this.h != null)) {
+            if ((this.RefreshFormRegistrationInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.h(this, new RefreshFormRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.RefreshFormRegistrationInfoCompleted(this, new RefreshFormRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -317,9 +198,9 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         private void OnGetFormRegistrationInfoOperationCompleted(object arg) {
-            if ((this.i != null)) {
+            if ((this.GetFormRegistrationInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.i(this, new GetFormRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFormRegistrationInfoCompleted(this, new GetFormRegistrationInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -364,9 +245,9 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         }
         
         private void OnGetFormRegistrationInfo2OperationCompleted(object arg) {
-            if ((this.j != null)) {
+            if ((this.GetFormRegistrationInfo2Completed != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.j(this, new GetFormRegistrationInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetFormRegistrationInfo2Completed(this, new GetFormRegistrationInfo2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -197,7 +197,7 @@ namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
         private bool useDefaultCredentialsSetExplicitly;
         
         public GSService() {
-            this.Url = "http://www.syvetix.com/webservices/gsservice/gsservice.asmx";
+            this.Url = global::Syvetix.StandAloneFiler.Properties.Settings.Default.Submitter_com_syvetix_www_GSService;
             if ((this.IsLocalFileSystemWebService(this.Url) == true)) {
                 this.UseDefaultCredentials = true;
                 this.useDefaultCredentialsSetExplicitly = false;

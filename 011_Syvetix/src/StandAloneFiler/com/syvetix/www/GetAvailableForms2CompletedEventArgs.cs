@@ -1,4 +1,4 @@
-namespace Syvetix.StandAloneFiler.com.syvetix.www {
+namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]

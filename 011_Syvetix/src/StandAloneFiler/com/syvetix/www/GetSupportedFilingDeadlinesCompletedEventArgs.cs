@@ -1,4 +1,4 @@
-namespace Syvetix.StandAloneFiler.com.syvetix.www {
+namespace Syvetix.StandAloneFiler.com.syvetix.www2 {
     
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]
