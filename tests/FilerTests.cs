@@ -169,6 +169,8 @@ namespace FormsLite.Tests
       Assert.Contains("<AsianFemales>1</AsianFemales>", File.ReadAllText(fi.OutputDirectory + "totals.xml"));
       Assert.Contains("Name=\"Total Employees\" Value=\"2\"", File.ReadAllText(fi.OutputDirectory + "tot.tmp"));
       Assert.True(File.Exists(fi.OutputDirectory + "fi.dat"));
+      Assert.Contains(File.ReadAllLines(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "usage.log")),
+        line => line.StartsWith("701\t" + Company + "\t2\tTrue\t"));
     }
 
     [Fact]
