@@ -298,6 +298,7 @@ namespace Syvetix.WizardControl
 			}
 			catch (Exception ex)
 			{
+				Syvetix.GSUtils.Logger.WriteToLog(ex, "Wizard page error");
 				MessageBox.Show(ex.Message, "Wizard", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				return false;
 			}

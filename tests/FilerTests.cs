@@ -30,18 +30,18 @@ namespace FormsLite.Tests
       return dir;
     }
 
-    private static T Find<T>(Control parent, Func<T, bool> fits) where T : Control
+    internal static T Find<T>(Control parent, Func<T, bool> fits) where T : Control
     {
       return parent.Controls.OfType<T>().First(fits);
     }
 
-    private static PillBoxControl2[] Rows(PillBoxHolder holder)
+    internal static PillBoxControl2[] Rows(PillBoxHolder holder)
     {
       return holder.Controls.OfType<PillBoxControl2>().ToArray();
     }
 
     // The window as a user fills it: registration, data file, the reports, then List Filings.
-    private static FormsWindow ListAsAUser(string data, params string[] reports)
+    internal static FormsWindow ListAsAUser(string data, params string[] reports)
     {
       FormsWindow window = new FormsWindow(null, NewFolder("filings"));
       window.Show();
@@ -57,7 +57,7 @@ namespace FormsLite.Tests
       return window;
     }
 
-    private static string WriteData(MagDataSet mds, string name)
+    internal static string WriteData(MagDataSet mds, string name)
     {
       mds.CompanyInfoTable.Rows[0]["ReportingDate"] = "12/31/2026";
       string data = Path.GetFullPath(name);
@@ -107,7 +107,7 @@ namespace FormsLite.Tests
     }
 
     // A company with two establishments and EEO-1 data; the employees are E1 (HQ) and E2 (BR).
-    private static MagDataSet EeoData()
+    internal static MagDataSet EeoData()
     {
       MagDataSet mds = PayrollDataTests.MakeData("C1", "E1", "50000.00");
       DataRow company = mds.CompanyInfoTable.Rows[0];
@@ -133,7 +133,7 @@ namespace FormsLite.Tests
       return mds;
     }
 
-    private static void Employee(MagDataSet mds, int row, string location, string ethnicity, string gender, string job)
+    internal static void Employee(MagDataSet mds, int row, string location, string ethnicity, string gender, string job)
     {
       DataRow e = mds.EmployeeInfoTable.Rows[row];
       e["LocationID"] = location;
@@ -143,7 +143,7 @@ namespace FormsLite.Tests
       e["HireDate"] = "03/01/2020";
     }
 
-    private static FilingInfo EeoFiling(MagDataSet mds, string name)
+    internal static FilingInfo EeoFiling(MagDataSet mds, string name)
     {
       string data = WriteData(mds, name + ".xml");
       FormsWindow window = ListAsAUser(data, "EEO-1");

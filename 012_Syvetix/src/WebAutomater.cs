@@ -104,6 +104,23 @@ namespace Syvetix
 			this.pageLoadTimer = new System.Threading.Timer(pageLoadTicks, null, 0, eventTimerGap);
 		}
 
+		/// <summary>
+		/// The attach method: drives a browser window the caller opened (process stays null) and
+		/// listens to its events, which WaitForComplete counts through TimerDocumentComplete.
+		/// </summary>
+		public static WebAutomater Attach(InternetExplorer ie)
+		{
+			WebAutomater wa = new WebAutomater(true);
+			wa.IE = ie;
+			ie.CommandStateChange += wa.IE_CommandStateChange;
+			ie.ClientToHostWindow += wa.IE_ClientToHostWindow;
+			ie.DownloadBegin += wa.IE_DownloadBegin;
+			ie.DownloadComplete += wa.IE_DownloadComplete;
+			ie.DocumentComplete += wa.IE_DocumentComplete;
+			ie.NavigateComplete2 += wa.IE_NavigateComplete2;
+			return wa;
+		}
+
 		private void IE_CommandStateChange(int Command, bool Enable)
 		{
 			Command.ToString();
@@ -197,7 +214,7 @@ namespace Syvetix
 			xmlCommands.Add("SelectValueByIndex", t.GetMethod("SelectValueByIndex"));
 			xmlCommands.Add("SelectValueByValue", t.GetMethod("SelectValueByValue"));
 			xmlCommands.Add("SetInputStringValue", t.GetMethod("SetInputStringValue"));
-			xmlCommands.Add("SetInputStringValueByName", t.GetMethod("SetInputStringValueByName"));
+			xmlCommands.Add("SetInputStringValueByName", t.GetMethod("SetInputStringValueByName", new Type[] { typeof(string), typeof(string) }));
 			xmlCommands.Add("SetInputFileStringValue", t.GetMethod("SetInputFileStringValue"));
 			xmlCommands.Add("SetInputIntValue", t.GetMethod("SetInputIntValue"));
 			xmlCommands.Add("SetTextAreaValue", t.GetMethod("SetTextAreaValue"));

@@ -23,7 +23,7 @@ namespace AxSHDocVw
 
     public delegate void DWebBrowserEvents2_DocumentCompleteEventHandler(object sender, DWebBrowserEvents2_DocumentCompleteEvent e);
 
-    public class AxWebBrowser : Control
+    public class AxWebBrowser : Control, System.ComponentModel.ISupportInitialize
     {
         private TextBox page = new TextBox();
         private string location = "";
@@ -41,6 +41,14 @@ namespace AxSHDocVw
         }
 
         public AxHost.State OcxState { get; set; }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+        }
 
         public string LocationURL
         {

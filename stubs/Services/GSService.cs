@@ -1,7 +1,8 @@
 // Stand-in for the maker's GSService, for tests and local runs.
 // It serves a small catalogue of spec groups, one per report the filer lists (GetFormSpecGroup,
 // GetSpecInfo, GetSpecGroups), and takes the usage report sent after each build
-// (FederalConfiguration3, appended to usage.log beside MagNET's reports).
+// (FederalConfiguration3, appended to usage.log beside MagNET's reports). The e-filing operations
+// (uploads, their status, deadlines, transmitter codes, state website scripts) are in GSServiceEFiling.cs.
 // The data classes below have the XML shape of the client proxy's (same names, fields and order).
 using System;
 using System.Collections.Generic;
@@ -10,7 +11,7 @@ using System.Xml.Serialization;
 
 namespace Services
 {
-    public class GSService
+    public partial class GSService
     {
         public const string Namespace = "http://www.syvetix.com/webservices/gsservice/";
 

@@ -1,5 +1,6 @@
 // Stand-in for the maker's SOAP web services, used for tests and local runs.
 // Usage: Services.exe <port>   (listens on http://127.0.0.1:<port>/)
+// SOAP services at their .asmx paths; a state agency's employer website under /agency/ (Agency.cs).
 using System;
 using System.Net;
 using System.Threading;
@@ -17,9 +18,12 @@ namespace Services
             }
             int port = int.Parse(args[0]);
 
+            GSService.BaseUrl = "http://127.0.0.1:" + port + "/";
             SoapHost host = new SoapHost();
             host.Register("/webservice/magnet.asmx", MagNET.Namespace, new MagNET());
             host.Register("/webservices/GSService/GSService.asmx", GSService.Namespace, new GSService());
+
+            Agency agency = new Agency();
 
             HttpListener listener = new HttpListener();
             listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -30,7 +34,14 @@ namespace Services
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
-                ThreadPool.QueueUserWorkItem(delegate { host.Handle(context); });
+                if (context.Request.Url.AbsolutePath.StartsWith("/agency", StringComparison.OrdinalIgnoreCase))
+                {
+                    ThreadPool.QueueUserWorkItem(delegate { agency.Handle(context); });
+                }
+                else
+                {
+                    ThreadPool.QueueUserWorkItem(delegate { host.Handle(context); });
+                }
             }
         }
     }

@@ -94,14 +94,41 @@ namespace Services
                 throw new Exception("Unknown operation " + op);
             }
 
+            // "out" parameters are not in the request; they follow the result in the response,
+            // the way the client proxy reads them (results[1], results[2], ...).
             ParameterInfo[] parameters = method.GetParameters();
-            XmlReflectionMember[] members = new XmlReflectionMember[parameters.Length];
+            List<XmlReflectionMember> members = new List<XmlReflectionMember>();
+            List<XmlReflectionMember> outMembers = new List<XmlReflectionMember>();
+            List<int> inIndexes = new List<int>();
+            List<int> outIndexes = new List<int>();
+            if (method.ReturnType != typeof(void))
+            {
+                outMembers.Add(new XmlReflectionMember { MemberName = op + "Result", MemberType = method.ReturnType });
+            }
             for (int i = 0; i < parameters.Length; i++)
             {
-                members[i] = new XmlReflectionMember { MemberName = parameters[i].Name, MemberType = parameters[i].ParameterType };
+                if (parameters[i].IsOut)
+                {
+                    outMembers.Add(new XmlReflectionMember
+                    {
+                        MemberName = parameters[i].Name,
+                        MemberType = parameters[i].ParameterType.GetElementType()
+                    });
+                    outIndexes.Add(i);
+                }
+                else
+                {
+                    members.Add(new XmlReflectionMember { MemberName = parameters[i].Name, MemberType = parameters[i].ParameterType });
+                    inIndexes.Add(i);
+                }
             }
-            XmlSerializer inSerializer = GetSerializer(service, "in " + op, op, members);
-            object[] args = (object[])inSerializer.Deserialize(reader);
+            XmlSerializer inSerializer = GetSerializer(service, "in " + op, op, members.ToArray());
+            object[] inArgs = (object[])inSerializer.Deserialize(reader);
+            object[] args = new object[parameters.Length];
+            for (int i = 0; i < inIndexes.Count; i++)
+            {
+                args[inIndexes[i]] = inArgs[i];
+            }
             object result = method.Invoke(service.Target, args);
 
             MemoryStream output = new MemoryStream();
@@ -111,19 +138,24 @@ namespace Services
             writer.WriteAttributeString("xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance");
             writer.WriteAttributeString("xmlns", "xsd", null, "http://www.w3.org/2001/XMLSchema");
             writer.WriteStartElement("soap", "Body", SoapNs);
-            if (method.ReturnType == typeof(void))
+            if (outMembers.Count == 0)
             {
                 writer.WriteStartElement(op + "Response", service.Namespace);
                 writer.WriteEndElement();
             }
             else
             {
-                XmlReflectionMember[] resultMember =
+                List<object> outValues = new List<object>();
+                if (method.ReturnType != typeof(void))
                 {
-                    new XmlReflectionMember { MemberName = op + "Result", MemberType = method.ReturnType }
-                };
-                XmlSerializer outSerializer = GetSerializer(service, "out " + op, op + "Response", resultMember);
-                outSerializer.Serialize(writer, new object[] { result });
+                    outValues.Add(result);
+                }
+                foreach (int i in outIndexes)
+                {
+                    outValues.Add(args[i]);
+                }
+                XmlSerializer outSerializer = GetSerializer(service, "out " + op, op + "Response", outMembers.ToArray());
+                outSerializer.Serialize(writer, outValues.ToArray());
             }
             writer.WriteEndElement();
             writer.WriteEndElement();

@@ -20,8 +20,6 @@ namespace Syvetix.Diskette
 		private XPBurn.XPBurnCD burner = null;
 		private string currentDir = null;
 
-		[DllImport("kernel32.dll")]
-		public static extern long GetDriveType(string driveLetter);
 
 		public SaveMedia()
 		{
@@ -105,11 +103,11 @@ namespace Syvetix.Diskette
 
 		private void GetAllLogicalDrives()
 		{
-			string[] ld = Directory.GetLogicalDrives();
+			string[] ld = Kernel32.GetLogicalDrives();
 			int dn;
 			foreach (string drive in ld)
 			{
-				dn = (int) GetDriveType(drive);
+				dn = (int) Kernel32.GetDriveType(drive);
 
 				if (dn == (int)DriveNumbers.REMOVABLE)
 				{

@@ -5,7 +5,7 @@ using System.IO;
 using GSUtils = Syvetix.GSUtils;
 using Syvetix.GSUtils;
 using Syvetix.WizardControl;
-using Syvetix.WebAutomater;
+using static Syvetix.WebAutomater;
 using Syvetix.StandAloneFiler;
 
 namespace Syvetix.EEO

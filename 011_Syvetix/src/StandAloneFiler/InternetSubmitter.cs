@@ -10,8 +10,9 @@ using System.Drawing;
 using System.IO;
 using Syvetix.Registration;
 using Syvetix.StandAloneFiler.com.syvetix.www2;
-using WebAutomater;
+using static Syvetix.WebAutomater;
 using Syvetix.WizardControl.WizardFactories;
+using VerifyContactInfo = Syvetix.Submitter.CommonPages.VerifyContactInfo;
 using Branding = Syvetix.GSUtils.GeneralProperties.Branding;
 
 namespace Syvetix.StandAloneFiler
@@ -186,7 +187,7 @@ namespace Syvetix.StandAloneFiler
 				throw new UserFriendlyException("Error saving Automation Instructions.", ex);
 			}
 
-			Parameter[] p = WebAutomater.WebAutomater.GetParameters(instructionsXMLpath);
+			Parameter[] p = WebAutomater.GetParameters(instructionsXMLpath);
 			string parameterXMLpath = s.FilingInfo.OutputDirectory + "WebAutomater.xml";
 
 			ArrayList userJurisParms = new ArrayList();

@@ -11,7 +11,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Syvetix.StandAloneFiler;
 using Syvetix.WizardControl;
-using Syvetix.WebAutomater;
+using static Syvetix.WebAutomater;
 using Syvetix.GSUtils;
 
 namespace Syvetix.WizardPages

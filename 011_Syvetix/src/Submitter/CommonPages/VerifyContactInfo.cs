@@ -273,6 +273,22 @@ namespace Syvetix.Submitter.CommonPages
 							tbEmail.Text = tr.GetAttribute("ContactEmail");
 							break;
 						}
+						// the payroll data XML holds the submitter's contact as Contact/ContactName etc. with Values
+						if (tr.Name == "Contact")
+						{
+							XmlNode contact = new XmlDocument().ReadNode(tr);
+							foreach (XmlNode field in contact.ChildNodes)
+							{
+								switch (field.Name)
+								{
+									case "ContactName": tbName.Text = field.Attributes["Value"].Value; break;
+									case "ContactPhone": tbPhone.Text = field.Attributes["Value"].Value; break;
+									case "ContactPhoneExt": tbPhoneExt.Text = field.Attributes["Value"].Value; break;
+									case "ContactEmail": tbEmail.Text = field.Attributes["Value"].Value; break;
+								}
+							}
+							break;
+						}
 					}
 				}
 				tr.Close();

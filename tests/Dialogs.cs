@@ -1,0 +1,61 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace FormsLite.Tests
+{
+  // Answers the modal dialogs a page opens while a test drives it, as a user would: a message box with one of
+  // the given buttons (the first that it has), a file dialog with a file name. Records the message boxes' captions.
+  internal class Dialogs : IDisposable
+  {
+    private readonly Timer timer = new Timer();
+    private readonly string[] buttons;
+    public string FileName;
+    public readonly List<string> Captions = new List<string>();
+
+    public Dialogs(params string[] buttons)
+    {
+      this.buttons = buttons;
+      timer.Interval = 100;
+      timer.Tick += delegate { Answer(); };
+      timer.Start();
+    }
+
+    private static IEnumerable<Control> All(Control parent)
+    {
+      foreach (Control c in parent.Controls) {
+        yield return c;
+        foreach (Control d in All(c)) {
+          yield return d;
+        }
+      }
+    }
+
+    private void Answer()
+    {
+      foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) {
+        string type = form.GetType().Name;
+        if (type.Contains("MessageBox")) {
+          Captions.Add(form.Text);
+          foreach (string text in buttons) {
+            Button button = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == text);
+            if (button != null) {
+              button.PerformClick();
+              break;
+            }
+          }
+        } else if (type.Contains("FileDialog") && FileName != null) {
+          All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
+          All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
+        }
+      }
+    }
+
+    public void Dispose()
+    {
+      timer.Stop();
+      timer.Dispose();
+    }
+  }
+}
