@@ -45,9 +45,13 @@ namespace FormsLite.Tests
               break;
             }
           }
-        } else if (type.Contains("FileDialog") && FileName != null) {
-          All(form).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = FileName;
-          All(form).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open").PerformClick();
+        } else if (type == "DialogForm" && FileName != null) {
+          Button save = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+          if (save != null) {
+            int row = save.PointToScreen(System.Drawing.Point.Empty).Y;
+            All(form).OfType<ComboBox>().OrderBy(c => Math.Abs(c.PointToScreen(System.Drawing.Point.Empty).Y - row)).First().Text = FileName;
+            save.PerformClick();
+          }
         }
       }
     }

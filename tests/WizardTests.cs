@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Syvetix;
+using Syvetix.Cosmos;
 using Syvetix.Diskette;
 using Syvetix.EEO;
 using Syvetix.StandAloneFiler;
@@ -100,6 +101,127 @@ namespace FormsLite.Tests
       Assert.Contains(Directory.GetFiles(received), f => File.ReadAllText(f) == File.ReadAllText(fi.OutputFileName));
       Assert.True(WizardButton(wc, "Finish").Enabled);
       wizard.Close();
+    }
+  
+    // A filing of the list whose e-file the engine built for the data's own company (the program's own build
+    // stops at the licence check), read back as FileBuilder does.
+    private static FilingInfo EngineBuilt(string report, int specId, string submission)
+    {
+      MagDataSet mds = PayrollDataTests.MakeData("C1", "E1", "50000.00");
+      DataRowValues(mds.CompanyInfoTable.Rows[0], "ContactName", "Pat Smith", "ContactPhone", "559-555-0100",
+        "ContactEmail", "pat@acme.example");
+      mds.Tables["CompanySutaInfo"].Rows.Add(PayrollDataTests.Row(mds.Tables["CompanySutaInfo"],
+        "CompanyID", "C1", "State", "CA", "StateSutaID", "12345678"));
+      string data = FilerTests.WriteData(mds, report + "wiz.xml");
+      FormsWindow window = FilerTests.ListAsAUser(data, report);
+      PillBoxControl2 row = FilerTests.Rows(FilerTests.Find<PillBoxHolder>(window, c => true)).Single();
+      All(row).OfType<ComboBox>().Single().SelectedItem = submission;
+      FilingInfo fi = row.FilingInfo;
+      window.Close();
+      Directory.CreateDirectory(fi.OutputDirectory);
+      fi.OutputFileName = fi.OutputDirectory + new InternalDll().ProduceMM("", "Acme Payroll C1", data, specId, fi.OutputDirectory, "log.tmp", null);
+      fi.ReadLogFile(fi.OutputDirectory + "log.tmp");
+      fi.ErrorCount = 0;
+      return fi;
+    }
+
+    private static void DataRowValues(System.Data.DataRow row, params string[] pairs)
+    {
+      for (int i = 0; i < pairs.Length; i += 2) {
+        row[pairs[i]] = pairs[i + 1];
+      }
+    }
+
+    [Fact]
+    public void MediaFilingWritesTheEFileToTheDiscAndEndsSubmitted()
+    {
+      FilingInfo fi = EngineBuilt("SUTA", 501, "Media");
+      bool submitted = false;
+      fi.SubmissionCompleteEvent += delegate(bool ok) { submitted = ok; };
+      SubmitterWizard wizard;
+      WizardControl wc = Open(fi, out wizard);
+      using (Dialogs dialogs = new Dialogs("OK")) {
+        wc.GoNext();
+        SaveMedia save = Assert.IsType<SaveMedia>(wc.CurrentPage);
+        ComboBox drives = All(save).OfType<ComboBox>().Single();
+        All(save).OfType<Button>().Single(b => b.Text.Contains("Save")).PerformClick();
+        Assert.True(File.Exists(Path.Combine(drives.Text, "CASUTA.txt")));
+        Assert.Equal(File.ReadAllText(fi.OutputFileName), File.ReadAllText(Path.Combine(drives.Text, "CASUTA.txt")));
+        wc.GoNext();
+        Assert.IsType<LabelPage>(wc.CurrentPage);
+        wc.GoNext();
+        Assert.IsType<DiskDone>(wc.CurrentPage);
+        wc.Finish();
+      }
+      Assert.True(submitted);
+    }
+
+    [Fact]
+    public void ManualFilingShowsTheStepsAndSavesACopy()
+    {
+      FilingInfo fi = EngineBuilt("Federal W-2", 356, "Internet");
+      SubmitterWizard wizard;
+      WizardControl wc = Open(fi, out wizard);
+      wc.GoNext();
+      All(wc.CurrentPage).OfType<RadioButton>().Single(r => r.Name == "radManual").Checked = true;
+      wc.GoNext();
+
+      Syvetix.Submitter.CommonPages.Instructions page = Assert.IsType<Syvetix.Submitter.CommonPages.Instructions>(wc.CurrentPage);
+      LinkLabel step = All(page).OfType<LinkLabel>().Single(l => l.Text.Contains("the agency's site"));
+      Assert.Equal("http://127.0.0.1:8731/agency/", step.Links[0].LinkData);
+      string copy = Path.Combine(Path.GetTempPath(), "W2REPORT copy.txt");
+      File.Delete(copy);
+      using (Dialogs dialogs = new Dialogs("OK")) {
+        dialogs.FileName = copy;
+        LinkLabel save = All(page).OfType<LinkLabel>().First(l => l.Text.StartsWith("Before submitting"));
+        typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+          .Invoke(save, new object[] { new LinkLabelLinkClickedEventArgs(save.Links[0]) });
+      }
+      Assert.Equal(File.ReadAllText(fi.OutputFileName), File.ReadAllText(copy));
+      wizard.Close();
+    }
+
+    [Fact]
+    public void ContactDetailsComeFromTheDataAndAreChecked()
+    {
+      FilingInfo fi = EngineBuilt("Federal W-2", 356, "Internet");
+      SubmitterWizard wizard;
+      WizardControl wc = Open(fi, out wizard);
+      wc.GoNext();
+      wc.GoNext();
+
+      VerifyContactInfo page = Assert.IsType<VerifyContactInfo>(wc.CurrentPage);
+      TextBox[] boxes = All(page).OfType<TextBox>().ToArray();
+      Assert.Contains(boxes, b => b.Text == "Pat Smith");
+      TextBox phone = boxes.Single(b => b.Text == "559-555-0100");
+      TextBox email = boxes.Single(b => b.Text == "pat@acme.example");
+      phone.Text = "555-01";
+      email.Text = "pat@acme";
+      Assert.False(page.WizLeavingPage(NavigationDirection.Next));
+      Label error = All(page).OfType<Label>().Single(l => l.Text.Contains("valid phone"));
+      Assert.Contains("valid email", error.Text);
+      phone.Text = "(559) 555-0199";
+      email.Text = "pat@acme.example";
+      Assert.True(page.WizLeavingPage(NavigationDirection.Next));
+      Assert.Equal("(559) 555-0199", fi.ContactInfo.Phone);
+      Assert.Equal("Pat Smith", fi.ContactInfo.Name);
+      wizard.Close();
+    }
+
+    [Fact]
+    public void QuittingSavesTheFilingWhenItHasAnEFileId()
+    {
+      FilingInfo fi = BuiltEeo(FilerTests.EeoData(), "wizquit");
+      File.Delete(fi.OutputDirectory + "fi.dat");
+      SubmitterWizard wizard;
+      WizardControl wc = Open(fi, out wizard);
+      wc.Cancel();
+      Assert.False(File.Exists(fi.OutputDirectory + "fi.dat"));
+
+      fi.EFileID = "GS100099";
+      wc = Open(fi, out wizard);
+      wc.Cancel();
+      Assert.True(File.Exists(fi.OutputDirectory + "fi.dat"));
     }
   }
 }

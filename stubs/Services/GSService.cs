@@ -166,7 +166,7 @@ namespace Services
             {
                 Option(entry, entry.InternetFormat, entry.InternetDescription,
                     "Check the company's contact information.",
-                    "Submit the file; it is sent to the " + entry.AgencyName + ".",
+                    "Submit the file; it is sent to the " + entry.AgencyName + ".  To file by hand, upload it on {url=\"" + BaseUrl + "agency/\" display=\"the agency's site\"}.",
                     "Keep the confirmation number that comes back.")
             };
             group.MediaOptions = new EFileOptionWS[]
