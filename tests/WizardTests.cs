@@ -18,14 +18,14 @@ namespace FormsLite.Tests
   // The submission wizard that a built filing's row opens, driven page by page as a user would.
   public class WizardTests
   {
-    private static FilingInfo BuiltEeo(MagDataSet mds, string name)
+    internal static FilingInfo BuiltEeo(MagDataSet mds, string name)
     {
       FilingInfo fi = FilerTests.EeoFiling(mds, name);
       new FileBuilder(fi).Build(null);
       return fi;
     }
 
-    private static WizardControl Open(FilingInfo fi, out SubmitterWizard wizard)
+    internal static WizardControl Open(FilingInfo fi, out SubmitterWizard wizard)
     {
       Syvetix.GSUtils.Logger.StartLoggingIfNot(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "FormsLite.log"));
       wizard = new SubmitterWizard(fi, fi.RegistrationInfo);
@@ -38,12 +38,12 @@ namespace FormsLite.Tests
       return FilerTests.Find<AxSHDocVw.AxWebBrowser>(page, b => true).Controls.OfType<TextBox>().Single().Text;
     }
 
-    private static Button WizardButton(WizardControl wc, string text)
+    internal static Button WizardButton(WizardControl wc, string text)
     {
       return All(wc).OfType<Button>().Single(b => b.Text.Replace("&", "").StartsWith(text));
     }
 
-    private static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+    internal static System.Collections.Generic.IEnumerable<Control> All(Control parent)
     {
       foreach (Control c in parent.Controls) {
         yield return c;
@@ -105,7 +105,12 @@ namespace FormsLite.Tests
   
     // A filing of the list whose e-file the engine built for the data's own company (the program's own build
     // stops at the licence check), read back as FileBuilder does.
-    private static FilingInfo EngineBuilt(string report, int specId, string submission)
+    internal static FilingInfo EngineBuilt(string report, int specId, string submission)
+    {
+      return EngineBuilt(report, specId, submission, "12/31/2026");
+    }
+
+    internal static FilingInfo EngineBuilt(string report, int specId, string submission, string reportingDate)
     {
       MagDataSet mds = PayrollDataTests.MakeData("C1", "E1", "50000.00");
       DataRowValues(mds.CompanyInfoTable.Rows[0], "ContactName", "Pat Smith", "ContactPhone", "559-555-0100",
@@ -113,6 +118,9 @@ namespace FormsLite.Tests
       mds.Tables["CompanySutaInfo"].Rows.Add(PayrollDataTests.Row(mds.Tables["CompanySutaInfo"],
         "CompanyID", "C1", "State", "CA", "StateSutaID", "12345678"));
       string data = FilerTests.WriteData(mds, report + "wiz.xml");
+      if (reportingDate != "12/31/2026") {
+        File.WriteAllText(data, File.ReadAllText(data).Replace("\"12/31/2026\"", "\"" + reportingDate + "\""));
+      }
       FormsWindow window = FilerTests.ListAsAUser(data, report);
       PillBoxControl2 row = FilerTests.Rows(FilerTests.Find<PillBoxHolder>(window, c => true)).Single();
       All(row).OfType<ComboBox>().Single().SelectedItem = submission;

@@ -86,7 +86,9 @@ namespace Syvetix.StandAloneFiler
 			WizardPage wp = null;
 			switch(id.Trim().ToUpper()) {
 				case "FILINGOPTION":
-					break;
+					// the chosen option is now the filing's one option: go on as for a single format
+					wizardState.FilingInfo.EFileOptions = new EFileOption[] { wizardState.FilingInfo.SelectedEFileOption };
+					goto case "VIEWFILINGINFO";
 				case "LOGININFORMATION":
 				case "LOGININFOSUTA":
 					wp = new VerifyContactInfo();
