@@ -115,6 +115,8 @@ namespace FormsLite.Tests
       MagDataSet mds = PayrollDataTests.MakeData("C1", "E1", "50000.00");
       DataRowValues(mds.CompanyInfoTable.Rows[0], "ContactName", "Pat Smith", "ContactPhone", "559-555-0100",
         "ContactEmail", "pat@acme.example");
+      DataRowValues(mds.EmployeeInfoTable.Rows[0], "NewHireIndicator", "True", "HireDate", "03/15/2026",
+        "eAddress1", "1 Main St", "eCity", "Fresno", "eState", "CA", "eZip", "93650");
       mds.Tables["CompanySutaInfo"].Rows.Add(PayrollDataTests.Row(mds.Tables["CompanySutaInfo"],
         "CompanyID", "C1", "State", "CA", "StateSutaID", "12345678"));
       string data = FilerTests.WriteData(mds, report + "wiz.xml");

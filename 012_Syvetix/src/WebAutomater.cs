@@ -1028,8 +1028,7 @@ namespace Syvetix
 					this.file = ele;
 					t.Start();
 					t.Join(5000);
-					SendKeys.SendWait(filePath);
-					SendKeys.SendWait("{ENTER}");
+					ele.value = filePath;
 					break;
 				}
 			}
@@ -1389,7 +1388,7 @@ namespace Syvetix
 				Thread.Sleep(200);
 				((IHTMLElement2)ele).focus();
 				Thread.Sleep(1000);
-				SendKeys.SendWait(elementValue);
+				ele.value = elementValue;
 			}
 			catch { }
 		}

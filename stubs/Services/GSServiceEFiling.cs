@@ -453,10 +453,8 @@ namespace Services
         // ---- State websites: SUTA scripts and new hire pages -------------------------------------
 
         // The WebAutomater script for a SUTA spec: sutaauto/<specid>.xml beside the exe, with the
-        // address it was written for replaced by this stand-in's own. (The sample 501.xml puts the
-        // file in the upload form with SetInputStringValue, which the browser stand-in accepts;
-        // Internet Explorer would need SetInputFileStringValue. Scripts can hold no XML comments:
-        // WebAutomater reads every child of the root as a command.)
+        // address it was written for replaced by this stand-in's own. (Scripts can hold no XML
+        // comments: WebAutomater reads every child of the root as a command.)
         public byte[] GetSutaAutoSpec(string key, int specid)
         {
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sutaauto",

@@ -8,7 +8,7 @@ namespace Syvetix.StandAloneFiler
 	using System.Web.Services.Protocols;
 	using System.Collections;
 
-	public class InternetSubmitterWizardState: SubmitterWizardState
+	public class InternetSubmitterWizardState: Syvetix.Submitter.CommonSubmitterWizardState
 	{
 		public bool PerformAutomaticUpload = false;
 		public bool SendTest = false;

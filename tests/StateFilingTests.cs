@@ -1,0 +1,114 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Syvetix;
+using Syvetix.StandAloneFiler;
+using Syvetix.WizardControl;
+using Syvetix.WizardPages;
+using Xunit;
+
+namespace FormsLite.Tests
+{
+  // Automatic state filing through the internet submitter and the browser stand-in, on the stand-in agency site.
+  public class StateFilingTests
+  {
+    private static string Received(string name)
+    {
+      return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "received", name);
+    }
+
+    // Fills the LoginInformation page's fields, by their labels, as a user would.
+    private static void LogIn(WizardPage page, string password)
+    {
+      Label[] labels = WizardTests.All(page).OfType<Label>().Where(l => l.Visible && l.Name.StartsWith("lbField")).ToArray();
+      foreach (Label label in labels) {
+        TextBox box = WizardTests.All(page).OfType<TextBox>().Single(t => t.Name == label.Name.Replace("lb", "tb"));
+        box.Text = label.Text.StartsWith("User") ? "demo" : label.Text.StartsWith("Password") ? password : "123456789";
+      }
+    }
+
+    [Fact]
+    public void ANewHireReportIsUploadedToTheStateSiteAndConfirmed()
+    {
+      FilingInfo fi = WizardTests.EngineBuilt("New Hire", 601, "Internet");
+      SubmitterWizard wizard;
+      WizardControl wc = WizardTests.Open(fi, out wizard);
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        wc.GoNext();
+        Assert.IsType<LoginInformation>(wc.CurrentPage);
+        LogIn(wc.CurrentPage, "demo123");
+        wc.GoNext();
+        Assert.IsType<Syvetix.Submitter.CommonPages.VerifyContactInfo>(wc.CurrentPage);
+        wc.GoNext();
+        Assert.IsType<SubmitFile>(wc.CurrentPage);
+        wc.GoNext();
+        Assert.IsType<ConfirmationAutomatic>(wc.CurrentPage);
+      }
+      InternetSubmitterWizardState state = (InternetSubmitterWizardState)wc.CurrentPage.State;
+      Assert.StartsWith("CA2", state.EFileID);
+      Assert.Equal(state.EFileID, WizardTests.All(wc.CurrentPage).OfType<Label>().Single(l => l.Name == "lbEFileID").Text);
+      wizard.Close();
+    }
+
+    [Fact]
+    public void AWrongPasswordIsReportedAsTheSiteRefusesIt()
+    {
+      FilingInfo fi = WizardTests.EngineBuilt("New Hire", 601, "Internet");
+      SubmitterWizard wizard;
+      WizardControl wc = WizardTests.Open(fi, out wizard);
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        wc.GoNext();
+        LogIn(wc.CurrentPage, "wrong");
+        wc.GoNext();
+        wc.GoNext();
+        wc.GoNext();
+        Assert.IsType<SubmitFile>(wc.CurrentPage);
+        Assert.NotEmpty(dialogs.Captions);
+      }
+      wizard.Close();
+    }
+  
+    [Fact]
+    public void ASutaReportIsFiledByTheScriptWithTheParametersAskedFor()
+    {
+      FilingInfo fi = WizardTests.EngineBuilt("SUTA", 501, "Internet");
+      SubmitterWizard wizard;
+      WizardControl wc = WizardTests.Open(fi, out wizard);
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        wc.GoNext();
+        LoginInfoSUTA login = Assert.IsType<LoginInfoSUTA>(wc.CurrentPage);
+        LoginParameter[] asked = WizardTests.All(login).OfType<LoginParameter>().ToArray();
+        Assert.Equal(new[] { "@UserID", "@Password", "@FEIN" }, asked.Select(p => p.Parameter));
+        wc.GoNext();
+        Assert.Same(login, wc.CurrentPage);
+        Assert.Contains("Missing Login Information", dialogs.Captions);
+        foreach (LoginParameter p in asked) {
+          p.Controls.OfType<TextBox>().Single().Text = p.Parameter == "@UserID" ? "demo" : p.Parameter == "@Password" ? "demo123" : "123456789";
+        }
+        wc.GoNext();
+        wc.GoNext();
+        Assert.IsType<SubmitFile>(wc.CurrentPage);
+        wc.GoNext();
+        Assert.IsType<ConfirmationAutomatic>(wc.CurrentPage);
+      }
+      string efileId = ((InternetSubmitterWizardState)wc.CurrentPage.State).EFileID;
+      Assert.StartsWith("CA2", efileId);
+      Assert.Contains(File.ReadAllLines(Received(Path.Combine("agency", "received.log"))), line => line.Contains(efileId));
+      wizard.Close();
+    }
+
+    [Fact]
+    public void WebAutomaterListsAScriptsParameters()
+    {
+      string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "script.xml");
+      File.WriteAllText(script, "<WebAutomater><SetParameter variable=\"@UserID\" desc=\"User\" testValue=\"demo\" />"
+        + "<Navigate url=\"http://127.0.0.1:8731/agency/login\" /><SetParameter variable=\"@Filename\" desc=\"File\" testValue=\"x\" /></WebAutomater>");
+
+      Syvetix.WebAutomater.Parameter[] parameters = Syvetix.WebAutomater.GetParameters(script);
+
+      Assert.Equal(new[] { "@UserID", "@Filename" }, parameters.Select(p => p.Variable));
+      Assert.Equal("demo", parameters[0].TestValue);
+    }
+  }
+}
