@@ -12,6 +12,9 @@ namespace FormsLite.Tests
     private readonly Timer timer = new Timer();
     private readonly string[] buttons;
     public string FileName;
+    // What to do with any other form that opens modally (e.g. the Editor), once.
+    public Action<Form> OnForm;
+    private readonly List<Form> handled = new List<Form>();
     public readonly List<string> Captions = new List<string>();
 
     public Dialogs(params string[] buttons)
@@ -45,6 +48,9 @@ namespace FormsLite.Tests
               break;
             }
           }
+        } else if (OnForm != null && !handled.Contains(form) && form.Modal && !type.Contains("DialogForm")) {
+          handled.Add(form);
+          OnForm(form);
         } else if (type == "DialogForm" && FileName != null) {
           Button save = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
           if (save != null) {

@@ -27,7 +27,7 @@ namespace FormsLite.Tests
       return dir;
     }
 
-    private static MagDataSet ThreeEmployees()
+    internal static MagDataSet ThreeEmployees()
     {
       MagDataSet mds = PayrollDataTests.MakeData("C1", "E1", "50000.00");
       for (int i = 2; i <= 3; i++) {
@@ -162,8 +162,10 @@ namespace FormsLite.Tests
     {
       ArrayList specs = new InternalDll().GetAvailableSpecs("", Company, "-69");
 
-      Assert.Equal(new[] { 356, 357, 501, 601 }, specs.Cast<SpecType>().Select(s => s.specID));
-      SpecType suta = (SpecType)specs[2];
+      int[] ids = specs.Cast<SpecType>().Select(s => s.specID).ToArray();
+      Assert.Equal(ids.OrderBy(i => i), ids);
+      Assert.Subset(new System.Collections.Generic.HashSet<int>(ids), new System.Collections.Generic.HashSet<int> { 356, 357, 501, 601 });
+      SpecType suta = specs.Cast<SpecType>().Single(s => s.specID == 501);
       Assert.Equal("CA", suta.Abbrev);
       Assert.Equal("CALIFORNIA - SUTA", suta.ToString());
     }

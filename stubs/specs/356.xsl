@@ -1,5 +1,5 @@
 <?xml version="1.0" encoding="utf-8"?>
-<!-- Stand-in spec served by stubs/Services: a federal W-2 e-file in its plainest form (employer, employee and total records). -->
+<!-- Stand-in spec served by stubs/Services: a federal W-2 e-file in its plainest form (an employer record holding its employee records and their total record). -->
 <xsl:stylesheet version="1.0" xmlns:xsl="http://www.w3.org/1999/XSL/Transform" xmlns:myFunc="urn:objs" exclude-result-prefixes="myFunc">
   <xsl:output method="xml" indent="yes"/>
   <xsl:template match="/">
@@ -10,7 +10,6 @@
           <RecordIdentifier Value="RE" Start="1" Length="2" Constant="True"/>
           <EIN Value="{EIN/@Value}" Start="3" Length="9" Required="1"/>
           <EmployerName Value="{CompanyName/@Value}" Start="12" Length="40" Format="UpperCase" Required="1" WriteLine="True"/>
-        </EmployerRecord>
         <xsl:for-each select="Employees/Employee">
           <EmployeeRecord IsRecord="True" C="Total Employees" DefineNames="Employee" DefineVals="{LastName/@Value}, {FirstName/@Value}">
             <RecordIdentifier Value="RW" Start="1" Length="2" Constant="True"/>
@@ -27,6 +26,7 @@
           <TotalWages Format="MoneyNoDecimal" Value="0" T="Total Wages" Start="10" Length="15" Justify="Right" Fill="zero"/>
           <TotalFederalTaxWithheld Format="MoneyNoDecimal" Value="0" T="Total Federal Tax Withheld" Start="25" Length="15" Justify="Right" Fill="zero" WriteLine="True"/>
         </TotalRecord>
+        </EmployerRecord>
       </xsl:for-each>
     </W2File>
     <xsl:comment><xsl:value-of select="format-number(count(//Employee) * 7 + 9, '0000000000')"/></xsl:comment>
