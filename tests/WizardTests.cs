@@ -178,7 +178,7 @@ namespace FormsLite.Tests
 
       Syvetix.Submitter.CommonPages.Instructions page = Assert.IsType<Syvetix.Submitter.CommonPages.Instructions>(wc.CurrentPage);
       LinkLabel step = All(page).OfType<LinkLabel>().Single(l => l.Text.Contains("the agency's site"));
-      Assert.Equal("http://127.0.0.1:8731/agency/", step.Links[0].LinkData);
+      Assert.Matches("^http://127.0.0.1:[0-9]+/agency/$", (string)step.Links[0].LinkData);
       string copy = Path.Combine(Path.GetTempPath(), "W2REPORT copy.txt");
       File.Delete(copy);
       using (Dialogs dialogs = new Dialogs("OK")) {

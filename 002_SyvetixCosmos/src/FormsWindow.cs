@@ -199,6 +199,7 @@ namespace Syvetix.Cosmos
       if (submitter.Length == 0) {
         throw new UserFriendlyException("The payroll data file has no submitting company.");
       }
+      registration.TheirID = submitter[0]["CompanyID"].ToString();
       DateTime repDate = DateTime.MinValue;
       MathUtils.TryDate(submitter[0]["ReportingDate"].ToString(), ref repDate);
 

@@ -1,6 +1,7 @@
 // Stand-in for the maker's SOAP web services, used for tests and local runs.
 // Usage: Services.exe <port>   (listens on http://127.0.0.1:<port>/)
-// SOAP services at their .asmx paths; a state agency's employer website under /agency/ (Agency.cs).
+// SOAP services at their .asmx paths; a state agency's employer website under /agency/ (Agency.cs);
+// the 94x editor pages (form940editor.aspx, form941editor.aspx) beside the Form94xWebService .asmx.
 using System;
 using System.Net;
 using System.Threading;
@@ -20,8 +21,11 @@ namespace Services
 
             GSService.BaseUrl = "http://127.0.0.1:" + port + "/";
             SoapHost host = new SoapHost();
+            GSService gsService = new GSService();
+            Form94xWebService form94x = new Form94xWebService(gsService);
             host.Register("/webservice/magnet.asmx", MagNET.Namespace, new MagNET());
-            host.Register("/webservices/GSService/GSService.asmx", GSService.Namespace, new GSService());
+            host.Register("/webservices/GSService/GSService.asmx", GSService.Namespace, gsService);
+            host.Register(Form94xWebService.ServicePath, Form94xWebService.Namespace, form94x);
 
             Agency agency = new Agency();
 
@@ -34,9 +38,15 @@ namespace Services
             while (true)
             {
                 HttpListenerContext context = listener.GetContext();
-                if (context.Request.Url.AbsolutePath.StartsWith("/agency", StringComparison.OrdinalIgnoreCase))
+                string path = context.Request.Url.AbsolutePath;
+                if (path.StartsWith("/agency", StringComparison.OrdinalIgnoreCase))
                 {
                     ThreadPool.QueueUserWorkItem(delegate { agency.Handle(context); });
+                }
+                else if (path.StartsWith(Form94xWebService.PageFolder, StringComparison.OrdinalIgnoreCase)
+                    && path.EndsWith(".aspx", StringComparison.OrdinalIgnoreCase))
+                {
+                    ThreadPool.QueueUserWorkItem(delegate { form94x.HandlePage(context); });
                 }
                 else
                 {

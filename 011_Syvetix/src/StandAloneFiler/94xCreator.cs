@@ -165,7 +165,8 @@ namespace Syvetix.StandAloneFiler
                 string companyToken = GoWebUtils.EncryptMessage(parentID.ToString(), "MESSAGE_ENCRYPTION_KEY_PLACEHOLDER");
                 string webtoken = GoWebUtils.EncryptMessage("WEB_TOKEN_PLACEHOLDER", "MESSAGE_ENCRYPTION_KEY_PLACEHOLDER");
 
-                string redirect = "https://www.filingportal.example/webservices/form94xwebservice/form" + formname + "editor.aspx?C=" + companyToken + "&W=" + webtoken + "&S=" + snapshotID + "&R=https%3A%2F%2Fcdn.filingportal.example%2Fpage-resources%2Fform-data-saved.html";
+                // The editor page sits beside the service (its Url setting); R is the page the editor closes on.
+                string redirect = new Uri(new Uri(ws.Url), "form" + formname + "editor.aspx").AbsoluteUri + "?C=" + companyToken + "&W=" + webtoken + "&S=" + snapshotID + "&R=" + EFPWebEditor94x.ReturnURL;
 
             Logger.WriteToLog("EFP94xEditor url:" + redirect.Substring(0, redirect.IndexOf('?')));
 

@@ -7,6 +7,7 @@ namespace Syvetix.StandAloneFiler
 {
     public class EFPWebEditor94x : Form
     {
+        // ReturnURL (URL-encoded) is the R parameter EFP94xCreator gives the editor page; the dialog closes on ReturnURI.
         public const string ReturnURL = "https%3A%2F%2Fcdn.vendor-online.example%2Fpage-resources%2Fform-data-saved.html";
         private const string ReturnURI = "https://cdn.vendor-online.example/page-resources/form-data-saved.html";
 

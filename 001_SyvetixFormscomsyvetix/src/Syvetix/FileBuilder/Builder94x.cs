@@ -38,12 +38,13 @@ namespace Syvetix.FileBuilder
             byte[] spec = null;
             try
             {
-                Syvetix.Forms.com.syvetix.www.MagNETService ws = new Syvetix.Forms.com.syvetix.www.MagNETService();
+                // the MagNET proxy with its Url from the settings (the base proxy keeps the maker's address)
+                Syvetix.Forms.com.syvetix.www.MagNETService ws = new global::intdll.com.syvetix.www.MagNETService();
 
                 if (!fromXML)
-                    spec = ws.GetSecureSpec((type == Type94x.Nine40 ? Form941 : Form940), "SPEC_ACCESS_KEY");
+                    spec = ws.GetSecureSpec((type == Type94x.Nine40 ? Form940 : Form941), "SPEC_ACCESS_KEY");
                 else
-                    spec = ws.GetSecureFormSpec((type == Type94x.Nine40 ? Form941toGSF : Form940toGSF), "SPEC_ACCESS_KEY");
+                    spec = ws.GetSecureFormSpec((type == Type94x.Nine40 ? Form940toGSF : Form941toGSF), "SPEC_ACCESS_KEY");
 
             }
             catch (Exception ex)
@@ -390,7 +391,7 @@ namespace Syvetix.FileBuilder
             addTotals(addUp, "Total Employers", empCount.ToString());
             full.Close();
 
-            XmlTextWriter totalsFile = new XmlTextWriter("tot.tmp", Encoding.ASCII);
+            XmlTextWriter totalsFile = new XmlTextWriter(Path.GetDirectoryName(filename) + "\\tot.tmp", Encoding.ASCII);
             totalsFile.WriteStartElement("Totals");
             foreach (string key in addUp.Keys)
             {
@@ -556,7 +557,10 @@ namespace Syvetix.FileBuilder
                         if (multiIndicator != null && multiIndicator.InnerText != null && merge.isTrue(multiIndicator.InnerText))
                         {
                             if (stateCode.Trim().Length > 0)
+                            {
                                 storeMessages(new ErrorMsg("error", cName, "1", "1a", "TaxingStateCode", "Taxing State Code present and MultiState Employer Indicator Checked, Taxing State Code should be blank."));
+                                retVal++;
+                            }
                         }
                         else if (stateCode.Length != 2 || empty || !validState)
                         {
@@ -652,10 +656,12 @@ namespace Syvetix.FileBuilder
                         if (dq1 != dTotal)
                         {
                             storeMessages(new ErrorMsg("error", cName, "2", "17", "TotalAnnualLiability", "Total Annual Liability does not match the sum of all Quarterly Liabilities"));
+                            retVal++;
                         }
                         if (dTotal != dTax)
                         {
                             storeMessages(new ErrorMsg("error", cName, "1", "12", "FUTATaxAfterAdjustments", "FUTA Tax After Adjustments does not match Total Annual Liability from page 2"));
+                            retVal++;
                         }
 
                         Syvetix.GSUtils.Logger.WriteToLog("Checking for Deposit Amount equals zero");
@@ -947,10 +953,12 @@ namespace Syvetix.FileBuilder
                         if (tRecipients <= new decimal(0) && tCobraPayments > new decimal(0))
                         {
                             storeMessages(new ErrorMsg("error", cName, "1", "12a-12b", "COBRA Recipients/Payments", "COBRA Payments are > zero, but COBRA Recipients are not > zero.  Both must be zero, or both must be positive."));
+                            retVal++;
                         }
                         if (tRecipients > new decimal(0) && tCobraPayments <= new decimal(0))
                         {
                             storeMessages(new ErrorMsg("error", cName, "1", "12a-12b", "COBRA Recipients/Payments", "COBRA Recipients are > zero, but COBRA Payments are not > zero.  Both must be zero, or both must be positive."));
+                            retVal++;
                         }
 
 
@@ -1644,6 +1652,7 @@ namespace Syvetix.FileBuilder
             else if (!allowBlank)
             {
                 storeMessages(new ErrorMsg("error", companyName, page, line, elementName, fieldName + " is blank and is required."));
+                retVal++;
             }
 
             return retVal;

@@ -1,0 +1,135 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Syvetix;
+using Syvetix.Cosmos;
+using Syvetix.StandAloneFiler;
+using Syvetix.WizardControl;
+using Xunit;
+
+namespace FormsLite.Tests
+{
+  // The 940 and 941 filings: the snapshot service's build (941, 940 from 2011), the legacy build (940 before
+  // 2011), and the 94x submission.
+  public class Form94xTests
+  {
+    private static MagDataSet Data(string reportingDate)
+    {
+      MagDataSet mds = PayrollDataTests.MakeData("C1", "E1", "50000.00");
+      mds.Tables["Company941ScheduleB"].Rows.Clear();
+      foreach (string[] v in new[] { new[] { "cState", "CA" }, new[] { "ContactName", "Pat Smith" },
+          new[] { "ContactPhone", "559-555-0100" }, new[] { "ContactEmail", "pat@acme.example" } }) {
+        mds.CompanyInfoTable.Rows[0][v[0]] = v[1];
+      }
+      DataRow q = mds.Tables["Company941Info"].Rows[0];
+      foreach (string[] v in new[] { new[] { "Total941Employees", "3" }, new[] { "Total941IncomeTaxWithheld", "5000.00" },
+          new[] { "TaxableSocialSecurityWages", "50000.00" }, new[] { "TaxableMedicareWagesTips", "50000.00" } }) {
+        q[v[0]] = v[1];
+      }
+      DataTable t940 = mds.Tables["Company940Info"];
+      t940.Rows.Add(PayrollDataTests.Row(t940, "CompanyID", "C1", "TotalPayments", "50000.00", "PaymentsMoreThan7000", "43000.00",
+        "QuarterFUTALiability4", "56.00", "TotalDeposits", "56.00"));
+      DataTable cr = mds.Tables["Company940StateCreditReductions"];
+      cr.Rows.Add(PayrollDataTests.Row(cr, "CompanyID", "C1", "State", "CA", "FutaTaxableWages", "7000.00",
+        "ReductionRate", "0.009", "CreditReduction", "63.00"));
+      mds.CompanyInfoTable.Rows[0]["ReportingDate"] = reportingDate;
+      return mds;
+    }
+
+    // Lists the filing and builds its row, as a user would.
+    private static FilingInfo Build(MagDataSet mds, string report, string name)
+    {
+      string data = Path.GetFullPath(name + ".xml");
+      mds.XMLExport(data);
+      FormsWindow window = FilerTests.ListAsAUser(data, report);
+      PillBoxHolder holder = FilerTests.Find<PillBoxHolder>(window, c => true);
+      PillBoxControl2 row = FilerTests.Rows(holder).Single();
+      row.FilingInfo.RegistrationInfo.ParentCompanyID = new Random().Next(1, 1000000);
+      row.CheckedForBuild = true;
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        holder.Build();
+      }
+      window.Close();
+      return row.FilingInfo;
+    }
+
+    private static string Totals(FilingInfo fi)
+    {
+      return File.ReadAllText(fi.OutputDirectory + "tot.tmp");
+    }
+
+    [Fact]
+    public void A941BuildsThroughTheSnapshotServiceWithItsTotals()
+    {
+      FilingInfo fi = Build(Data("12/31/2026"), "941", "f941");
+
+      Assert.Equal(FilingStatus.Complete, fi.Status);
+      Assert.Contains("Total Wages\" Value=\"$50,000.00", Totals(fi));
+      Assert.Contains("Number of Employees\" Value=\"3", Totals(fi));
+    }
+
+    [Fact]
+    public void A941WithoutAnEinShowsTheServicesErrors()
+    {
+      MagDataSet mds = Data("12/31/2026");
+      mds.CompanyInfoTable.Rows[0]["EIN"] = "";
+
+      FilingInfo fi = Build(mds, "941", "f941noein");
+
+      Assert.Equal(FilingStatus.Errored, fi.Status);
+      Assert.Contains("EIN", string.Join(" ", fi.Errors.Messages.Values.Cast<System.Collections.ArrayList>().SelectMany(a => a.Cast<string>())));
+    }
+
+    [Fact]
+    public void A940CreditReductionIsTakenAtTheServicesRate()
+    {
+      FilingInfo fi = Build(Data("12/31/2026"), "940", "f940");
+
+      Assert.Equal(FilingStatus.Complete, fi.Status);
+      Assert.Contains("Credit Reduction\" Value=\"$105.00", Totals(fi));
+    }
+
+    [Fact]
+    public void A940Before2011IsBuiltLocallyAndCheckedForABadEin()
+    {
+      MagDataSet mds = Data("12/31/2010");
+      mds.Tables["Company940StateCreditReductions"].Rows.Clear();
+      FilingInfo fi = Build(mds, "940", "f940old");
+
+      Assert.Equal(FilingStatus.Complete, fi.Status);
+      string output = File.ReadAllText(fi.OutputDirectory + "output.txt");
+      Assert.DoesNotContain("INSERT_ETIN", output);
+      Assert.DoesNotContain("INSERT_PROCESS_TYPE", output);
+      Assert.Contains("Total Employers\" Value=\"1", Totals(fi));
+
+      string gsf = fi.OutputDirectory + "output.gsf";
+      File.WriteAllText(gsf, File.ReadAllText(gsf).Replace("<FormBox BoxID=\"EIN9\">9</FormBox>", "<FormBox BoxID=\"EIN9\">X</FormBox>"));
+      new FileBuilder(fi).Build(null);
+      Assert.Equal(1, fi.ErrorCount);
+      Assert.Contains("EIN has missing or invalid digits", File.ReadAllText(fi.OutputDirectory + "log.tmp"));
+    }
+
+    [Fact]
+    public void A941IsSubmittedWithTheSnapshotsNameControlAndGetsAnEFileId()
+    {
+      FilingInfo fi = Build(Data("12/31/2026"), "941", "f941submit");
+      SubmitterWizard wizard;
+      WizardControl wc = WizardTests.Open(fi, out wizard);
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        wc.GoNext();
+        Assert.IsType<Syvetix.Submitter.S94x.NCC>(wc.CurrentPage);
+        TextBox code = WizardTests.All(wc.CurrentPage).OfType<TextBox>().Single(t => t.Tag is Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode);
+        Assert.Equal("C1", ((Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode)code.Tag).CompanyID);
+        code.Text = "ACME";
+        wc.GoNext();
+        wc.GoNext();
+        Assert.IsType<Syvetix.Submitter.S94x.Submit>(wc.CurrentPage);
+        Assert.Equal("File Transmitted", WizardTests.All(wc.CurrentPage).OfType<Label>().Single(l => l.Name == "labTrans").Text);
+      }
+      Assert.StartsWith("EFP", fi.EFileID);
+      wizard.Close();
+    }
+  }
+}
