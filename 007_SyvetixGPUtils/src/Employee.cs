@@ -119,7 +119,10 @@ namespace Syvetix.GPUtils
         public override void Update()
         {
             base.Update();
-            this.address.Update();
+            // An employee built without Fill or Insert has no address loaded, so there is none to
+            // write back.
+            if (this.address != null)
+                this.address.Update();
         }
 
         public override List<string> KeyProperties
@@ -132,6 +135,9 @@ namespace Syvetix.GPUtils
                 }
                 // EMPLOYEEID
                 this.keyProperties.Add("EMPLOYID");
+                // The row id is the table's identity column: SQL Server assigns it, so Update and
+                // Insert must not write it (Fill still reads it).
+                this.keyProperties.Add("DEX_ROW_ID");
 
                 return this.keyProperties;
             }

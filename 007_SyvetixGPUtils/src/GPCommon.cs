@@ -155,6 +155,10 @@ namespace Syvetix.GPUtils
                 this.SystemDB,
                 this.InterID.Replace("'", "''"));
             object o = SqlUtils.ExecuteScalar(cmd, this.Connection);
+            // MAX over no rows is NULL: the catalog is not one of the package's companies.
+            if (o == null || o is DBNull)
+                throw new UserFriendlyException("The database " + this.InterID + " is not a company in " +
+                    this.SystemDB + " (no row in SY01500).");
             // The unbox succeeds only when the scalar is a boxed Int16, that is, a smallint value.
             companyID = (Int16)o;
             

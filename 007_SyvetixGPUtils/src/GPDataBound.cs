@@ -168,7 +168,9 @@ namespace Syvetix.GPUtils
                         // O'Neil becomes COL = 'O''Neil', while an int column holding 5 becomes
                         // COL = 5.
                         string sqltype = ColumnSqlTypes[col];
-                        cmd = cmd + col + " = " + UpdateSqlPrep(info.GetValue(this, null).ToString(),
+                        // A null value is written as NULL, as Insert does.
+                        object val = info.GetValue(this, null);
+                        cmd = cmd + col + " = " + UpdateSqlPrep(val == null ? null : val.ToString(),
                             sqltype);
                         firstpass = false;
                     }
@@ -182,8 +184,14 @@ namespace Syvetix.GPUtils
         public virtual void Insert()
         {
             string cmd = "INSERT INTO " + this.Table;
-            foreach (string col in this.PropertyColumnMap.Values)
+            Type type = this.GetType();
+            foreach (string property in this.PropertyColumnMap.Keys)
             {
+                // Only the columns whose values are written below are listed, so the two lists
+                // stay the same length when a key property (an identity column) is left out.
+                if (this.KeyProperties.Contains(property) || !type.GetProperty(property).CanRead)
+                    continue;
+                string col = this.PropertyColumnMap[property];
                 // The column list opens with a parenthesis on the first column and adds commas
                 // after that.
                 if (cmd == ("INSERT INTO " + this.Table))
@@ -192,7 +200,6 @@ namespace Syvetix.GPUtils
                     cmd = cmd + ", [" + col + "]";
             }
             cmd = cmd + ") VALUES (";
-            Type type = this.GetType();
             bool firstpass = true;
             foreach (string property in this.PropertyColumnMap.Keys)
             {

@@ -26,6 +26,7 @@ namespace Services
             host.Register("/webservice/magnet.asmx", MagNET.Namespace, new MagNET());
             host.Register("/webservices/GSService/GSService.asmx", GSService.Namespace, gsService);
             host.Register(Form94xWebService.ServicePath, Form94xWebService.Namespace, form94x);
+            host.Register("/webservices/propto/webservices.asmx", ProPTO.Namespace, new ProPTO());
 
             Agency agency = new Agency();
 
