@@ -8,6 +8,7 @@ root=$(pwd)
 dotnet build FormsLite.csproj
 dotnet build stubs/Services/Services.csproj
 dotnet build examples/ProPTOExample/ProPTOExample.csproj
+dotnet build examples/ControlsExample/ControlsExample.csproj
 dotnet build tests/FormsLite.Tests.csproj
 
 export MONO_IOMAP=all LANG=en_US.UTF-8

@@ -157,8 +157,10 @@ namespace Syvetix.Controls
             // A new FinderForm2 is created on every call while a table is set, so dialog state is
             // not kept between showings.
             if (this.datasource != null)
+            {
                 this.ff = new FinderForm2(this.datasource);
-            this.ff.dir.Text = this.dir;
+                this.ff.dir.Text = this.dir;
+            }
         }
 
         public DialogResult ShowFormDialog()
@@ -174,13 +176,13 @@ namespace Syvetix.Controls
         public DialogResult ShowFormDialog(bool allowSearch, bool autoFilter, FinderForm2.FinderStyles finderStyle, string initialSearch)
         {
             // Bind must run first so that the options set below land on the dialog that is then
-            // shown modally.
+            // shown modally; with no table there is no dialog to set them on.
             Bind();
+            if (this.ff == null)
+                throw new ArgumentException("The Finder must be initialized with a datasource before displaying the main form.");
             this.ff.AutoFilter = autoFilter;
             this.ff.AllowFind = allowSearch;
             this.ff.FinderStyle = finderStyle;
-            if (this.ff == null)
-                throw new ArgumentException("The Finder must be initialized with a datasource before displaying the main form.");
 
             this.ff.SearchString = initialSearch;
             return ff.ShowDialog();

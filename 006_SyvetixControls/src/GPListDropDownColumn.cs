@@ -151,7 +151,8 @@ namespace Syvetix.Controls
                         | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
             this.combo.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.combo.ItemHeight = 13;
+            // ItemHeight is left to the font: Mono draws no item text in rows shorter than the
+            // font, and 13 is shorter than its default font.
             this.combo.Location = new System.Drawing.Point(0, 0);
             this.combo.Name = "combo";
             this.combo.Size = new System.Drawing.Size(121, 21);

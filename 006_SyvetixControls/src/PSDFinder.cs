@@ -138,14 +138,15 @@ namespace Syvetix.Controls
 
                 firm.ShowDialog();
 
-                // The code and label change only when a handler is attached and the dialog holds a
-                // different code from the current one; the using block disposes the dialog
-                // afterwards.
-                if (psdCodeChanged != null && firm.PSDCode != PSDCode)
+                // The code and label change when a code was picked and it differs from the current
+                // one; a dialog left without picking holds no code. The using block disposes the
+                // dialog afterwards.
+                if (firm.PSDCode != null && firm.PSDCode != PSDCode)
                 {
                     PSDCode = firm.PSDCode;
                     lbPSDDescription.Text = firm.PSDDescription;
-                    psdCodeChanged(this, firm.PSDCode, firm.PSDDescription);
+                    if (psdCodeChanged != null)
+                        psdCodeChanged(this, firm.PSDCode, firm.PSDDescription);
                 }
             }
 		}

@@ -3,7 +3,7 @@
  * description and code pairs into a two-column DataTable that is bound to the grid. Each edit of
  * the filter box rebinds the grid through a new BindingSource that carries a LIKE filter on the
  * description. A double-click, or Return with one row selected, copies that row into PSDCode and
- * PSDDescription and hides the form, and the caller reads those properties afterwards.
+ * PSDDescription and ends the dialog, and the caller reads those properties afterwards.
  */
 using System;
 using System.Collections.Generic;
@@ -91,11 +91,23 @@ namespace Syvetix.Controls.PSDFindForm
                 { ex.Message.ToString(); }
             }
             {
-                // Rebinding drops any filter typed so far; the code column is hidden from view but
-                // can still be read from the row cells.
+                // Rebinding drops any filter typed so far; dgvList_DataBindingComplete hides the
+                // code column.
                 BindingSource bs = new BindingSource();
                 bs.DataSource = dTable;
                 dgvList.DataSource = bs;
+            }
+        }
+
+        /// <summary>
+        /// The grid makes its columns again each time it binds: when AddItems or the filter gives it
+        /// a new source, and under Mono once more when the form is first shown. So the code column
+        /// is hidden from view here, after every binding; it can still be read from the row cells.
+        /// </summary>
+        private void dgvList_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            if (dgvList.Columns.Count > 1)
+            {
                 dgvList.Columns[1].Visible = false;
                 dgvList.Columns[0].AutoSizeMode =
                     DataGridViewAutoSizeColumnMode.Fill;
@@ -135,8 +147,13 @@ namespace Syvetix.Controls.PSDFindForm
                     psdDescription = currentRow.Cells[STR_POLSUB].Value.ToString();
                 }
             }
-            // Hides even with no selection, which leaves PSDCode and PSDDescription unchanged.
-            this.Hide();
+            // Ends the dialog even with no selection, which leaves PSDCode and PSDDescription
+            // unchanged. A modal dialog is ended through DialogResult: under Mono, hiding it ends
+            // ShowDialog but leaves the owner window disabled.
+            if (this.Modal)
+            { this.DialogResult = DialogResult.OK; }
+            else
+            { this.Hide(); }
         }
 
         private void gpPSDSeekText_BoxTextChanged(object sender, EventArgs e)
@@ -256,6 +273,7 @@ namespace Syvetix.Controls.PSDFindForm
             this.dgvList.Size = new System.Drawing.Size(435, 190);
             this.dgvList.TabIndex = 2;
             this.dgvList.DoubleClick += new System.EventHandler(this.dgvList_DoubleClick);
+            this.dgvList.DataBindingComplete += new System.Windows.Forms.DataGridViewBindingCompleteEventHandler(this.dgvList_DataBindingComplete);
             // 
             // gpPSDSeekText
             // 
