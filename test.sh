@@ -21,7 +21,7 @@ if [ -z "$DISPLAY" ]; then
 fi
 
 cd tests/bin/Debug/net48
-rm -f usage.log
+rm -f usage.log ssnv.log
 mono "$root/stubs/Services/bin/Debug/net48/Services.exe" 8731 > services.log 2>&1 &
 started="$started $!"
 for i in $(seq 50); do grep -q ready services.log && break; sleep 0.2; done

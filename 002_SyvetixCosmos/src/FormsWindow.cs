@@ -12,9 +12,9 @@ namespace Syvetix.Cosmos
 {
   /// <summary>
   /// The program's main window: the registration, the payroll data XML and the reports to file give the
-  /// filings (from the maker's catalogue), listed in a PillBoxHolder to build and file. configID names a
-  /// saved configuration, cosmosDirectory the folder the program works in and writes the filings to; both
-  /// are optional.
+  /// filings (from the maker's catalogue), listed in a PillBoxHolder to build and file; Verify SSNs checks their
+  /// employees' SSNs against the SSA's records. configID names a saved configuration, cosmosDirectory the folder
+  /// the program works in and writes the filings to; both are optional.
   /// </summary>
   public class FormsWindow : System.Windows.Forms.Form
   {
@@ -33,7 +33,9 @@ namespace Syvetix.Cosmos
     private Button btnCheckAll;
     private Button btnCheckNone;
     private Button btnBuild;
+    private Button btnVerify;
     private PillBoxHolder holder;
+    private FilingInfo[] listed;
 
     public FormsWindow(string configID, string cosmosDirectory)
     {
@@ -58,6 +60,7 @@ namespace Syvetix.Cosmos
       this.btnCheckAll = new Button();
       this.btnCheckNone = new Button();
       this.btnBuild = new Button();
+      this.btnVerify = new Button();
       this.holder = new PillBoxHolder();
       this.SuspendLayout();
 
@@ -84,6 +87,10 @@ namespace Syvetix.Cosmos
       this.btnList.Size = new System.Drawing.Size(100, 24);
       this.btnList.Text = "List Filings";
       this.btnList.Click += new EventHandler(this.btnList_Click);
+      this.btnVerify.Location = new System.Drawing.Point(672, 38);
+      this.btnVerify.Size = new System.Drawing.Size(100, 24);
+      this.btnVerify.Text = "Verify SSNs";
+      this.btnVerify.Click += new EventHandler(this.btnVerify_Click);
 
       AddLabel("Show:", 8, 108);
       this.cbFilter.DropDownStyle = ComboBoxStyle.DropDownList;
@@ -108,7 +115,7 @@ namespace Syvetix.Cosmos
       this.holder.Location = new System.Drawing.Point(8, 134);
       this.holder.Size = new System.Drawing.Size(764, 420);
 
-      this.Controls.AddRange(new Control[] { txtCompany, txtKey, txtData, btnBrowse, lstReports, btnList, cbFilter,
+      this.Controls.AddRange(new Control[] { txtCompany, txtKey, txtData, btnBrowse, lstReports, btnList, btnVerify, cbFilter,
         btnCheckAll, btnCheckNone, btnBuild, holder });
       this.ClientSize = new System.Drawing.Size(780, 562);
       this.StartPosition = FormStartPosition.CenterScreen;
@@ -215,6 +222,7 @@ namespace Syvetix.Cosmos
       }
       FilingInfo[] fis = (FilingInfo[])filings.ToArray(typeof(FilingInfo));
       holder.Init(fis, registration, false);
+      listed = fis;
 
       cbFilter.Items.Clear();
       cbFilter.Items.Add("All");
@@ -241,6 +249,18 @@ namespace Syvetix.Cosmos
     private void btnBuild_Click(object sender, EventArgs e)
     {
       holder.Build();
+    }
+
+    /// <summary>
+    /// Starts the verification of the employees' SSNs (the stand-alone filer's wizard) for the listed filings.
+    /// </summary>
+    private void btnVerify_Click(object sender, EventArgs e)
+    {
+      if (listed == null || listed.Length == 0) {
+        VisualUtils.ShowError("List the filings first: their payroll data holds the employees to verify.", "No Filings Listed");
+        return;
+      }
+      new StandAloneFilerWizard(listed, registration).Show(this);
     }
   }
 }

@@ -322,10 +322,11 @@ namespace Syvetix.WizardPages
 
 		public override bool WizLeavingPage(NavigationDirection nd)
 		{
-			if(!panPayforReport.Visible)
+			// going back orders nothing
+			if(nd != NavigationDirection.Next || !panPayforReport.Visible)
 				return true;
 
-			string companyname = ws.RegistrationInfo.TheirCompanyName ?? "Unknown";
+			string companyname = ws.RegistrationInfo.TheirCompanyName ?? ws.RegistrationInfo.CompanyName ?? "Unknown";
 
 			if(this.radNoPay.Checked)
 			{

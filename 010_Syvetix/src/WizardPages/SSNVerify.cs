@@ -439,13 +439,13 @@ namespace Syvetix.WizardPages
 						if (field != null) {emp.LastName=field;}
 
 						field=GetXMLValue(xtr, "HireDate");
-						if(field!=null) {try {MathUtils.TryDate(field, out hireDate);}catch{};}
+						if(field!=null) {try {MathUtils.TryDate(field, ref hireDate);}catch{};}
 
 						field=GetXMLValue(xtr, "RehireDate");
-						if(field!=null) {try {MathUtils.TryDate(field, out rehireDate); }catch{};}
+						if(field!=null) {try {MathUtils.TryDate(field, ref rehireDate); }catch{};}
 
 						field=GetXMLValue(xtr, "TerminationDate");
-						if(field!=null) {try {MathUtils.TryDate(field, out termDate); }catch{};}
+						if(field!=null) {try {MathUtils.TryDate(field, ref termDate); }catch{};}
 
 						field=GetXMLValue(xtr,"BirthDate");
 						if (field !=null&& field.Length >0)
@@ -453,7 +453,7 @@ namespace Syvetix.WizardPages
 							try
 							{
 								DateTime tempDate = DateTime.MinValue;
-								MathUtils.TryDate(field, out tempDate);
+								MathUtils.TryDate(field, ref tempDate);
 								emp.BirthDate = tempDate;
 							}
 							catch (Exception)
@@ -649,23 +649,38 @@ namespace Syvetix.WizardPages
 		}
 
 		
+		/// <summary>
+		/// Seconds before the first check of a batch's progress, between checks, and between checks once fewer
+		/// than 50 employees are left.
+		/// </summary>
+		public static int FirstCheckSeconds = 5, CheckSeconds = 30, LastChecksSeconds = 15;
+
+		/// <summary>
+		/// The check of this batch is to stop: the user cancelled it or started another, or the wizard was closed.
+		/// </summary>
+		private bool Stopped(int batchid)
+		{
+			return this.IsDisposed || this.bVerify.Visible || batchid != SSNVBatchID;
+		}
+
 		private void CheckSSNVStatus(object o)
 		{
-			try{Thread.Sleep(5000);}catch{} //make sure after we open it with the BatchID, we'll know.
+			try{Thread.Sleep(FirstCheckSeconds * 1000);}catch{} //make sure after we open it with the BatchID, we'll know.
 
+			int batchid = (int) o;
 			bool retried=false;
 			while(true)
 			{
 				try
 				{
-					int batchid = (int) SSNVBatchID;
-
-					if (this.bVerify.Enabled = this.bVerify.Visible)
+					if (Stopped(batchid))
 						return;//cancelled externally
 
 
 					WS.GSService srv = new WS.GSService();
 					int completedCount = srv.SSNVBatchCompletedCount(batchid);
+					if (Stopped(batchid))
+						return;
 					int place, empsahead=0;
 
 					//they're still waiting in line
@@ -712,11 +727,11 @@ namespace Syvetix.WizardPages
 					}
 
 					retried = false;
-					int wait = 30;
+					int wait = CheckSeconds;
 					int remaining = this.pbVerify.Maximum - this.pbVerify.Value;
 					if (remaining < 50) 
 					{
-						wait = 15;
+						wait = LastChecksSeconds;
 						Logger.WriteToLog("almost done, only " + remaining + " left.");
 					}
 					Thread.Sleep(wait * 1000);
@@ -732,7 +747,15 @@ namespace Syvetix.WizardPages
 					}
 
 					Logger.WriteToLog(e, "Error while verifying employee information in loop.");
-					base.Invoke(new FinishedDelegate(this.FinishedCallback), new object[]{false});
+					try
+					{
+						if (!Stopped(batchid))
+							base.Invoke(new FinishedDelegate(this.FinishedCallback), new object[]{false});
+					}
+					catch(Exception ie)
+					{
+						Logger.WriteToLog(ie, "Could not show the verification's failure.");
+					}
 					return;
 				}
 			}
@@ -783,6 +806,7 @@ namespace Syvetix.WizardPages
 					Syvetix.StandAloneFiler.com.syvetix.www2.GSService service= new StandAloneFiler.com.syvetix.www2.GSService();
 					service.SSNVCancelBatch(StandAloneFiler.StandAloneFilerFactory.FactoryWebKey, SSNVBatchID);
 					Logger.WriteToLog("user went back cancelled ssnv batch# " + SSNVBatchID);
+					SSNVBatchID = 0;
 				}
 				catch(Exception e) 
 				{
