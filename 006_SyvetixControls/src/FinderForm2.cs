@@ -251,32 +251,13 @@ namespace Syvetix.Controls
         {
             if (string.IsNullOrEmpty(text))
                 return null;
-            string like = EscapeLikeValue(text);
+            string like = PSDFindForm.PSDFind.EscapeLikeValue(text);
             StringBuilder sb = new StringBuilder();
             foreach (DataColumn c in view.Table.Columns)
             {
                 if (sb.Length > 0)
                     sb.Append(" or ");
                 sb.Append("Convert([").Append(c.ColumnName).Append("], 'System.String') like '").Append(like).Append("%'");
-            }
-            return sb.ToString();
-        }
-
-        /// <summary>
-        /// Prepares text for a LIKE literal, as PSDFind does: "[", "]", "%" and "*" are wrapped in
-        /// brackets and a quote is doubled.
-        /// </summary>
-        private static string EscapeLikeValue(string value)
-        {
-            StringBuilder sb = new StringBuilder(value.Length);
-            foreach (char ch in value)
-            {
-                if (ch == '[' || ch == ']' || ch == '%' || ch == '*')
-                { sb.Append('[').Append(ch).Append(']'); }
-                else if (ch == '\'')
-                { sb.Append("''"); }
-                else
-                { sb.Append(ch); }
             }
             return sb.ToString();
         }

@@ -197,7 +197,7 @@ namespace Syvetix.Controls.PSDFindForm
         /// wrapped in brackets and a quote is doubled, so "50%" becomes "50[%]" and "O'Hara"
         /// becomes "O''Hara".
         /// </summary>
-        private static string EscapeLikeValue(string value)
+        internal static string EscapeLikeValue(string value)
         {
             StringBuilder sb = new StringBuilder(value.Length);
             foreach (char ch in value)

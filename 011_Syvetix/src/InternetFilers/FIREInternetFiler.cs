@@ -46,17 +46,6 @@ namespace Syvetix.InternetFilers
 			UploadThroughService(path, sendTest, "IRS FIRE system");
 		}
 
-		public override string GetStatus(string efileId, DateTime repDate, out string errors)
-		{
-			if (string.IsNullOrEmpty(efileId))
-			{
-				throw new ArgumentException("No e-file id to look up.", "efileId");
-			}
-			string status = Service.GetSubStatus(StandAloneFiler.SubmitterWizardState.WebKey, efileId, out errors);
-			errors = errors ?? string.Empty;
-			return status;
-		}
-
 		protected override string DefaultTaxType
 		{
 			get

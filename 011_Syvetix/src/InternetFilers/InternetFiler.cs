@@ -82,7 +82,22 @@ namespace Syvetix.InternetFilers
 		public abstract void UploadFile(string path, bool sendTest);
 
 		/// <summary>The status of a submission; errors gets the agency's error text ("" when none).</summary>
-		public abstract string GetStatus(string efileId, DateTime repDate, out string errors);
+		public virtual string GetStatus(string efileId, DateTime repDate, out string errors)
+		{
+			if (string.IsNullOrEmpty(efileId))
+			{
+				throw new ArgumentException("No " + IdName + " to look up.", "efileId");
+			}
+			string status = Service.GetSubStatus(StandAloneFiler.SubmitterWizardState.WebKey, efileId, out errors);
+			errors = errors ?? string.Empty;
+			return status;
+		}
+
+		/// <summary>What the submission's id is called (GetStatus).</summary>
+		protected virtual string IdName
+		{
+			get { return "e-file id"; }
+		}
 
 		/// <summary>Records the submission (with copies of the return and its input) in the maker's database.</summary>
 		public void LogSubmission(EFileInfo info, string companyName)

@@ -118,16 +118,10 @@ namespace Syvetix.InternetFilers
 			}
 		}
 
-		/// <summary>The maker's record of the submission (LogSubmission keeps the state's confirmation number).</summary>
-		public override string GetStatus(string efileId, DateTime repDate, out string errors)
+		/// <summary>LogSubmission keeps the state's confirmation number as the e-file id.</summary>
+		protected override string IdName
 		{
-			if (string.IsNullOrEmpty(efileId))
-			{
-				throw new ArgumentException("No confirmation number to look up.", "efileId");
-			}
-			string status = Service.GetSubStatus(StandAloneFiler.SubmitterWizardState.WebKey, efileId, out errors);
-			errors = errors ?? string.Empty;
-			return status;
+			get { return "confirmation number"; }
 		}
 
 		protected override string DefaultTaxType
