@@ -152,7 +152,7 @@ namespace FormsLite.Tests
       return wc;
     }
 
-    private static void Click(LinkLabel link)
+    internal static void Click(LinkLabel link)
     {
       typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
         .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });

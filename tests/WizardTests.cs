@@ -71,6 +71,22 @@ namespace FormsLite.Tests
     }
 
     [Fact]
+    public void PrintTotalsPrintsTheTotalsPage()
+    {
+      FilingInfo fi = BuiltEeo(FilerTests.EeoData(), "wizprint");
+      SubmitterWizard wizard;
+      WizardControl wc = Open(fi, out wizard);
+      string printer = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "media/printer");
+      if (Directory.Exists(printer)) {
+        Directory.Delete(printer, true);
+      }
+      SsnvTests.Click(All(wc.CurrentPage).OfType<LinkLabel>().Single(l => l.Text == "Print Totals"));
+      Assert.Equal(Shown(wc.CurrentPage), File.ReadAllText(Directory.GetFiles(printer).Single()));
+      Assert.Contains("Total Employees", File.ReadAllText(Directory.GetFiles(printer).Single()));
+      wizard.Close();
+    }
+
+    [Fact]
     public void TheWizardShowsAFilingsErrorsAndGoesNoFurther()
     {
       MagDataSet mds = FilerTests.EeoData();

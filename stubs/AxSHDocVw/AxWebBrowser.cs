@@ -1,7 +1,10 @@
 // Stand-in for outside code: the Internet Explorer WebBrowser ActiveX wrapper (AxSHDocVw), which can't
 // exist under Mono. It shows the text of a local page (the program's own reports) with its tags removed,
-// table cells as tabs and rows as lines, and raises DocumentComplete when the page is shown.
+// table cells as tabs and rows as lines, and raises DocumentComplete when the page is shown. There is no
+// printer here: printing writes that text into the folder that the PrinterFolder setting names (relative to
+// the program's folder unless rooted).
 using System;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Text.RegularExpressions;
@@ -53,6 +56,18 @@ namespace AxSHDocVw
         public string LocationURL
         {
             get { return location; }
+        }
+
+        /// <summary>PRINT writes the shown page's text to the printer folder, under the page's name. Every other
+        /// command does nothing.</summary>
+        public void ExecWB(SHDocVw.OLECMDID cmdID, SHDocVw.OLECMDEXECOPT cmdexecopt, ref object pvaIn, ref object pvaOut)
+        {
+            if (cmdID != SHDocVw.OLECMDID.OLECMDID_PRINT)
+                return;
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory,
+                ConfigurationManager.AppSettings["PrinterFolder"] ?? "media/printer");
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, Path.GetFileNameWithoutExtension(location) + ".txt"), page.Text);
         }
 
         public void Navigate(string url, ref object flags, ref object targetFrameName, ref object postData, ref object headers)

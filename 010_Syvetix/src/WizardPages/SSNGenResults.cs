@@ -152,7 +152,7 @@ namespace Syvetix.WizardPages
 			// 
 			// labMinorProblemslink
 			// 
-			this.labMinorProblemslink.Location = new System.Drawing.Point(296, 32);
+			this.labMinorProblemslink.Location = new System.Drawing.Point(296, 52);
 			this.labMinorProblemslink.Name = "labMinorProblemslink";
 			this.labMinorProblemslink.Size = new System.Drawing.Size(160, 23);
 			this.labMinorProblemslink.TabIndex = 4;
@@ -173,7 +173,7 @@ namespace Syvetix.WizardPages
 			this.panPayforReport.Controls.Add(this.label2);
 			this.panPayforReport.Controls.Add(this.labWrongEmps);
 			this.panPayforReport.Controls.Add(this.label1);
-			this.panPayforReport.Location = new System.Drawing.Point(8, 56);
+			this.panPayforReport.Location = new System.Drawing.Point(8, 76);
 			this.panPayforReport.Name = "panPayforReport";
 			this.panPayforReport.Size = new System.Drawing.Size(544, 224);
 			this.panPayforReport.TabIndex = 5;
@@ -271,7 +271,7 @@ namespace Syvetix.WizardPages
 			// labMinorProblems
 			// 
 			this.labMinorProblems.ForeColor = System.Drawing.Color.Black;
-			this.labMinorProblems.Location = new System.Drawing.Point(16, 32);
+			this.labMinorProblems.Location = new System.Drawing.Point(16, 52);
 			this.labMinorProblems.Name = "labMinorProblems";
 			this.labMinorProblems.Size = new System.Drawing.Size(304, 23);
 			this.labMinorProblems.TabIndex = 6;

@@ -327,6 +327,7 @@ namespace Syvetix.WizardPages
 			{
 				this.Cursor = System.Windows.Forms.Cursors.WaitCursor;		
 				object omitted = null;
+				ie.ExecWB(SHDocVw.OLECMDID.OLECMDID_PRINT, SHDocVw.OLECMDEXECOPT.OLECMDEXECOPT_DODEFAULT, ref omitted, ref omitted);
 			}
 			catch (Exception ex)
 			{
