@@ -6,7 +6,7 @@ using System.Windows.Forms;
 namespace FormsLite.Tests
 {
   // Answers the modal dialogs a page opens while a test drives it, as a user would: a message box with one of
-  // the given buttons (the first that it has), a file dialog with a file name. Records the message boxes' captions.
+  // the given buttons (the first that it has), a file dialog (save or open) with a file name. Records the message boxes' captions.
   internal class Dialogs : IDisposable
   {
     private readonly Timer timer = new Timer();
@@ -52,7 +52,7 @@ namespace FormsLite.Tests
           handled.Add(form);
           OnForm(form);
         } else if (type == "DialogForm" && FileName != null) {
-          Button save = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save");
+          Button save = All(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Save" || b.Text.Replace("&", "") == "Open");
           if (save != null) {
             int row = save.PointToScreen(System.Drawing.Point.Empty).Y;
             All(form).OfType<ComboBox>().OrderBy(c => Math.Abs(c.PointToScreen(System.Drawing.Point.Empty).Y - row)).First().Text = FileName;

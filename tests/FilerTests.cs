@@ -40,6 +40,12 @@ namespace FormsLite.Tests
       return holder.Controls.OfType<PillBoxControl2>().ToArray();
     }
 
+    // The rows of the window's second list, the filings to file.
+    internal static PillBoxControl2[] ToFile(FormsWindow window)
+    {
+      return Rows(window.Controls.OfType<PillBoxHolder>().Last());
+    }
+
     // The window as a user fills it: registration, data file, the reports, then List Filings.
     internal static FormsWindow ListAsAUser(string data, params string[] reports)
     {
@@ -103,6 +109,10 @@ namespace FormsLite.Tests
       Assert.Equal(FilingStatus.Critical, w2.FilingInfo.Status);
       Assert.Equal("1 Error(s) Occured", w2.FilingInfo.StatusString);
       Assert.False(File.Exists(w2.FilingInfo.OutputDirectory + "W2REPORT.txt"));
+      using (Dialogs dialogs = new Dialogs("OK")) {
+        SsnvTests.Click(WizardTests.All(ToFile(window).Single()).OfType<LinkLabel>().Single());
+        Assert.Equal(new[] { "Critical Error" }, dialogs.Captions);
+      }
       window.Close();
     }
 
@@ -191,24 +201,34 @@ namespace FormsLite.Tests
     }
 
     [Fact]
-    public void CompleteFormTakesTheMissingValuesThatTheRebuildUses()
+    public void TheRowToFileOfAFilingThatLacksAValueOpensCompleteFormWhoseValueTheRebuildUses()
     {
       MagDataSet mds = PayrollDataTests.MakeData("C1", "E1", "50000.00");
       string data = WriteData(mds, "sutadata.xml");
       FormsWindow window = ListAsAUser(data, "SUTA");
       FilingInfo fi = Rows(Find<PillBoxHolder>(window, c => true)).Single().FilingInfo;
-      window.Close();
+      // The engine's build for the data's own company, which finds no SUTA id (the program's own build stops at
+      // the licence check); the row then holds it as built with errors.
       Directory.CreateDirectory(fi.OutputDirectory);
       new InternalDll().ProduceMM("", Company, data, 501, fi.OutputDirectory, "log.tmp", null);
+      fi.Status = FilingStatus.Errored;
+      Find<Button>(window, b => b.Text == "Build").PerformClick();
 
-      CompleteForm form = new CompleteForm(fi.OutputDirectory + "completelist.xml");
-      Assert.True(form.CanBeShown);
-      form.Show();
-      CompletionItemCtrl item = form.Controls.OfType<Panel>().Single().Controls.OfType<CompletionItemCtrl>().Single();
-      item.Controls.OfType<TextBox>().Single().Text = "87654321";
-      Find<Button>(form, b => b.Text == "OK").PerformClick();
+      LinkLabel link = WizardTests.All(ToFile(window).Single()).OfType<LinkLabel>().Single();
+      Assert.Equal("Click to provide information", link.Text);
+      bool completed = false;
+      using (Dialogs dialogs = new Dialogs("OK")) {
+        dialogs.OnForm = form => {
+          CompletionItemCtrl item = form.Controls.OfType<Panel>().Single().Controls.OfType<CompletionItemCtrl>().Single();
+          item.Controls.OfType<TextBox>().Single().Text = "87654321";
+          Find<Button>(form, b => b.Text == "OK").PerformClick();
+          completed = form is CompleteForm;
+        };
+        SsnvTests.Click(link);
+      }
+      window.Close();
 
-      Assert.Equal(DialogResult.OK, form.DialogResult);
+      Assert.True(completed);
       new InternalDll().ProduceMM("", Company, data, 501, fi.OutputDirectory, "log.tmp", null);
       Assert.StartsWith("E87654321ACME PAYROLL C1", File.ReadAllLines(fi.OutputDirectory + "CASUTA.txt")[0]);
       Assert.False(new CompleteForm(fi.OutputDirectory + "completelist.xml").CanBeShown);

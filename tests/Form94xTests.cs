@@ -38,21 +38,27 @@ namespace FormsLite.Tests
       return mds;
     }
 
-    // Lists the filing and builds its row, as a user would.
-    private static FilingInfo Build(MagDataSet mds, string report, string name)
+    // Lists the filing and builds its row in the window, as a user would; the window stays open.
+    private static FormsWindow BuildInWindow(MagDataSet mds, string report, string name)
     {
       string data = Path.GetFullPath(name + ".xml");
       mds.XMLExport(data);
       FormsWindow window = FilerTests.ListAsAUser(data, report);
-      PillBoxHolder holder = FilerTests.Find<PillBoxHolder>(window, c => true);
-      PillBoxControl2 row = FilerTests.Rows(holder).Single();
+      PillBoxControl2 row = FilerTests.Rows(FilerTests.Find<PillBoxHolder>(window, c => true)).Single();
       row.FilingInfo.RegistrationInfo.ParentCompanyID = new Random().Next(1, 1000000);
       row.CheckedForBuild = true;
       using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
-        holder.Build();
+        FilerTests.Find<Button>(window, b => b.Text == "Build").PerformClick();
       }
+      return window;
+    }
+
+    private static FilingInfo Build(MagDataSet mds, string report, string name)
+    {
+      FormsWindow window = BuildInWindow(mds, report, name);
+      FilingInfo fi = FilerTests.ToFile(window).Single().FilingInfo;
       window.Close();
-      return row.FilingInfo;
+      return fi;
     }
 
     private static string Totals(FilingInfo fi)
@@ -112,11 +118,12 @@ namespace FormsLite.Tests
     }
 
     [Fact]
-    public void A941IsSubmittedWithTheSnapshotsNameControlAndGetsAnEFileId()
+    public void A941IsSubmittedWithTheSnapshotsNameControlAndReopensFromItsHistoryToItsStatus()
     {
-      FilingInfo fi = Build(Data("12/31/2026"), "941", "f941submit");
+      FormsWindow window = BuildInWindow(Data("12/31/2026"), "941", "f941submit");
       SubmitterWizard wizard;
-      WizardControl wc = WizardTests.Open(fi, out wizard);
+      WizardControl wc = WizardTests.OpenFromRow(FilerTests.ToFile(window).Single(), out wizard);
+      FilingInfo fi = FilerTests.ToFile(window).Single().FilingInfo;
       using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
         wc.GoNext();
         Assert.IsType<Syvetix.Submitter.S94x.NCC>(wc.CurrentPage);
@@ -129,7 +136,20 @@ namespace FormsLite.Tests
         Assert.Equal("File Transmitted", WizardTests.All(wc.CurrentPage).OfType<Label>().Single(l => l.Name == "labTrans").Text);
       }
       Assert.StartsWith("EFP", fi.EFileID);
+      wc.Finish();
+
+      using (Dialogs dialogs = new Dialogs("OK")) {
+        dialogs.FileName = (fi.OutputDirectory + "fi.dat").Replace('\\', '/');
+        FilerTests.Find<Button>(window, b => b.Text == "Open Filed...").PerformClick();
+      }
+      PillBoxControl2 reopened = FilerTests.ToFile(window).Single();
+      Assert.NotSame(fi, reopened.FilingInfo);
+      wc = WizardTests.OpenFromRow(reopened, out wizard);
+      wc.GoNext();
+      Assert.IsType<Syvetix.Submitter.S94x.Status>(wc.CurrentPage);
+      Assert.Equal(fi.EFileID, WizardTests.All(wc.CurrentPage).OfType<Label>().Single(l => l.Name == "labEFileID").Text);
       wizard.Close();
+      window.Close();
     }
   }
 }

@@ -33,6 +33,14 @@ namespace FormsLite.Tests
       return wizard.Controls.OfType<WizardControl>().Single();
     }
 
+    // Clicks a row's link in the window's list to file, as a user would, and gives the wizard it opens.
+    internal static WizardControl OpenFromRow(PillBoxControl2 row, out SubmitterWizard wizard)
+    {
+      SsnvTests.Click(All(row).OfType<LinkLabel>().Single());
+      wizard = Application.OpenForms.OfType<SubmitterWizard>().Last();
+      return wizard.Controls.OfType<WizardControl>().Single();
+    }
+
     private static string Shown(Control page)
     {
       return FilerTests.Find<AxSHDocVw.AxWebBrowser>(page, b => true).Controls.OfType<TextBox>().Single().Text;
@@ -54,11 +62,13 @@ namespace FormsLite.Tests
     }
 
     [Fact]
-    public void TheWizardShowsABuiltFilingsTotalsAndRoutesToItsSubmitter()
+    public void ABuiltFilingsRowOpensTheWizardWhichShowsItsTotalsAndRoutesToItsSubmitter()
     {
-      FilingInfo fi = BuiltEeo(FilerTests.EeoData(), "wizeeo");
+      FormsWindow window = FilerTests.ListAsAUser(FilerTests.WriteData(FilerTests.EeoData(), "wizeeo.xml"), "EEO-1");
+      FilerTests.Rows(FilerTests.Find<PillBoxHolder>(window, c => true)).Single().CheckedForBuild = true;
+      FilerTests.Find<Button>(window, b => b.Text == "Build").PerformClick();
       SubmitterWizard wizard;
-      WizardControl wc = Open(fi, out wizard);
+      WizardControl wc = OpenFromRow(FilerTests.ToFile(window).Single(), out wizard);
 
       ViewFilingInfo first = Assert.IsType<ViewFilingInfo>(wc.CurrentPage);
       Assert.Contains("Total Employees", Shown(first));
@@ -68,6 +78,7 @@ namespace FormsLite.Tests
       wc.GoBack();
       Assert.Same(first, wc.CurrentPage);
       wizard.Close();
+      window.Close();
     }
 
     [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows.Forms;
 using Syvetix.GSUtils;
 using Syvetix.Registration;
@@ -12,7 +13,8 @@ namespace Syvetix.Cosmos
 {
   /// <summary>
   /// The program's main window: the registration, the payroll data XML and the reports to file give the
-  /// filings (from the maker's catalogue), listed in a PillBoxHolder to build and file; Verify SSNs checks their
+  /// filings (from the maker's catalogue), listed in a PillBoxHolder to build; the built filings, or one filed
+  /// earlier and opened from its fi.dat, are listed in a second one to file. Verify SSNs checks their
   /// employees' SSNs against the SSA's records. configID names a saved configuration, cosmosDirectory the folder
   /// the program works in and writes the filings to; both are optional.
   /// </summary>
@@ -34,7 +36,9 @@ namespace Syvetix.Cosmos
     private Button btnCheckNone;
     private Button btnBuild;
     private Button btnVerify;
+    private Button btnOpen;
     private PillBoxHolder holder;
+    private PillBoxHolder submitHolder;
     private FilingInfo[] listed;
 
     public FormsWindow(string configID, string cosmosDirectory)
@@ -61,7 +65,9 @@ namespace Syvetix.Cosmos
       this.btnCheckNone = new Button();
       this.btnBuild = new Button();
       this.btnVerify = new Button();
+      this.btnOpen = new Button();
       this.holder = new PillBoxHolder();
+      this.submitHolder = new PillBoxHolder();
       this.SuspendLayout();
 
       AddLabel("Company name:", 8, 12);
@@ -109,14 +115,23 @@ namespace Syvetix.Cosmos
       this.btnBuild.Size = new System.Drawing.Size(100, 24);
       this.btnBuild.Text = "Build";
       this.btnBuild.Click += new EventHandler(this.btnBuild_Click);
+      this.btnOpen.Location = new System.Drawing.Point(566, 102);
+      this.btnOpen.Size = new System.Drawing.Size(100, 24);
+      this.btnOpen.Text = "Open Filed...";
+      this.btnOpen.Click += new EventHandler(this.btnOpen_Click);
 
-      this.holder.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+      this.holder.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
       this.holder.BorderStyle = BorderStyle.Fixed3D;
       this.holder.Location = new System.Drawing.Point(8, 134);
-      this.holder.Size = new System.Drawing.Size(764, 420);
+      this.holder.Size = new System.Drawing.Size(764, 200);
+      AddLabel("To file:", 8, 342);
+      this.submitHolder.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+      this.submitHolder.BorderStyle = BorderStyle.Fixed3D;
+      this.submitHolder.Location = new System.Drawing.Point(8, 360);
+      this.submitHolder.Size = new System.Drawing.Size(764, 194);
 
       this.Controls.AddRange(new Control[] { txtCompany, txtKey, txtData, btnBrowse, lstReports, btnList, btnVerify, cbFilter,
-        btnCheckAll, btnCheckNone, btnBuild, holder });
+        btnCheckAll, btnCheckNone, btnOpen, btnBuild, holder, submitHolder });
       this.ClientSize = new System.Drawing.Size(780, 562);
       this.StartPosition = FormStartPosition.CenterScreen;
       this.Text = "FormsLite";
@@ -248,7 +263,31 @@ namespace Syvetix.Cosmos
 
     private void btnBuild_Click(object sender, EventArgs e)
     {
-      holder.Build();
+      submitHolder.Init(holder.Build(), registration, true);
+    }
+
+    /// <summary>
+    /// Reads back a filing that its build or its submission saved to fi.dat in its output folder, and lists it to
+    /// file from its history (its submitter's status pages).
+    /// </summary>
+    private void btnOpen_Click(object sender, EventArgs e)
+    {
+      OpenFileDialog ofd = new OpenFileDialog();
+      ofd.Filter = "Filed filings (fi.dat)|fi.dat|All files (*.*)|*.*";
+      if (ofd.ShowDialog(this) != DialogResult.OK) {
+        return;
+      }
+      try {
+        FilingInfo fi;
+        using (FileStream fs = new FileStream(ofd.FileName, FileMode.Open, FileAccess.Read)) {
+          fi = (FilingInfo)new BinaryFormatter().Deserialize(fs);
+        }
+        fi.FromHistory = true;
+        submitHolder.Init(new FilingInfo[] { fi }, fi.RegistrationInfo, true);
+      } catch (Exception ex) {
+        Logger.WriteToLog(ex, "Error reading a filed filing.");
+        VisualUtils.ShowError("The filing could not be read.  More information: " + ex.Message, "Unable to Open Filing");
+      }
     }
 
     /// <summary>
