@@ -28,14 +28,22 @@ namespace FormsLite.Tests
       }
     }
 
+    // The wizard of a state filing, past its choice of submission methods with the one named chosen.
+    private static WizardControl Open(string report, int specId, string method, out SubmitterWizard wizard)
+    {
+      WizardControl wc = WizardTests.Open(WizardTests.EngineBuilt(report, specId, "Internet"), out wizard);
+      wc.GoNext();
+      WizardTests.All(Assert.IsType<FilingOption>(wc.CurrentPage)).OfType<RadioButton>().Single(r => r.Text == method).Checked = true;
+      wc.GoNext();
+      return wc;
+    }
+
     [Fact]
     public void ANewHireReportIsUploadedToTheStateSiteAndConfirmed()
     {
-      FilingInfo fi = WizardTests.EngineBuilt("New Hire", 601, "Internet");
       SubmitterWizard wizard;
-      WizardControl wc = WizardTests.Open(fi, out wizard);
+      WizardControl wc = Open("New Hire", 601, "Website Upload AUTO", out wizard);
       using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
-        wc.GoNext();
         Assert.IsType<LoginInformation>(wc.CurrentPage);
         LogIn(wc.CurrentPage, "demo123");
         wc.GoNext();
@@ -54,11 +62,9 @@ namespace FormsLite.Tests
     [Fact]
     public void AWrongPasswordIsReportedAsTheSiteRefusesIt()
     {
-      FilingInfo fi = WizardTests.EngineBuilt("New Hire", 601, "Internet");
       SubmitterWizard wizard;
-      WizardControl wc = WizardTests.Open(fi, out wizard);
+      WizardControl wc = Open("New Hire", 601, "Website Upload AUTO", out wizard);
       using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
-        wc.GoNext();
         LogIn(wc.CurrentPage, "wrong");
         wc.GoNext();
         wc.GoNext();
@@ -72,11 +78,9 @@ namespace FormsLite.Tests
     [Fact]
     public void ASutaReportIsFiledByTheScriptWithTheParametersAskedFor()
     {
-      FilingInfo fi = WizardTests.EngineBuilt("SUTA", 501, "Internet");
       SubmitterWizard wizard;
-      WizardControl wc = WizardTests.Open(fi, out wizard);
+      WizardControl wc = Open("SUTA", 501, "Website Upload AUTO", out wizard);
       using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
-        wc.GoNext();
         LoginInfoSUTA login = Assert.IsType<LoginInfoSUTA>(wc.CurrentPage);
         LoginParameter[] asked = WizardTests.All(login).OfType<LoginParameter>().ToArray();
         Assert.Equal(new[] { "@UserID", "@Password", "@FEIN" }, asked.Select(p => p.Parameter));
@@ -95,6 +99,17 @@ namespace FormsLite.Tests
       string efileId = ((InternetSubmitterWizardState)wc.CurrentPage.State).EFileID;
       Assert.StartsWith("CA2", efileId);
       Assert.Contains(File.ReadAllLines(Received(Path.Combine("agency", "received.log"))), line => line.Contains(efileId));
+      wizard.Close();
+    }
+
+    [Fact]
+    public void TheEMailMethodLeadsToItsInstructions()
+    {
+      SubmitterWizard wizard;
+      WizardControl wc = Open("SUTA", 501, "EMAIL", out wizard);
+      Instructions page = Assert.IsType<Instructions>(wc.CurrentPage);
+      LinkLabel step = WizardTests.All(page).OfType<LinkLabel>().Single(l => l.Text.StartsWith("E-mail the saved file"));
+      Assert.Equal("mailto:efile@agency.example", (string)step.Links[0].LinkData);
       wizard.Close();
     }
 

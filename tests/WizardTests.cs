@@ -159,6 +159,8 @@ namespace FormsLite.Tests
       fi.OutputFileName = fi.OutputDirectory + new InternalDll().ProduceMM("", "Acme Payroll C1", data, specId, fi.OutputDirectory, "log.tmp", null);
       fi.ReadLogFile(fi.OutputDirectory + "log.tmp");
       fi.ErrorCount = 0;
+      FileBuilder.FillMediaLabel(fi);
+      FileBuilder.FillTransmittalInfos(fi);
       return fi;
     }
 
@@ -169,8 +171,17 @@ namespace FormsLite.Tests
       }
     }
 
+    // The media chosen on ChooseMedia, then the SaveMedia page with its drives.
+    private static ComboBox DrivesForMedia(WizardControl wc, string media)
+    {
+      wc.GoNext();
+      All(Assert.IsType<ChooseMedia>(wc.CurrentPage)).OfType<ComboBox>().Single().SelectedItem = media;
+      wc.GoNext();
+      return All(Assert.IsType<SaveMedia>(wc.CurrentPage)).OfType<ComboBox>().Single();
+    }
+
     [Fact]
-    public void MediaFilingWritesTheEFileToTheDiscAndEndsSubmitted()
+    public void MediaFilingWritesTheEFileToTheDiscShowsItsLabelAndTransmittalAndEndsSubmitted()
     {
       FilingInfo fi = EngineBuilt("SUTA", 501, "Media");
       bool submitted = false;
@@ -178,19 +189,47 @@ namespace FormsLite.Tests
       SubmitterWizard wizard;
       WizardControl wc = Open(fi, out wizard);
       using (Dialogs dialogs = new Dialogs("OK")) {
-        wc.GoNext();
-        SaveMedia save = Assert.IsType<SaveMedia>(wc.CurrentPage);
-        ComboBox drives = All(save).OfType<ComboBox>().Single();
-        All(save).OfType<Button>().Single(b => b.Text.Contains("Save")).PerformClick();
+        ComboBox drives = DrivesForMedia(wc, "CD");
+        All(wc.CurrentPage).OfType<Button>().Single(b => b.Text.Contains("Save")).PerformClick();
         Assert.True(File.Exists(Path.Combine(drives.Text, "CASUTA.txt")));
         Assert.Equal(File.ReadAllText(fi.OutputFileName), File.ReadAllText(Path.Combine(drives.Text, "CASUTA.txt")));
         wc.GoNext();
-        Assert.IsType<LabelPage>(wc.CurrentPage);
+        LabelPage label = Assert.IsType<LabelPage>(wc.CurrentPage);
+        Assert.Equal(new[] { "Acme Payroll C1", "EIN: 123456789", "Quarter ending: 12/31/2026", "Employee records: 1" },
+          All(label).OfType<RichTextBox>().Single(r => r.Name == "richMedia").Lines.Where(l => l.Length > 0));
+        wc.GoNext();
+        TransControl form = All(Assert.IsType<TransForm>(wc.CurrentPage)).OfType<TransControl>().Single();
+        Assert.Equal("DE 9 Quarterly Contribution Return and Report of Wages", All(form).OfType<Label>().Single(l => l.Name == "labName").Text);
+        Assert.Equal("Mail it with the media: Acme Payroll C1, EIN 123456789, quarter ending 12/31/2026, 1 employee records.",
+          All(form).OfType<Label>().Single(l => l.Name == "labDesc").Text);
+        string[] shown = null;
+        dialogs.OnForm = screen => {
+          shown = All(screen).OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToArray();
+          screen.Close();
+        };
+        SsnvTests.Click(All(form).OfType<LinkLabel>().Single(l => l.Name == "linkGreen"));
+        Assert.Superset(new System.Collections.Generic.HashSet<string> { "Acme Payroll C1", "123456789", "12/31/2026" },
+          new System.Collections.Generic.HashSet<string>(shown));
         wc.GoNext();
         Assert.IsType<DiskDone>(wc.CurrentPage);
         wc.Finish();
       }
       Assert.True(submitted);
+    }
+
+    [Fact]
+    public void ADisketteChosenForMediaFilingIsTheRemovableDriveTheEFileIsSavedTo()
+    {
+      FilingInfo fi = EngineBuilt("SUTA", 501, "Media");
+      SubmitterWizard wizard;
+      WizardControl wc = Open(fi, out wizard);
+      using (Dialogs dialogs = new Dialogs("OK")) {
+        ComboBox drives = DrivesForMedia(wc, "Diskette");
+        Assert.Equal(Syvetix.Diskette.Kernel32.RemovableDrive + " Drive", drives.Text);
+        All(wc.CurrentPage).OfType<Button>().Single(b => b.Text.Contains("Save")).PerformClick();
+      }
+      Assert.Equal(File.ReadAllText(fi.OutputFileName), File.ReadAllText(Syvetix.Diskette.Kernel32.RemovableDrive + "CASUTA.txt"));
+      wizard.Close();
     }
 
     [Fact]

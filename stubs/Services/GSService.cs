@@ -44,11 +44,11 @@ namespace Services
             }
         }
 
-        // Media options are all "CD" (DisketteSubmitter). Internet formats: "AUTO" for W-2
+        // Media options are "CD" (DisketteSubmitter), and "Diskette" too for California. Internet formats: "AUTO" for W-2
         // (FedW2AutoSubmitter, by spec 356), 1099 (FireSubmitter), 94x (Submitter94x) and EEO
         // (EEOSubmitter; InternetSubmitter and DisketteSubmitter both refuse "AUTO");
         // "Website Upload AUTO" for the California filings (InternetSubmitter's automatic upload;
-        // it refuses California SUTA/new hire formats containing "AUTOMAT").
+        // it refuses California SUTA/new hire formats containing "AUTOMAT"), and "EMAIL" too for California.
         private static readonly Entry[] Catalogue =
         {
             new Entry("W2", "W2", "", true, 356, "W2REPORT.txt", "AUTO",
@@ -176,6 +176,27 @@ namespace Services
                     "Label the CD with the company name, EIN and reporting period.",
                     "Mail the CD with its transmittal to the address below.")
             };
+            // The California filings' submitters (InternetSubmitter, DisketteSubmitter) also take an e-mail
+            // option and diskettes; each federal filing's own submitter files its options alike.
+            if (!entry.Federal)
+            {
+                group.InternetOptions = new EFileOptionWS[]
+                {
+                    group.InternetOptions[0],
+                    Option(entry, "EMAIL", "E-mail to the " + entry.AgencyName,
+                        "E-mail the saved file as an attachment to {url=\"mailto:efile@agency.example\" display=\"efile@agency.example\"}.",
+                        "Put the company name, EIN and reporting period in the subject.",
+                        "Keep the reply that confirms its receipt.")
+                };
+                group.MediaOptions = new EFileOptionWS[]
+                {
+                    group.MediaOptions[0],
+                    Option(entry, "Diskette", "Diskette mailed to the " + entry.AgencyName,
+                        "Write the file " + entry.FileName + " to a formatted diskette.",
+                        "Label the diskette with the company name, EIN and reporting period.",
+                        "Mail the diskette with its transmittal to the address below.")
+                };
+            }
             return group;
         }
 

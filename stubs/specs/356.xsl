@@ -5,6 +5,19 @@
   <xsl:template match="/">
     <xsl:variable name="sub" select="NewDataSet/Company[@IsSubmitter='1']"/>
     <W2File IsRecord="True" SpecId="356" Jurisdiction="US-FEDERAL" MagMediaType="W-2 EFile" FileName="W2REPORT.txt" FormName="W-2" Description="Federal W-2 electronic file" CompanyName="{$sub/CompanyName/@Value}" ReportingDate="{$sub/ReportingDate/@Value}">
+      <!-- The media label and the transmittal letter (the engine writes label.tmp and transmittal.html from them). -->
+      <Label IsPreprocessee="True">
+        <LabelCompany Value="{$sub/CompanyName/@Value}" WriteLine="True"/>
+        <LabelEIN Value="EIN: {$sub/EIN/@Value}" WriteLine="True"/>
+        <LabelPeriod Value="Year ending: {$sub/ReportingDate/@Value}" WriteLine="True"/>
+        <LabelRecords Value="Employee records: {count(NewDataSet/Company/Employees/Employee)}" WriteLine="True"/>
+      </Label>
+      <TransmittalLetter IsPreprocessee="True">
+        <Form Name="W-3">
+          <FormName Value="&lt;i&gt;&lt;u&gt;W-3 Transmittal of Wage and Tax Statements&lt;/u&gt;&lt;/i&gt;"/>
+          <FormDescription Value="&lt;br&gt;Mail it with the media: {$sub/CompanyName/@Value}, EIN {$sub/EIN/@Value}, year ending {$sub/ReportingDate/@Value}, {count(NewDataSet/Company/Employees/Employee)} employee records."/>
+        </Form>
+      </TransmittalLetter>
       <xsl:for-each select="NewDataSet/Company">
         <EmployerRecord IsRecord="True" DefineNames="Company" DefineVals="{CompanyName/@Value}">
           <RecordIdentifier Value="RE" Start="1" Length="2" Constant="True"/>

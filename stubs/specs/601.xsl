@@ -5,6 +5,19 @@
   <xsl:template match="/">
     <xsl:variable name="sub" select="NewDataSet/Company[@IsSubmitter='1']"/>
     <NewHireFile IsRecord="True" SpecId="601" Jurisdiction="CA-CALIFORNIA" MagMediaType="New Hire" FileName="CANEWHIRE.txt" FormName="DE 34" Description="California new hire report" CompanyName="{$sub/CompanyName/@Value}" ReportingDate="{$sub/ReportingDate/@Value}">
+      <!-- The media label and the transmittal letter (the engine writes label.tmp and transmittal.html from them). -->
+      <Label IsPreprocessee="True">
+        <LabelCompany Value="{$sub/CompanyName/@Value}" WriteLine="True"/>
+        <LabelEIN Value="EIN: {$sub/EIN/@Value}" WriteLine="True"/>
+        <LabelPeriod Value="Period ending: {$sub/ReportingDate/@Value}" WriteLine="True"/>
+        <LabelRecords Value="Employee records: {count(NewDataSet/Company/Employees/Employee[myFunc:isTrue(string(NewHireIndicator/@Value))])}" WriteLine="True"/>
+      </Label>
+      <TransmittalLetter IsPreprocessee="True">
+        <Form Name="DE 34">
+          <FormName Value="&lt;i&gt;&lt;u&gt;DE 34 Report of New Employee(s)&lt;/u&gt;&lt;/i&gt;"/>
+          <FormDescription Value="&lt;br&gt;Mail it with the media: {$sub/CompanyName/@Value}, EIN {$sub/EIN/@Value}, period ending {$sub/ReportingDate/@Value}, {count(NewDataSet/Company/Employees/Employee[myFunc:isTrue(string(NewHireIndicator/@Value))])} employee records."/>
+        </Form>
+      </TransmittalLetter>
       <xsl:for-each select="NewDataSet/Company">
         <EmployerRecord IsRecord="True" DefineNames="Company" DefineVals="{CompanyName/@Value}">
           <RecordIdentifier Value="E" Start="1" Length="1" Constant="True"/>

@@ -77,6 +77,7 @@ namespace Syvetix.Diskette
 		    {
 		        linkGreen.Visible = true;
 		        linkGreen.Text = "Partially Completed Form";
+		        linkGreen.LinkArea = new LinkArea(0, linkGreen.Text.Length);
 		    }
 		    else
 		        linkGreen.Visible = false;
