@@ -162,42 +162,36 @@ namespace Services
             group.SubType = entry.SubType;
             group.JurisdictionAbbr = Abbr(entry);
             group.JurisdictionName = Jurisdiction(entry);
-            group.InternetOptions = new EFileOptionWS[]
+            List<EFileOptionWS> internet = new List<EFileOptionWS>
             {
                 Option(entry, entry.InternetFormat, entry.InternetDescription,
                     "Check the company's contact information.",
                     "Submit the file; it is sent to the " + entry.AgencyName + ".  To file by hand, upload it on {url=\"" + BaseUrl + "agency/\" display=\"the agency's site\"}.",
                     "Keep the confirmation number that comes back.")
             };
-            group.MediaOptions = new EFileOptionWS[]
-            {
-                Option(entry, "CD", "CD mailed to the " + entry.AgencyName,
-                    "Write the file " + entry.FileName + " to a recordable CD.",
-                    "Label the CD with the company name, EIN and reporting period.",
-                    "Mail the CD with its transmittal to the address below.")
-            };
+            List<EFileOptionWS> media = new List<EFileOptionWS> { Media(entry, "CD", "CD", "recordable CD") };
             // The California filings' submitters (InternetSubmitter, DisketteSubmitter) also take an e-mail
             // option and diskettes; each federal filing's own submitter files its options alike.
             if (!entry.Federal)
             {
-                group.InternetOptions = new EFileOptionWS[]
-                {
-                    group.InternetOptions[0],
-                    Option(entry, "EMAIL", "E-mail to the " + entry.AgencyName,
-                        "E-mail the saved file as an attachment to {url=\"mailto:efile@agency.example\" display=\"efile@agency.example\"}.",
-                        "Put the company name, EIN and reporting period in the subject.",
-                        "Keep the reply that confirms its receipt.")
-                };
-                group.MediaOptions = new EFileOptionWS[]
-                {
-                    group.MediaOptions[0],
-                    Option(entry, "Diskette", "Diskette mailed to the " + entry.AgencyName,
-                        "Write the file " + entry.FileName + " to a formatted diskette.",
-                        "Label the diskette with the company name, EIN and reporting period.",
-                        "Mail the diskette with its transmittal to the address below.")
-                };
+                internet.Add(Option(entry, "EMAIL", "E-mail to the " + entry.AgencyName,
+                    "E-mail the saved file as an attachment to {url=\"mailto:efile@agency.example\" display=\"efile@agency.example\"}.",
+                    "Put the company name, EIN and reporting period in the subject.",
+                    "Keep the reply that confirms its receipt."));
+                media.Add(Media(entry, "Diskette", "diskette", "formatted diskette"));
             }
+            group.InternetOptions = internet.ToArray();
+            group.MediaOptions = media.ToArray();
             return group;
+        }
+
+        // A media option: the e-file written to a piece of that media, labelled and mailed with its transmittal.
+        private static EFileOptionWS Media(Entry entry, string format, string piece, string blank)
+        {
+            return Option(entry, format, format + " mailed to the " + entry.AgencyName,
+                "Write the file " + entry.FileName + " to a " + blank + ".",
+                "Label the " + piece + " with the company name, EIN and reporting period.",
+                "Mail the " + piece + " with its transmittal to the address below.");
         }
 
         private static EFileOptionWS Option(Entry entry, string format, string description,
