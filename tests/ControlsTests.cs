@@ -22,12 +22,6 @@ namespace FormsLite.Tests
       typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
     }
 
-    private static void ClickLink(LinkLabel link)
-    {
-      typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
-    }
-
     private static void KeyUp(Control c, Keys key)
     {
       typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyEventArgs(key) });
@@ -178,7 +172,7 @@ namespace FormsLite.Tests
     {
       People p = new People();
       Raise(p.Cell(1, 2), "OnClick");
-      ClickLink(WizardTests.All(p.Code).OfType<LinkLabel>().Single());
+      SsnvTests.Click(WizardTests.All(p.Code).OfType<LinkLabel>().Single());
       Assert.Equal("link Bob 2", p.Said.Last());
       p.Form.Close();
     }
@@ -332,7 +326,7 @@ namespace FormsLite.Tests
     public void WithNoFocusedRowAColumnPassesNoRowAndColumnMinusOne()
     {
       People p = new People();
-      ClickLink(WizardTests.All(p.Code).OfType<LinkLabel>().Single());
+      SsnvTests.Click(WizardTests.All(p.Code).OfType<LinkLabel>().Single());
       Assert.Equal("link none -1", p.Said.Last());
       p.Form.Close();
     }

@@ -250,8 +250,7 @@ namespace FormsLite.Tests
       using (Dialogs dialogs = new Dialogs("OK")) {
         dialogs.FileName = copy;
         LinkLabel save = All(page).OfType<LinkLabel>().First(l => l.Text.StartsWith("Before submitting"));
-        typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-          .Invoke(save, new object[] { new LinkLabelLinkClickedEventArgs(save.Links[0]) });
+        SsnvTests.Click(save);
       }
       Assert.Equal(File.ReadAllText(fi.OutputFileName), File.ReadAllText(copy));
       wizard.Close();
