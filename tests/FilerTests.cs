@@ -100,12 +100,14 @@ namespace FormsLite.Tests
     public void TheLicenceCheckRefusesTheProgramsOwnBuildAndTheRowShowsIt()
     {
       string data = WriteData(PayrollDataTests.MakeData("C1", "E1", "50000.00"), "builddata.xml");
-      FormsWindow window = ListAsAUser(data, "Federal W-2");
-      PillBoxControl2 w2 = Rows(Find<PillBoxHolder>(window, c => true)).Single();
+      FormsWindow window = ListAsAUser(data, "Federal W-2", "941");
+      PillBoxControl2 w2 = Rows(Find<PillBoxHolder>(window, c => true)).Single(r => r.FilingInfo.TaxType == "W2");
       w2.CheckedForBuild = true;
 
       Find<Button>(window, b => b.Text == "Build").PerformClick();
 
+      // The 941 row that was not checked was never built and stays out of the list to file.
+      Assert.Same(w2.FilingInfo, ToFile(window).Single().FilingInfo);
       Assert.Equal(FilingStatus.Critical, w2.FilingInfo.Status);
       Assert.Equal("1 Error(s) Occured", w2.FilingInfo.StatusString);
       Assert.False(File.Exists(w2.FilingInfo.OutputDirectory + "W2REPORT.txt"));

@@ -1,15 +1,15 @@
 namespace Syvetix.StandAloneFiler
 {
 	/// <summary>
-	/// Where a filing stands. The older names of the same states (Error, Errored, Critical) are kept as aliases.
+	/// Where a filing stands. The older names of the same states (Incomplete, Error, Errored, Critical) are kept as aliases.
 	/// </summary>
 	public enum FilingStatus
 	{
 		Pending,
-		Incomplete,
 		Complete,
 		IntermediateCompletion,
 		CriticalError,
+		Incomplete = Pending,
 		Error = IntermediateCompletion,
 		Errored = IntermediateCompletion,
 		Critical = CriticalError
