@@ -199,11 +199,14 @@ namespace SyveTix
         public static byte[] DecompressToBytes(string compfile, out int free)
         {
             FileStream fs = new FileStream(compfile, FileMode.Open);
-            Stream s = new InflaterInputStream(fs);
-
+            Stream s = null;
             free = 0x1000;
-            int count = 0;
             byte[] inBytes = new byte[free];
+            try
+            {
+            s = new InflaterInputStream(fs);
+
+            int count = 0;
             int read;
             while ((read = s.Read(inBytes, count, free)) > 0)
             {
@@ -218,12 +221,17 @@ namespace SyveTix
                     inBytes = tmp;
                 }
             }
-            s.Close();
+            }
+            finally
+            {
+            if (s != null)
+                s.Close();
             try
             {
                 fs.Close();
             }
             catch { }
+            }
 
             return inBytes;
         }
@@ -262,6 +270,8 @@ namespace SyveTix
         {
             XmlTextReader xtr = new XmlTextReader(new FileStream(XMLFilename, FileMode.Open, FileAccess.Read));
             xtr.XmlResolver = null;
+            try
+            {
             while (xtr.Read())
             {
                 if (xtr.NodeType == XmlNodeType.Element)
@@ -280,7 +290,11 @@ namespace SyveTix
                     return sn;
                 }
             }
+            }
+            finally
+            {
             xtr.Close();
+            }
             return null;
 
         }
