@@ -161,12 +161,14 @@ namespace SyveTix
 				
 				return newfilename;
 			}
-			catch(Exception e)
+			catch(Exception)
 			{
-				e.ToString();
+				if(File.Exists(newfilename))
+				{
+					File.Delete(newfilename);
+				}
+				throw;
 			}
-			
-			return null;
 		}
 
 		public static void SaveList()
