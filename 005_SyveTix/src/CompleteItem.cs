@@ -28,8 +28,8 @@ namespace SyveTix
 
 		public override bool Equals(object obj)
 		{
-			CompleteItem cobj = (CompleteItem)obj;
-			if (cobj.NodeName == NodeName && cobj.StackString == StackString)
+			CompleteItem cobj = obj as CompleteItem;
+			if (cobj != null && cobj.NodeName == NodeName && cobj.StackString == StackString)
 				return true;
 			return false;
 		}
