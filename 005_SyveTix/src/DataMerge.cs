@@ -71,13 +71,19 @@ namespace SyveTix {
 
 			try {
 				XmlTextReader reader = new XmlTextReader(specXml);
-				reader.XmlResolver = null;
-				b = Merge(reader, dataXml);
-				reader.Close();
+				try {
+					reader.XmlResolver = null;
+					b = Merge(reader, dataXml);
+				} finally {
+					reader.Close();
+				}
 
 				FileStream fileInStream = new FileStream(mergedXml, FileMode.Create);
-				fileInStream.Write(b, 0, b.Length);     
-				fileInStream.Close();
+				try {
+					fileInStream.Write(b, 0, b.Length);     
+				} finally {
+					fileInStream.Close();
+				}
 			} catch (Exception exc) { 
 				throw;
 			}
