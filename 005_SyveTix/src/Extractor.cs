@@ -259,7 +259,7 @@ namespace SyveTix
 				if(tempvalue != string.Empty && tempvalue != null)
 					this.length = System.Int32.Parse(tempvalue);
 				else
-					this.start = -1;
+					this.length = 0;
 
 				// When Maximum is absent, the public field stays at its default of zero, which
 				// FormatNode treats as no cap.
@@ -664,7 +664,15 @@ namespace SyveTix
 				UpdateProgressCallback("Extracting Data",0,elementnum);
 
 			StreamWriter magmedia = new StreamWriter(outMagMedia, false, Encoding.ASCII);
-			errors = new StreamWriter(outError, false, Encoding.ASCII);
+			try
+			{
+				errors = new StreamWriter(outError, false, Encoding.ASCII);
+			}
+			catch
+			{
+				magmedia.Close();
+				throw;
+			}
 			magmedia.AutoFlush = true;
 			errors.AutoFlush = true;
 			XmlTextReader xtr = new XmlTextReader(new FileStream(inXML, FileMode.Open, FileAccess.Read));
@@ -750,6 +758,10 @@ namespace SyveTix
 								exc2.ToString();
 								errors.WriteLine("Line: " + linenum + ", Position: " + position + ": Error with node " + nodeName + " -- The attributes could not be parsed.");
 								Complete.AddCriticalError("Could not parse attributes of " + nodeName);
+								succeeded = false;
+								if(!xtr.IsEmptyElement)
+									nodehis.Push(new NodeInfo(nodeName));
+								break;
 							}
 							// While company information is active, each non-record field with a
 							// non-blank value is written as "Name:Value" followed by a tab.
@@ -1408,6 +1420,7 @@ namespace SyveTix
 				// as non-negative.
 				case Formatting.IntegerSignEncoded:
 					double temp5 = 0;
+					if(val.Trim().Length == 0) val = "0";
 					if(val != null && val != ai.Defval && val.Trim().Length > 0)
 					{
 						try
