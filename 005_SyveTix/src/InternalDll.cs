@@ -128,12 +128,15 @@ namespace SyveTix
 			ICryptoTransform decryptor = cryptoProv.CreateDecryptor (key, iv);
 
 			//Decrypt the archive file
+			FileStream archiveInStream = null;
+			CryptoStream cryptoStream = null;
+			FileStream ss = null;
 			try
 			{
-				FileStream archiveInStream = new FileStream (
+				archiveInStream = new FileStream (
 					archpath, FileMode.Open, FileAccess.Read);
 
-				CryptoStream cryptoStream = new CryptoStream (archiveInStream,
+				cryptoStream = new CryptoStream (archiveInStream,
 					decryptor, CryptoStreamMode.Read);
 
 				char [] data = new char[archiveInStream.Length];
@@ -141,9 +144,8 @@ namespace SyveTix
 				StreamReader cryptoStreamReader = 
 					new StreamReader (cryptoStream);
 
-				cryptoStreamReader.Read (
+				int numRead = cryptoStreamReader.Read (
 					data, 0, data.Length);
-				int numRead = data.Length;
 
 				cryptoStream.Close ();
 
@@ -155,7 +157,7 @@ namespace SyveTix
 				fs.Close ();
 
 				//Deserialize available specs
-				FileStream ss = new FileStream ("resource.tmp", FileMode.Open);
+				ss = new FileStream ("resource.tmp", FileMode.Open);
 				XmlSerializer deserializer = new XmlSerializer
 					(typeof (ArrayList));
 				object savedObject = deserializer.Deserialize (ss);
@@ -191,6 +193,21 @@ namespace SyveTix
 				e.ToString();
 
 				throw new Exception("Error decrypting the archive file.");
+			}
+			finally
+			{
+				if ( ss != null )
+					ss.Close ();
+				if ( cryptoStream != null )
+				{
+					try { cryptoStream.Close (); } catch (Exception) {}
+				}
+				if ( archiveInStream != null )
+					archiveInStream.Close ();
+				if ( File.Exists ( "resource.tmp" ) )
+				{
+					try { File.Delete ( "resource.tmp" ); } catch (Exception) {}
+				}
 			}
 
 			return specs;
@@ -413,9 +430,15 @@ namespace SyveTix
 			XmlSerializer deserializer = new XmlSerializer( typeof (ArrayList) );
 		
 	
-			object savedObject = deserializer.Deserialize (ss);
-
-			ss.Close ();
+			object savedObject;
+			try
+			{
+				savedObject = deserializer.Deserialize (ss);
+			}
+			finally
+			{
+				ss.Close ();
+			}
 
 			if ( File.Exists ( resinname ) ) 
 			{
