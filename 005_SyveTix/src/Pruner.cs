@@ -86,8 +86,8 @@ namespace SyveTix
 		}
 
 		public override bool Equals(object o) {
-			PathNode p = (PathNode)o;
-			if (name == p.name && attribute == p.attribute && val == p.val)
+			PathNode p = o as PathNode;
+			if (p != null && name == p.name && attribute == p.attribute && val == p.val)
 				return true;
 			return false;
 		}
@@ -200,7 +200,7 @@ namespace SyveTix
 			//Prepare streams.
 			XmlTextReader xtr = new XmlTextReader(inxml);
 			xtr.XmlResolver = null;
-			XmlTextWriter xtw = new XmlTextWriter(outxml, Encoding.ASCII);
+			XmlTextWriter xtw = new XmlTextWriter(outxml, new UTF8Encoding(false));
 
 			try {
 
@@ -355,13 +355,14 @@ namespace SyveTix
 		//These two a just text operations, dont need
 		//a <<PATHNODE tree
         private static void ConsumeNode(XmlTextReader xtr) { //skip past the current node
-			// Skips to the first end tag bearing the current element's name and stops on it; an
+			// Skips to the end tag matching the current element and stops on it; an
 			// empty element has no end tag, so the reader stays put.
 			if (xtr.IsEmptyElement) //no kids
 				return;
 			string namr = xtr.Name;
+			int startDepth = xtr.Depth;
 			while(xtr.Read()) {
-				if (xtr.NodeType == XmlNodeType.EndElement && xtr.Name == namr)
+				if (xtr.NodeType == XmlNodeType.EndElement && xtr.Name == namr && xtr.Depth == startDepth)
 					break;
 			}
 		}
