@@ -16,18 +16,21 @@ namespace SyveTix
 
 		public static string Prune( string infile, bool xsl)
 		{
+			StreamWriter sw = null;
+			StreamReader sr = null;
 			try
 			{
 				string outFile = infile + ".spr";
 
 				InitList();
-				StreamWriter sw = new StreamWriter( outFile );
-				StreamReader sr = new StreamReader( infile );
+				sw = new StreamWriter( outFile );
+				sr = new StreamReader( infile );
 
 				string s = null;
 
 				bool inSelect = false;
 				bool inQuote = false;
+				bool inTag = false;
 
 				while( (s = sr.ReadLine())!=null )
 				{
@@ -83,6 +86,8 @@ namespace SyveTix
 						else
 						if( !char.IsLetterOrDigit( s[i] ) )	// not part of an element or attribute name
 						{
+							if( !inString && s[i] == '<' ) inTag = true;
+							else if( !inString && s[i] == '>' ) inTag = false;
 							sw.Write( s[i] );
 						}
 						else
@@ -97,7 +102,7 @@ namespace SyveTix
 							// back up one char
 							i = i-1;
 
-							if( (!xsl && inString!=false) || (xsl&&(!inSelect || inQuote)))
+							if( (!xsl && (inString!=false || !inTag)) || (xsl&&(!inSelect || inQuote)))
 							{
 								// inside quote, don't map strings
 								sw.Write( name.ToString() );
@@ -130,6 +135,8 @@ namespace SyveTix
 			catch( Exception e )
 			{
 				e.ToString();
+				try { if( sr != null ) sr.Close(); } catch {}
+				try { if( sw != null ) sw.Close(); } catch {}
 				// return existing file
 				return infile;
 			}
