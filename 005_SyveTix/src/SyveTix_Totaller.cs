@@ -72,6 +72,7 @@ namespace SyveTix{
 			}
 
 			XmlTextWriter writer = new XmlTextWriter(xmlFile + ".tmp", null);
+			try {
 			writer.Formatting = System.Xml.Formatting.Indented;
 			bool bAuthorized = false; 
 			bool firstNode = true;
@@ -284,7 +285,12 @@ namespace SyveTix{
 					}
 					string tots = reader.GetAttribute("TOT");
 					if (tots != null) {
-						dictTotals[tots] = reader.GetAttribute("Value");
+						string totv = reader.GetAttribute("Value");
+						decimal totd = new decimal(0);
+						if (totv != null) {
+							decimal.TryParse(totv.Replace("$","").Replace("%",""), out totd);
+						}
+						dictTotals[tots] = totd;
 					}
 					string c = reader.GetAttribute("C");
 					if (c != null) {
@@ -363,7 +369,7 @@ namespace SyveTix{
 							writer.WriteAttributes(reader,false);
 						}
 					}
-					else {
+					else if (!hBDef) {
 						writer.WriteStartElement(reader.Name);
 						bool first = true;
 						bool moneyZeroDecimalPlaces = false;
@@ -458,6 +464,11 @@ namespace SyveTix{
 			File.Move(xmlFile + ".tmp", xmlFile);
            
 			return dictTotals;
+			}
+			finally {
+				reader.Close();
+				writer.Close();
+			}
 
 		}
 
