@@ -38,6 +38,7 @@ namespace SyveTix
 					break;
 				}
 				//Recognized, process
+				bool lastnode = nodestart == null && xtr.Name == parentname && xtr.IsEmptyElement;
 
 				bool writelines = false;
 				string t = xtr.GetAttribute("WriteLine");
@@ -47,12 +48,14 @@ namespace SyveTix
 				if (s == null || s.Trim() == "") {
 					//then move on
 					xtr.Read();
+					if (lastnode) return;
 					continue;
 				}
 				sw.Write(s.Trim());
 				if (writelines)
 					sw.WriteLine();
 				xtr.Read();
+				if (lastnode) return;
 			}
 			// Only an end tag is stepped past; an element that ended the run stays under the
 			// reader for the caller.
@@ -87,7 +90,7 @@ namespace SyveTix
 			XmlTextWriter xtw = new XmlTextWriter(PathInsideDir(outdir+"\\", xtr.GetAttribute("FileName")), Encoding.ASCII);
 			bool done = false;
 			do {
-				if (xtr.Name == parentname && xtr.NodeType == XmlNodeType.EndElement)
+				if (xtr.Name == parentname && (xtr.NodeType == XmlNodeType.EndElement || xtr.IsEmptyElement))
 					done = true;
 				if (xtr.NodeType == XmlNodeType.Element) {
 					xtw.WriteRaw("\r\n");
@@ -195,8 +198,9 @@ namespace SyveTix
 					try { File.Delete(outdir + "\\FilingOptions.xml"); } catch { }
 					XmlTextWriter xtw = new XmlTextWriter(outdir+"FilingOptions.xml", Encoding.ASCII);
 					xtw.WriteStartElement("FilingOptions");
-					xtr.Read();
-					while(!(xtr.NodeType == XmlNodeType.EndElement && xtr.Name == "FilingOptions")) {
+					if (!xtr.IsEmptyElement)
+						xtr.Read();
+					while(!((xtr.NodeType == XmlNodeType.EndElement || xtr.IsEmptyElement) && xtr.Name == "FilingOptions")) {
 						if (xtr.NodeType == XmlNodeType.Element && !xtr.Name.StartsWith("EFile")) {
 							xtw.WriteStartElement(xtr.Name);
 							xtw.WriteAttributes(xtr, true);
@@ -211,6 +215,8 @@ namespace SyveTix
 							if (xtr.Name == "EFile") {
 								xtw.WriteStartElement("EFile");
 								xtw.WriteAttributes(xtr, true);
+								if (xtr.IsEmptyElement)
+									xtw.WriteEndElement();
 							}
 							else
 								xtw.WriteAttributeString(xtr.Name, xtr.GetAttribute("Value"));
@@ -330,6 +336,7 @@ namespace SyveTix
 		/// </summary>
 		public override void PreProcess(XmlTextReader xtr) {
 			if (!(xtr.Name.ToLower().StartsWith("label"))) return;
+			string sectionname = xtr.Name;
             // Delete any existing files first
 			try { 
 			File.Delete("label.html");
@@ -345,7 +352,7 @@ namespace SyveTix
 				throw new Exception("There was a problem while processing the data to make the label.  A temporary file could not be created.");
 			}
 			VanillaProcess(xtr, "Label", "Label", sw);
-			if (xtr.NodeType == XmlNodeType.EndElement)
+			if (xtr.NodeType == XmlNodeType.EndElement && xtr.Name == sectionname)
 				xtr.Read();
 			sw.WriteLine("</font>");
 			sw.Close();
