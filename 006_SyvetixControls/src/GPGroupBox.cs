@@ -30,25 +30,26 @@ namespace Syvetix.Controls
         /// </summary>
         protected override void OnResize(EventArgs e)
         {
+            base.OnResize(e);
             this.Invalidate();
         }
 				
 		public Color Bordercolor
 		{
 			get{ return bordercolor; }
-			set{ bordercolor=value; }
+			set{ bordercolor=value; Invalidate(); }
 		}
 
 		protected override void WndProc(ref Message m)
 		{
-            // A vertical scroll message triggers an immediate full repaint, before the base
+            // A vertical scroll message triggers an immediate full repaint, after the base
             // handling, so the border is drawn again while scrolling.
+			base.WndProc (ref m);
+
             if (m.Msg == WM_VSCROLL)
             {
                 Refresh();
             }
-
-			base.WndProc (ref m);
 		}
 		
 		protected override void OnPaint(PaintEventArgs pevent)
@@ -61,7 +62,7 @@ namespace Syvetix.Controls
 				// pixels; for a 100 by 50 panel the border spans pixels 0 to 99 across and 0 to 49
 				// down.
 				Rectangle r = new Rectangle(0,0,Width-1,Height-1);
-				g.DrawRectangle(new Pen(new SolidBrush(bordercolor),1), r);
+				using (Pen pen = new Pen(bordercolor, 1)) g.DrawRectangle(pen, r);
 			}
 		}
 		
