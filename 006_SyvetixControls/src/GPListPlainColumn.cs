@@ -80,8 +80,20 @@ namespace Syvetix.Controls
                 marked = value;
                 
                 // Change the font of the text on this column appropriately.
-                this.lText.Font = new Font(this.lText.Font.FontFamily,
-                    this.lText.Font.Size, ((value) ? FontStyle.Bold : FontStyle.Regular));
+                // The previous font is released once replaced, unless it is the ambient font
+                // inherited from this control; a new font the label did not take is released.
+                Font oldFont = this.lText.Font;
+                Font newFont = new Font(oldFont.FontFamily,
+                    oldFont.Size, ((value) ? FontStyle.Bold : FontStyle.Regular));
+                this.lText.Font = newFont;
+                if (!object.ReferenceEquals(this.lText.Font, newFont))
+                {
+                    newFont.Dispose();
+                }
+                else if (!object.ReferenceEquals(oldFont, this.Font))
+                {
+                    oldFont.Dispose();
+                }
             }
         }
 
