@@ -157,7 +157,7 @@ namespace Syvetix.GPUtils
         /// </summary>
         public override int GetHashCode()
         {
-            return Number.GetHashCode();
+            return Index.GetHashCode();
         }
 
     }
@@ -232,8 +232,9 @@ namespace Syvetix.GPUtils
             SqlConnection con)
         {
             string myCommand = @"SELECT SUM(CRDTAMNT) - SUM(DEBITAMT) FROM GL20000 WHERE ACTINDX " +
-                GetAcccountIndexWhereClause(accountIndexes) + " AND TRXDATE BETWEEN '" + start.ToShortDateString() +
-                "' AND '" + end.ToShortDateString() + "'";
+                GetAcccountIndexWhereClause(accountIndexes) + " AND TRXDATE BETWEEN '" +
+                start.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
+                "' AND '" + end.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "'";
             return SqlUtils.ExecuteScalarDecimal(myCommand, con);
         }
 
@@ -241,8 +242,8 @@ namespace Syvetix.GPUtils
             SqlConnection con)
         {
             string myCommand = @"SELECT SUM(CRDTAMNT) FROM GL20000 WHERE ACTINDX " +
-                GetAcccountIndexWhereClause(accountIndexes) + " AND TRXDATE BETWEEN '" + start.ToShortDateString() +
-                "' AND '" + end.ToShortDateString() + "'";
+                GetAcccountIndexWhereClause(accountIndexes) + " AND TRXDATE BETWEEN '" + start.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) +
+                "' AND '" + end.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "'";
             return SqlUtils.ExecuteScalarDecimal(myCommand, con);
         }
 
@@ -256,7 +257,7 @@ namespace Syvetix.GPUtils
             SqlConnection con)
         {
             string myCommand = @"SELECT TRXDATE, CRDTAMNT FROM GL20000 WHERE ACTINDX " +
-                GetAcccountIndexWhereClause(accountIndexes) + " AND TRXDATE >= '" + start.ToShortDateString() + "' ORDER BY TRXDATE";
+                GetAcccountIndexWhereClause(accountIndexes) + " AND TRXDATE >= '" + start.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + "' ORDER BY TRXDATE";
             SqlCommand cmd = new SqlCommand(myCommand, con);
             GSSqlDataReader reader = (GSSqlDataReader)cmd.ExecuteReader();
             decimal sum = 0;
@@ -284,7 +285,7 @@ namespace Syvetix.GPUtils
             SqlConnection con)
         {
             string myCommand = @"SELECT TRXDATE, SUM(CRDTAMNT) - SUM(DEBITAMT) AS AMOUNT FROM GL20000 WHERE ACTINDX " +
-                GetAcccountIndexWhereClause(accountIndexes) + " AND TRXDATE >= '" + start.ToShortDateString() + 
+                GetAcccountIndexWhereClause(accountIndexes) + " AND TRXDATE >= '" + start.ToString("yyyyMMdd", System.Globalization.CultureInfo.InvariantCulture) + 
                 "' GROUP BY TRXDATE ORDER BY TRXDATE";
             SqlCommand cmd = new SqlCommand(myCommand, con);
             GSSqlDataReader reader = (GSSqlDataReader)cmd.ExecuteReader();
