@@ -149,9 +149,9 @@ namespace Syvetix.GPUtils
         private void SetCompanyID()
         {
             // Quotes in the ID are doubled so the literal stays intact. If several rows match the
-            // pattern, the largest company ID wins.
+            // ID, the largest company ID wins.
             string cmd = string.Format(
-                "SELECT MAX(CMPANYID) FROM {0}.dbo.SY01500 WHERE INTERID LIKE '{1}'",
+                "SELECT MAX(CMPANYID) FROM {0}.dbo.SY01500 WHERE INTERID = '{1}'",
                 this.SystemDB,
                 this.InterID.Replace("'", "''"));
             object o = SqlUtils.ExecuteScalar(cmd, this.Connection);
@@ -220,7 +220,7 @@ namespace Syvetix.GPUtils
                 {
                     // At counter 10 extraSpace becomes 2, so with length 5 and prefix AB the
                     // padding shrinks to one zero and the candidate is AB010.
-                    extraSpace = (int)(counter / 10) + 1;
+                    extraSpace = counter.ToString().Length;
                     // A prefix too long for the room left beside the counter is cut, and the
                     // shortened prefix is kept for every later pass.
                     if (prefix.Length > (length - extraSpace))
