@@ -2,9 +2,10 @@
  * Represents one pay-code row of table UPR00400 for one employee and binds it through the base
  * class's reflection logic. The employee ID and pay code given to the constructor fix the row, and
  * the Where override builds the filter directly from them. Plain properties hold the values in CLR
- * form, while the read-only properties ending in SQL turn flags into 1 or 0 and enums into their
- * integer values. Because those converters have no setter, Fill and Update pass over them and only
- * Insert reads them. Two setters accept only fixed code words and throw on anything else.
+ * form, while the properties ending in SQL turn flags into 1 or 0 and enums into their
+ * integer values. Their setters turn stored integers back into flags and enums, so Fill, Update and
+ * Insert all go through them. Two setters accept only fixed code words, or a blank for Basetype,
+ * and throw on anything else.
  */
 using System;
 using System.Collections.Generic;
@@ -97,8 +98,8 @@ namespace Syvetix.GPUtils
                 propertyColumnMap.Add("EmployeeID", "EMPLOYID");
                 propertyColumnMap.Add("PayCode", "PAYRCORD");
                 // Flag and enum columns map to their SQL converter properties rather than to the
-                // bool or enum properties, so Insert writes them as integers while Fill leaves the
-                // bool and enum fields as they were.
+                // bool or enum properties, so they are written as integers and read back into the
+                // bool and enum fields.
                 propertyColumnMap.Add("InactiveSQL", "INACTIVE");
                 propertyColumnMap.Add("PaytypeSQL", "PAYTYPE");
                 propertyColumnMap.Add("Basetype", "BSPAYRCD");
@@ -199,15 +200,17 @@ namespace Syvetix.GPUtils
         public string Basetype
         {
             get { return basetype; }
-            // Accepts HOUR or SALY in any letter case and stores it upper-cased, so saly is kept
-            // as SALY. Any other value throws InvalidOperationException, and null throws on the
-            // ToUpper call. Fill assigns through this setter, so a row holding another value stops
-            // the load with the exception wrapped by reflection.
+            // Accepts HOUR, SALY or a blank in any letter case, ignoring padding, and stores it
+            // trimmed and upper-cased, so saly is kept as SALY. Any other value throws
+            // InvalidOperationException, and null throws on the Trim call. Fill assigns through
+            // this setter, so a row holding another value stops the load with the exception
+            // wrapped by reflection.
             set
             {
-                if (value.ToUpper() == "HOUR" || value.ToUpper() == "SALY")
+                string code = value.Trim().ToUpper();
+                if (code == "HOUR" || code == "SALY" || code == "")
                 {
-                    basetype = value.ToUpper();
+                    basetype = code;
                 }
                 else
                 {
@@ -400,8 +403,8 @@ namespace Syvetix.GPUtils
             set { basedOnRate = value; }
         }
         /// <summary>
-        /// Returns 1 when the flag is true and 0 otherwise. Like every converter below, it has no
-        /// setter, so only Insert reads it.
+        /// Returns 1 when the flag is true and 0 otherwise. Like every converter below, its setter
+        /// maps the stored value back, so Fill, Update and Insert all use it.
         /// </summary>
         public int InactiveSQL
         {
@@ -410,6 +413,7 @@ namespace Syvetix.GPUtils
                 if (this.inactive) return 1;
                 return 0;
             }
+            set { this.inactive = value != 0; }
         }
         /// <summary>
         /// Returns the enum member's underlying integer, so the column stores whatever number that
@@ -421,6 +425,7 @@ namespace Syvetix.GPUtils
             {
                 return (int)this.paytype;
             }
+            set { this.paytype = (Syvetix.GSUtils.GreatPlains.PayType)value; }
         }
         public int RptAsWagesSQL
         {
@@ -429,6 +434,7 @@ namespace Syvetix.GPUtils
                 if (this.rptAsWages) return 1;
                 return 0;
             }
+            set { this.rptAsWages = value != 0; }
         }
         public int IsTaxableSQL
         {
@@ -437,6 +443,7 @@ namespace Syvetix.GPUtils
                 if (this.isTaxable) return 1;
                 return 0;
             }
+            set { this.isTaxable = value != 0; }
         }
         public int IsSbjToFedSQL
         {
@@ -445,6 +452,7 @@ namespace Syvetix.GPUtils
                 if (this.isSbjToFed) return 1;
                 return 0;
             }
+            set { this.isSbjToFed = value != 0; }
         }
         public int IsSbjToSSSQL
         {
@@ -453,6 +461,7 @@ namespace Syvetix.GPUtils
                 if (this.isSbjToSS) return 1;
                 return 0;
             }
+            set { this.isSbjToSS = value != 0; }
         }
         public int IsSbjToMCSQL
         {
@@ -461,6 +470,7 @@ namespace Syvetix.GPUtils
                 if (this.isSbjToMC) return 1;
                 return 0;
             }
+            set { this.isSbjToMC = value != 0; }
         }
         public int IsSbjToStTaxSQL
         {
@@ -469,6 +479,7 @@ namespace Syvetix.GPUtils
                 if (this.isSbjToStTax) return 1;
                 return 0;
             }
+            set { this.isSbjToStTax = value != 0; }
         }
         public int IsSbjToLclTaxSQL
         {
@@ -477,6 +488,7 @@ namespace Syvetix.GPUtils
                 if (this.isSbjToLclTax) return 1;
                 return 0;
             }
+            set { this.isSbjToLclTax = value != 0; }
         }
         public int IsSbjToFUTASQL
         {
@@ -485,6 +497,7 @@ namespace Syvetix.GPUtils
                 if (this.isSbjToFUTA) return 1;
                 return 0;
             }
+            set { this.isSbjToFUTA = value != 0; }
         }
         public int IsSbjToSUTASQL
         {
@@ -493,6 +506,7 @@ namespace Syvetix.GPUtils
                 if (this.isSbjToSUTA) return 1;
                 return 0;
             }
+            set { this.isSbjToSUTA = value != 0; }
         }
         /// <summary>
         /// Casts the frequency enum to its integer for the PAYPEROD column.
@@ -503,6 +517,7 @@ namespace Syvetix.GPUtils
             {
                 return (int)this.payPeriod;
             }
+            set { this.payPeriod = (Syvetix.GSUtils.GreatPlains.Frequency)value; }
         }
         /// <summary>
         /// Casts the tip-type enum to its integer for the TipType column.
@@ -513,6 +528,7 @@ namespace Syvetix.GPUtils
             {
                 return (int)this.tipType;
             }
+            set { this.tipType = (Syvetix.GSUtils.GreatPlains.TipType)value; }
         }
 
         public int AccruesVacationSQL
@@ -522,6 +538,7 @@ namespace Syvetix.GPUtils
                 if (this.accruesVacation) return 1;
                 return 0;
             }
+            set { this.accruesVacation = value != 0; }
         }
         public int AccruesSicktimeSQL
         {
@@ -530,6 +547,7 @@ namespace Syvetix.GPUtils
                 if (this.accruesSicktime) return 1;
                 return 0;
             }
+            set { this.accruesSicktime = value != 0; }
         }
         #endregion
     }
