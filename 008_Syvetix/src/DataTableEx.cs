@@ -39,6 +39,8 @@ namespace Syvetix
         public void WriteTable(string filename)
         {
             StreamWriter sw = new StreamWriter(filename);
+            try
+            {
             StringBuilder outline = new StringBuilder();
 
             foreach (DataColumn dc in this.Columns)
@@ -61,7 +63,11 @@ namespace Syvetix
                 capacity = outline.Length;
 
             }
-            sw.Close();
+            }
+            finally
+            {
+              sw.Close();
+            }
         }
 
 
@@ -320,7 +326,7 @@ namespace Syvetix
         {
           DataTableEx retval = new DataTableEx();
           for (int a=0; a < this.Columns.Count;a++)
-            retval.Columns.Add(this.Columns[a]);
+            retval.Columns.Add(this.Columns[a].ColumnName, this.Columns[a].DataType);
           return retval;
         }
 
@@ -377,13 +383,17 @@ namespace Syvetix
               return;
             }
             string[] cols = header.Split(splitchars);
-            if (extraind != null)
-              for (int a=0; a < extraind.Length; a++)
-                this.Columns.Add();
             if (this.Columns.Count == 0 ||(extraind != null && extraind.Length>0))
             {
-              foreach (string s in cols)
-                this.Columns.Add(s.Replace("/","").Replace ("\\","").Replace ("'",""));
+              int hp = 0;
+              int total = cols.Length + (extraind == null ? 0 : extraind.Length);
+              for (int pl=0; pl < total; pl++)
+              {
+                if (hp >= cols.Length || (extraind != null && Array.IndexOf(extraind, pl) >= 0))
+                  this.Columns.Add();
+                else
+                  this.Columns.Add(cols[hp++].Replace("/","").Replace ("\\","").Replace ("'",""));
+              }
               if (primkeys != null && primkeys.Length > 0)
               {
                 DataColumn[] dcs = new DataColumn[primkeys.Length];
@@ -439,7 +449,7 @@ namespace Syvetix
               for (int pl=0; pl < newvals.Length; pl++)
               {
                 string typevals = this.ExtraHere(pl,extraplaces,extravals);
-                if (typevals == string.Empty)
+                if (Array.IndexOf(extraplaces, pl) < 0)
                 {
                   newvals[pl] = vals[p];
                   p++;
@@ -549,7 +559,6 @@ namespace Syvetix
             string[] vals = line.Split(splitchars);
             if (vals.Length != this.Columns.Count)
             {
-              sr.Close();
               string filetype = "exported data file";
               try
               {
@@ -559,6 +568,7 @@ namespace Syvetix
               {
                 e.ToString();
               }
+              sr.Close();
               throw new Exception("There was not enough information in one of the records in the " + filetype + ".  There were only " + vals.Length + " values but Syvetix Center required " + this.Columns.Count + ".");
             }
             else
@@ -613,6 +623,8 @@ namespace Syvetix
             decimal combineddecs = 0;
             if (dr["LiabilityAmount"] != DBNull.Value && (string)dr["LiabilityAmount"] != string.Empty)
             {
+              if (workingrecord["LiabilityAmount"] == DBNull.Value || workingrecord["LiabilityAmount"].ToString () == string.Empty)
+                workingrecord["LiabilityAmount"] = "0";
               combineddecs = decimal.Parse((string)workingrecord["LiabilityAmount"])+decimal.Parse((string)dr["LiabilityAmount"]);
               
               
@@ -628,6 +640,8 @@ namespace Syvetix
               
               if (dr["QuarterlySutaWages"] != DBNull.Value && (string)dr["QuarterlySutaWages"] != string.Empty)
               {
+                if (workingrecord["QuarterlySutaWages"] == DBNull.Value || workingrecord["QuarterlySutaWages"].ToString () == string.Empty)
+                  workingrecord["QuarterlySutaWages"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlySutaWages"])+decimal.Parse((string)dr["QuarterlySutaWages"]);
                 
                 
@@ -636,6 +650,8 @@ namespace Syvetix
               
               if (dr["AnnualSutaWages"] != DBNull.Value && (string)dr["AnnualSutaWages"] != string.Empty)
               {
+                if (workingrecord["AnnualSutaWages"] == DBNull.Value || workingrecord["AnnualSutaWages"].ToString () == string.Empty)
+                  workingrecord["AnnualSutaWages"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["AnnualSutaWages"])+decimal.Parse((string)dr["AnnualSutaWages"]);
                 
                 
@@ -643,6 +659,8 @@ namespace Syvetix
               }
               if (dr["QuarterlySutaExcessWages"] != DBNull.Value && (string)dr["QuarterlySutaExcessWages"] != string.Empty)
               {
+                if (workingrecord["QuarterlySutaExcessWages"] == DBNull.Value || workingrecord["QuarterlySutaExcessWages"].ToString () == string.Empty)
+                  workingrecord["QuarterlySutaExcessWages"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlySutaExcessWages"])+decimal.Parse((string)dr["QuarterlySutaExcessWages"]);
                 
                 
@@ -650,6 +668,8 @@ namespace Syvetix
               }
               if (dr["AnnualSutaExcessWages"] != DBNull.Value && (string)dr["AnnualSutaExcessWages"] != string.Empty)
               {
+                if (workingrecord["AnnualSutaExcessWages"] == DBNull.Value || workingrecord["AnnualSutaExcessWages"].ToString () == string.Empty)
+                  workingrecord["AnnualSutaExcessWages"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["AnnualSutaExcessWages"])+decimal.Parse((string)dr["AnnualSutaExcessWages"]);
                 
                 
@@ -657,6 +677,8 @@ namespace Syvetix
               }
               if (dr["QuarterlyTaxableWages"] != DBNull.Value && (string)dr["QuarterlyTaxableWages"] != string.Empty)
               {
+                if (workingrecord["QuarterlyTaxableWages"] == DBNull.Value || workingrecord["QuarterlyTaxableWages"].ToString () == string.Empty)
+                  workingrecord["QuarterlyTaxableWages"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlyTaxableWages"])+decimal.Parse((string)dr["QuarterlyTaxableWages"]);
                 
                 
@@ -664,6 +686,8 @@ namespace Syvetix
               }
               if (dr["AnnualTaxableWages"] != DBNull.Value && (string)dr["AnnualTaxableWages"] != string.Empty)
               {
+                if (workingrecord["AnnualTaxableWages"] == DBNull.Value || workingrecord["AnnualTaxableWages"].ToString () == string.Empty)
+                  workingrecord["AnnualTaxableWages"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["AnnualTaxableWages"])+decimal.Parse((string)dr["AnnualTaxableWages"]);
                 
                 
@@ -672,6 +696,8 @@ namespace Syvetix
               
               if (dr["WeeksWorked"] != DBNull.Value && (string)dr["WeeksWorked"] != string.Empty)
               {
+                if (workingrecord["WeeksWorked"] == DBNull.Value || workingrecord["WeeksWorked"].ToString () == string.Empty)
+                  workingrecord["WeeksWorked"] = "0";
                 combinedvalue = double.Parse((string)workingrecord["WeeksWorked"])+double.Parse((string)dr["WeeksWorked"]);
                 
                 
@@ -679,6 +705,8 @@ namespace Syvetix
               }
               if (dr["HoursWorked"] != DBNull.Value && (string)dr["HoursWorked"] != string.Empty)
               {
+                if (workingrecord["HoursWorked"] == DBNull.Value || workingrecord["HoursWorked"].ToString () == string.Empty)
+                  workingrecord["HoursWorked"] = "0";
                 combinedvalue = double.Parse((string)workingrecord["HoursWorked"])+double.Parse((string)dr["HoursWorked"]);
                 
                 
@@ -707,6 +735,8 @@ namespace Syvetix
               decimal combineddecs = 0;
               if (dr["QuarterlyDisabilityWages"] != DBNull.Value && (string)dr["QuarterlyDisabilityWages"] != string.Empty)
               {
+                if (workingrecord["QuarterlyDisabilityWages"] == DBNull.Value || workingrecord["QuarterlyDisabilityWages"].ToString () == string.Empty)
+                  workingrecord["QuarterlyDisabilityWages"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlyDisabilityWages"])+decimal.Parse((string)dr["QuarterlyDisabilityWages"]);
                 
                 
@@ -714,6 +744,8 @@ namespace Syvetix
               }
               if (dr["AnnualDisabilityWages"] != DBNull.Value && (string)dr["AnnualDisabilityWages"] != string.Empty)
               {
+                if (workingrecord["AnnualDisabilityWages"] == DBNull.Value || workingrecord["AnnualDisabilityWages"].ToString () == string.Empty)
+                  workingrecord["AnnualDisabilityWages"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["AnnualDisabilityWages"])+decimal.Parse((string)dr["AnnualDisabilityWages"]);
                 
                 
@@ -721,6 +753,8 @@ namespace Syvetix
               }
               if (dr["QuarterlyDisabilityTaxWithheld"] != DBNull.Value && (string)dr["QuarterlyDisabilityTaxWithheld"] != string.Empty)
               {
+                if (workingrecord["QuarterlyDisabilityTaxWithheld"] == DBNull.Value || workingrecord["QuarterlyDisabilityTaxWithheld"].ToString () == string.Empty)
+                  workingrecord["QuarterlyDisabilityTaxWithheld"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlyDisabilityTaxWithheld"])+decimal.Parse((string)dr["QuarterlyDisabilityTaxWithheld"]);
                 
                 
@@ -728,6 +762,8 @@ namespace Syvetix
               }
               if (dr["AnnualDisabilityTaxWithheld"] != DBNull.Value && (string)dr["AnnualDisabilityTaxWithheld"] != string.Empty)
               {
+                if (workingrecord["AnnualDisabilityTaxWithheld"] == DBNull.Value || workingrecord["AnnualDisabilityTaxWithheld"].ToString () == string.Empty)
+                  workingrecord["AnnualDisabilityTaxWithheld"] = "0";
                 combineddecs = decimal.Parse((string)workingrecord["AnnualDisabilityTaxWithheld"])+decimal.Parse((string)dr["AnnualDisabilityTaxWithheld"]);
                 
                 
@@ -824,6 +860,8 @@ namespace Syvetix
               
               if (dr["AnnualLocalWages"] != DBNull.Value && (string)dr["AnnualLocalWages"] != string.Empty)
               {
+                if (workingrecord["AnnualLocalWages"] == DBNull.Value || workingrecord["AnnualLocalWages"].ToString () == string.Empty)
+                  workingrecord["AnnualLocalWages"] = "0";
                 combineddoubles = double.Parse((string)workingrecord["AnnualLocalWages"])+double.Parse((string)dr["AnnualLocalWages"]);
                 
                 
@@ -831,6 +869,8 @@ namespace Syvetix
               }
               if (dr["AnnualLocalTaxWithheld"] != DBNull.Value && (string)dr["AnnualLocalTaxWithheld"] != string.Empty)
               {
+                if (workingrecord["AnnualLocalTaxWithheld"] == DBNull.Value || workingrecord["AnnualLocalTaxWithheld"].ToString () == string.Empty)
+                  workingrecord["AnnualLocalTaxWithheld"] = "0";
                 combineddoubles = double.Parse((string)workingrecord["AnnualLocalTaxWithheld"])+double.Parse((string)dr["AnnualLocalTaxWithheld"]);
                 
                 
@@ -838,6 +878,8 @@ namespace Syvetix
               }
               if (dr["QuarterlyLocalTaxWithheld"] != DBNull.Value && (string)dr["QuarterlyLocalTaxWithheld"] != string.Empty)
               {
+                if (workingrecord["QuarterlyLocalTaxWithheld"] == DBNull.Value || workingrecord["QuarterlyLocalTaxWithheld"].ToString () == string.Empty)
+                  workingrecord["QuarterlyLocalTaxWithheld"] = "0";
                 combineddoubles = double.Parse((string)workingrecord["QuarterlyLocalTaxWithheld"])+double.Parse((string)dr["QuarterlyLocalTaxWithheld"]);
                 
                 
@@ -845,6 +887,8 @@ namespace Syvetix
               }
               if (dr["QuarterlyLocalWages"] != DBNull.Value && (string)dr["QuarterlyLocalWages"] != string.Empty)
               {
+                if (workingrecord["QuarterlyLocalWages"] == DBNull.Value || workingrecord["QuarterlyLocalWages"].ToString () == string.Empty)
+                  workingrecord["QuarterlyLocalWages"] = "0";
                 combineddoubles = double.Parse((string)workingrecord["QuarterlyLocalWages"])+double.Parse((string)dr["QuarterlyLocalWages"]);
                 
                 
@@ -864,6 +908,8 @@ namespace Syvetix
               double combineddoubles = 0;
               if (dr["DeductionAmount1"] != DBNull.Value && (string)dr["DeductionAmount1"]  != string.Empty)
               {
+                if (workingrecord["DeductionAmount1"] == DBNull.Value || workingrecord["DeductionAmount1"].ToString () == string.Empty)
+                  workingrecord["DeductionAmount1"] = "0";
                 combineddoubles = double.Parse((string)workingrecord["DeductionAmount1"])+double.Parse((string)dr["DeductionAmount1"]);
                 
                 
@@ -871,6 +917,8 @@ namespace Syvetix
               }
               if (dr["DeductionAmount2"] != DBNull.Value && (string)dr["DeductionAmount2"]  != string.Empty)
               {
+                if (workingrecord["DeductionAmount2"] == DBNull.Value || workingrecord["DeductionAmount2"].ToString () == string.Empty)
+                  workingrecord["DeductionAmount2"] = "0";
                 combineddoubles = double.Parse((string)workingrecord["DeductionAmount2"])+double.Parse((string)dr["DeductionAmount2"]);
                 
                 
@@ -878,6 +926,8 @@ namespace Syvetix
               }
               if (dr["DeductionAmount3"] != DBNull.Value && (string)dr["DeductionAmount3"]  != string.Empty)
               {
+                if (workingrecord["DeductionAmount3"] == DBNull.Value || workingrecord["DeductionAmount3"].ToString () == string.Empty)
+                  workingrecord["DeductionAmount3"] = "0";
                 combineddoubles = double.Parse((string)workingrecord["DeductionAmount3"])+double.Parse((string)dr["DeductionAmount3"]);
                 
                 
@@ -1029,7 +1079,7 @@ namespace Syvetix
             }
             if (dr["CompanyID"].ToString().ToUpper() == compid.ToUpper())
             {
-              if (state == null || ! this.Columns.Contains("Jurisdiction") || (string) dr["Jurisdiction"] == state)
+              if (state == null || ! this.Columns.Contains("Jurisdiction") || (dr["Jurisdiction"] as string) == state)
               {
                 if (state == null || !this.Columns.Contains ("State") || (string)dr["State"] == state)
                 {
@@ -1137,8 +1187,14 @@ namespace Syvetix
         public void PrepareAndPerform(string filename, ProgressBar pb, LineConsumer lc)
         {
           StreamReader sr = Common.PrepareFile(filename,pb);
-          lc (sr,pb,"\t|".ToCharArray());
-          sr.Close();
+          try
+          {
+            lc (sr,pb,"\t|".ToCharArray());
+          }
+          finally
+          {
+            sr.Close();
+          }
         }
         public void AddRow(string[] vals)
         {
