@@ -51,7 +51,7 @@ namespace Syvetix
 											break;
 										case "w2" :
 											table = CompanyStateW2;
-											if ((string) pairs["Jurisdiction"] == "US") 
+											if ((pairs["Jurisdiction"] as string) == "US") 
 											{	
 												table = CompanyFedW2;
 											}
@@ -222,7 +222,7 @@ namespace Syvetix
                     bool numeric = true;
 					for (int i = 0; i < s.Trim().Length; i++) 
 					{
-						if (!Char.IsDigit(s[i]) && s[i] != '.' && s[i] != ',')
+						if (!Char.IsDigit(s.Trim()[i]) && s.Trim()[i] != '.' && s.Trim()[i] != ',')
 						{
 							numeric = false;
 							break;
