@@ -152,7 +152,7 @@ namespace Syvetix
 
 		private void WritePayrollTaxDeposits(string compid) {
 			try {
-				DataTable stdict = this.CompanyStateW2;
+				DataTable stdict = this.PayrollTaxTable;
 				DataRow[] stdictdrs = stdict.Select("CompanyID = '" + compid.Replace("'", "''") + "'");
 
 				foreach (DataRow stdictdr in stdictdrs) {
