@@ -28,7 +28,11 @@ namespace Syvetix
 			if(warning)
 				if(DialogResult.No == MessageBox.Show("You are about to remove the company with CompanyID - '" + combinefrom + "' and place all of its information under CompanyID - '" + combineto + "'.  Are you sure?",
 					"Combine Company",
-					MessageBoxButtons.YesNo, MessageBoxIcon.Warning))return;
+					MessageBoxButtons.YesNo, MessageBoxIcon.Warning))
+				{
+					cclog.Close();
+					return;
+				}
 
 			string fromfilter = (combinefrom ?? string.Empty).Replace("'", "''");
 			string tofilter = (combineto ?? string.Empty).Replace("'", "''");
@@ -215,8 +219,11 @@ namespace Syvetix
 						{
 							loader.Add("Cannot recalcuate taxable wages for employee '" + dr["EmployeeID"].ToString() + "' in state '" + state + "' because there is no wagebase.");
 						}
-						SutaWages workhorse = new SutaWages((decimal)wagebases[state],dr);
-						workhorse.FillDataRow(dr);
+						else
+						{
+							SutaWages workhorse = new SutaWages((decimal)wagebases[state],dr);
+							workhorse.FillDataRow(dr);
+						}
 					}
 					catch(ArithmeticException ae)
 					{
@@ -275,6 +282,8 @@ namespace Syvetix
 			curbar.Maximum = GetLineCount(filename);
 
 			XmlTextReader textreader = new XmlTextReader(filename);
+			try
+			{
 			bool read = true;
 			while(read)
 			{
@@ -303,7 +312,11 @@ namespace Syvetix
 				}
 			}
 
-			textreader.Close();
+			}
+			finally
+			{
+				textreader.Close();
+			}
 			return XmlReadMode.IgnoreSchema;
 		}
 
@@ -370,13 +383,14 @@ namespace Syvetix
 								//read past the opening tag and into the data.  the name will be a column name in the table.
 								//we will read this column name into a string
 								string fieldname = xtr.Name;
-								xtr.Read();
+								if(!xtr.IsEmptyElement)
+									xtr.Read();
 
 								//now put the data in the table
 								try{dr[fieldname] = xtr.Value;}
 								catch(Exception e)
 								{
-									WriteIfLogging("Error attempting to put data in field '" + xtr.Name + "' into table '" + dt.TableName + "', the data was '" + xtr.Value + "'. Error: " + e.Message);
+									WriteIfLogging("Error attempting to put data in field '" + fieldname + "' into table '" + dt.TableName + "', the data was '" + xtr.Value + "'. Error: " + e.Message);
 								}
 							}
 						}
@@ -457,6 +471,8 @@ namespace Syvetix
 					}
 				}
 			}
+			else
+				return;
 			if (deletePriorValues)
 				this.Company941ScheduleB.Rows.Clear();
 		}
