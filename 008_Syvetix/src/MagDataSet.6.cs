@@ -184,7 +184,7 @@ namespace Syvetix
                         dr["GraduateStudentIndicator"] = dr["GraduateStudentIndicator"] == null || dr["GraduateStudentIndicator"].ToString() == string.Empty ? dr["Box9"] : dr["GraduateStudentIndicator"];
                         dr["ReimbursementsOfQualifiedTuitionFromInsurance"] = dr["ReimbursementsOfQualifiedTuitionFromInsurance"] == null || dr["ReimbursementsOfQualifiedTuitionFromInsurance"].ToString() == string.Empty ? dr["Box10"] : dr["ReimbursementsOfQualifiedTuitionFromInsurance"];
                     }
-                    if (deletePriorValues)
+                    if (deletePriorValues && new[] { "MISC", "DIV", "INT", "W-2G", "R", "S", "K", "PATR", "OID", "1098-C", "1098-E", "1098-T" }.Contains(type))
                     {
                         foreach (DataColumn dc in dr.Table.Columns)
                         {
