@@ -1338,6 +1338,13 @@ namespace Syvetix
                 dTable.AddHideColumn("orBox12L");
                 dTable.AddHideColumn("orBox12P");
                 dTable.AddHideColumn("orBox12W");
+                dTable.AddHideColumn("orBox12Y");
+                dTable.AddHideColumn("orBox12Z");
+                dTable.AddHideColumn("orBox12AA");
+                dTable.AddHideColumn("orBox12BB");
+                dTable.AddHideColumn("orBox12CC");
+                dTable.AddHideColumn("orBox12DD");
+                dTable.AddHideColumn("orBox12EE");
             }
 
             dTable.AddTotalColumn(new DataTableEx.TotalColumn("FederalWages", "c"));
