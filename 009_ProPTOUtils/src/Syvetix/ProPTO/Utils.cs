@@ -23,6 +23,7 @@ namespace Syvetix.ProPTO
 		/// value stays until the process restarts.
 		/// </summary>
 		private static Hashtable PTOSettings;
+		private static readonly object PTOSettingsLock = new object();
 		public static string GetEmpTypeName(int i)
 		{
 			// Codes 1 to 6 map to labels; any other value, including 0 or a negative, gives
@@ -415,6 +416,8 @@ namespace Syvetix.ProPTO
 
 		public static string GetPTOSetting(string name, SqlConnection conn)
 		{
+			lock(PTOSettingsLock)
+			{
 			if(PTOSettings==null) PTOSettings = new Hashtable();
 
 			if(!PTOSettings.ContainsKey(name))
@@ -438,6 +441,7 @@ namespace Syvetix.ProPTO
 				}
 			}
 			return((string) PTOSettings[name]);
+			}
 		}
 
 	}
