@@ -184,6 +184,9 @@ namespace Syvetix
 				{
 					components.Dispose();
 				}
+				if (complete != null) complete.Dispose();
+				if (pending != null) pending.Dispose();
+				if (error != null) error.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -572,6 +575,7 @@ namespace Syvetix
 				if(subwiz.IsDisposed == true)
 				{
 					subwiz = new SubmitterWizard(fb.FilingInfo, regInfo);
+					this.fb.FilingInfo.SubmissionCompleteEvent -= new SubmissionCompleteDelegate(this.submissionCompleteCallBack);
 					this.fb.FilingInfo.SubmissionCompleteEvent += new SubmissionCompleteDelegate(this.submissionCompleteCallBack);
 					subwiz.Show();
 				}
