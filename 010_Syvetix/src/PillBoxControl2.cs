@@ -187,6 +187,7 @@ namespace Syvetix
 				if (complete != null) complete.Dispose();
 				if (pending != null) pending.Dispose();
 				if (error != null) error.Dispose();
+				if (fb != null) fb.FilingInfo.SubmissionCompleteEvent -= new SubmissionCompleteDelegate(this.submissionCompleteCallBack);
 			}
 			base.Dispose( disposing );
 		}

@@ -191,11 +191,18 @@ namespace Syvetix {
 				Visible = false;
 				SuspendLayout();
 				AutoScroll = false;
+				for (int j = Controls.Count - 1; j >= 0; j--) {
+					PillBoxControl2 old = Controls[j] as PillBoxControl2;
+					if (old != null) {
+						old.BuildCheckChanged -= new EventHandler(pbc_BuildCheckChanged);
+						old.Dispose();
+					}
+				}
 				this.Controls.Clear();
 				System.Collections.Generic.List<Control> tres = new System.Collections.Generic.List<Control>();
 
 				SyveTix.InternalDll iddll = new SyveTix.InternalDll();
-				for (int i = 0; i < fis.Length; i++) {
+				for (int i = 0; fis != null && i < fis.Length; i++) {
 					FilingInfo fi = fis[i];
 
 						PillBoxControl2 pbc = new PillBoxControl2(fi, ri, forsubmit);
@@ -219,7 +226,7 @@ namespace Syvetix {
 				ResumeLayout();
 				Visible = true;
 
-				if (fis.Length > 0) {
+				if (fis != null && fis.Length > 0) {
 					buildable = true;
 				}
 				if (tres.Count > 0) {
