@@ -66,7 +66,7 @@ namespace Syvetix.StandAloneFiler
 				labName.Text = "This value must be a valid date.";
 			}
 			else
-				labWhat.Text = ci.Error;
+				labName.Text = ci.Error;
 
 			txtValue.Text = ci.Value;
 		}
