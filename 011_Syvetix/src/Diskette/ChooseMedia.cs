@@ -39,6 +39,7 @@ namespace Syvetix.Diskette
 			this.labIntro.Text = "The " + ws.FilingInfo.JurisdictionName + " government will accept your e-file submission on multiple types of media (diskette, CD, etc.).  Use the drop down box below to select your preferred method and press the next button to continue.";
 			
 			this.comboMedia.Items.Clear();
+			this.lookup.Clear();
 			if (ws.FilingInfo.EFileOptions != null)
 			{
 				foreach (EFileOption eo in ws.FilingInfo.EFileOptions)
