@@ -22,7 +22,7 @@ namespace Syvetix.Diskette
 	    /// Guards the background lookup: GetNext starts GetTFIThread only while this is false, and
 	    /// sets it before starting the thread.
 	    /// </summary>
-	    private bool spunthread = true;
+	    private bool spunthread = false;
 	    #endregion Class Data Members
 	    #region Constructor
 	    public DisketteSubmitter()
@@ -108,16 +108,17 @@ namespace Syvetix.Diskette
 	                return new ChooseMedia();
 	            else
 	            {
-	                // These checks are case-sensitive. Example: 'Multiple Diskettes' contains
+	                // These checks ignore case and surrounding spaces. Example: 'Multiple Diskettes' contains
 	                // 'Diskette', so mediatype becomes 'Multiple Diskettes' and mediatext
 	                // 'Diskette'. 'Tape' also gets mediatext 'Diskette', and a format such as
-	                // 'DISKETTE' matches neither branch and leaves both fields unchanged.
-	                if(ws.FilingInfo.SelectedEFileOption.Format.IndexOf("Diskette")!=-1 || ws.FilingInfo.SelectedEFileOption.Format.IndexOf("Tape")!=-1)
+	                // 'DISKETTE' is matched like 'Diskette'.
+	                string fmt = ws.FilingInfo.SelectedEFileOption.Format.ToUpper().Trim();
+	                if(fmt.IndexOf("DISKETTE")!=-1 || fmt.IndexOf("TAPE")!=-1)
 	                {
-	                    ws.mediatype = ws.FilingInfo.SelectedEFileOption.Format;
+	                    ws.mediatype = (fmt == "DISKETTE") ? "Diskette" : (fmt == "TAPE") ? "Tape" : ws.FilingInfo.SelectedEFileOption.Format;
 	                    ws.mediatext = "Diskette";
 	                }
-	                else if(ws.FilingInfo.SelectedEFileOption.Format == "CD")
+	                else if(fmt == "CD")
 	                {
 	                    ws.mediatype = "CD";
 	                    ws.mediatext = "Recordable CD";
