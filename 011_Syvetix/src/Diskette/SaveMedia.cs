@@ -240,7 +240,16 @@ namespace Syvetix.Diskette
 				}
 			}
 
-			CopyFile(sourcePath + sourceFileName, destinationFile);
+			try
+			{
+				CopyFile(sourcePath + sourceFileName, destinationFile);
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show("Your file could not be saved to " + ws.mediatext + ".  More information: " + ex.Message,
+					"Save Failed", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
 			saved = true;
 
 			MessageBox.Show("Your files were successfully saved to Diskette", 
@@ -277,7 +286,7 @@ namespace Syvetix.Diskette
 						catch (Exception ex)
 						{
 							ex.ToString();
-							break;
+							throw;
 						}
 					}
 				}
@@ -302,6 +311,8 @@ namespace Syvetix.Diskette
 				
 				burner.BurnerDrive = driveLetter;
 
+				burner.BlockProgress -= new XPBurn.NotifyCDProgress(this.CDProgress);
+				burner.BurnComplete -= new XPBurn.NotifyCompletionStatus(this.burner_BurnComplete);
 				burner.BlockProgress += new XPBurn.NotifyCDProgress(this.CDProgress);
 				burner.BurnComplete += new XPBurn.NotifyCompletionStatus(this.burner_BurnComplete);
 
@@ -314,6 +325,11 @@ namespace Syvetix.Diskette
 				Syvetix.GSUtils.Logger.WriteToLog("error writing to burner", e);
 				MessageBox.Show("Your file could not be burned to CD.  An unexpected error occured while copying.  Please ensure that you have a blank, recordable " +
 					"CD-ROM in your drive and try again.  More information: " + e.Message, "Could not burn CD", MessageBoxButtons.OK, MessageBoxIcon.Error);
+
+				pbSaved.Visible = false;
+				if (currentDir != null)
+					System.IO.Directory.SetCurrentDirectory(currentDir);
+				this.Cursor = Cursors.Default;
 			}
 		
 		}
