@@ -58,10 +58,11 @@ namespace Syvetix.Diskette
 		            if (alinks[i] != null && alinks[i].Trim() != String.Empty)
 		            {
 		                int Idx = linkSite.Text.Length;
-		                if (aNames[i] == null || aNames[i].Trim() == String.Empty)
-		                    aNames[i] = "Official Form";
-		                linkSite.Text += aNames[i] + "\r\n";
-		                linkSite.Links.Add(Idx, aNames[i].Length, alinks[i]);
+		                string name = (i < aNames.Length) ? aNames[i] : null;
+		                if (name == null || name.Trim() == String.Empty)
+		                    name = "Official Form";
+		                linkSite.Text += name + "\r\n";
+		                linkSite.Links.Add(Idx, name.Length, alinks[i]);
 		            }
 		        }
 		        linkSite.Visible = true;
