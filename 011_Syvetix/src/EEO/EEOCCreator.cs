@@ -300,6 +300,7 @@ namespace Syvetix.EEO
                             tempemp.MiddleName = childNode.Attributes["Value"].Value;
                             break;
                         case "RehireDate":
+                            tempdt = DateTime.MinValue;
                             MathUtils.TryDate(childNode.Attributes["Value"].Value, ref tempdt);
                             tempemp.RehireDate = tempdt;
                             break;
@@ -310,6 +311,7 @@ namespace Syvetix.EEO
                             tempemp.State = childNode.Attributes["Value"].Value;
                             break;
                         case "TerminationDate":
+                            tempdt = DateTime.MinValue;
                             MathUtils.TryDate(childNode.Attributes["Value"].Value, ref tempdt);
                             tempemp.TerminationDate = tempdt;
                             break;
@@ -508,7 +510,7 @@ namespace Syvetix.EEO
             sw.Write(StatusCode); //Status code
             sw.Write(SizeString(li.UnitNumber, 7, "Unit Number", true)); //Unit Number
             String location = li.EstablishmentName.Replace(".", "").Replace(",", "").ToUpper().Trim();
-            if (location.StartsWith("THE"))
+            if (location.StartsWith("THE "))
             {
                 location += " THE";
                 location = location.Substring(4).Trim();
