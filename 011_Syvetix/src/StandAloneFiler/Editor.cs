@@ -517,12 +517,20 @@ namespace Syvetix.StandAloneFiler
 						//Files encrypted with the default key are decrypted here.
 						Decrypt64(fname, "KEY_PLACEHOLDER1", fname + ".plain");
 					}
-					LoadDelPlain(fname + ".plain");
+					try
+					{
+						LoadDelPlain(fname + ".plain");
+					}
+					finally
+					{
+						File.Delete(fname + ".plain");
+					}
 				}
           
             }
             catch 
             {
+                System.Windows.Forms.MessageBox.Show("Can not open the file for editing.", "Error Opening File", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally { this.Cursor = Cursors.Default; }
 		}
@@ -1139,6 +1147,7 @@ namespace Syvetix.StandAloneFiler
 			}
 			
 			if(Control.ModifierKeys == Keys.Control || Control.ModifierKeys == Keys.Alt) return;
+			if(Char.IsControl(cee[0])) return;
 			if(grid2.midtype)
 			{
 				grid2.Text += cee[0];
@@ -1321,7 +1330,7 @@ namespace Syvetix.StandAloneFiler
                 if (qq.XNode == xn1) break;
             }
 
-            if (i == 0) tparent.Nodes.Add(tnew);
+            if (i < 0) tparent.Nodes.Add(tnew);
             else tparent.Nodes.Insert(i + 1, tnew);
 
             
@@ -1613,6 +1622,7 @@ namespace Syvetix.StandAloneFiler
                 {
                     e.ToString();
                     MessageBox.Show("Error while saving new file.");
+                    return;
                 }
 
 
@@ -1656,7 +1666,7 @@ namespace Syvetix.StandAloneFiler
                     }
                     catch { }
                 }
-                File.Move(fname, targ);
+                File.Copy(fname, targ, true);
 
             }
             else
@@ -1673,15 +1683,15 @@ namespace Syvetix.StandAloneFiler
                         char[] bytesout = new char[fs.Length];
                         using (StreamReader sr = new StreamReader(cs))
                         {
-                            sr.Read(bytesout, 0, bytesout.Length);
-                            int count = (int)bytesout.Length;
+                            int count = 0, n;
+                            while (count < bytesout.Length && (n = sr.Read(bytesout, count, bytesout.Length - count)) > 0) count += n;
                             cs.Close();
                             des.Clear();
 
                             using (FileStream outp = new FileStream(targ, FileMode.Create))
                             {
-                                byte[] bout = System.Text.Encoding.ASCII.GetBytes(bytesout);
-                                outp.Write(bout, 0, count);
+                                byte[] bout = System.Text.Encoding.UTF8.GetBytes(bytesout, 0, count);
+                                outp.Write(bout, 0, bout.Length);
                                 outp.Close();
                             }
                         }
@@ -1795,7 +1805,7 @@ namespace Syvetix.StandAloneFiler
 		private void Editor_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			//Need to guarantee that the XML tree represents what's in the grid, not what's in the treeview!
-            if (discard) return;
+            if (discard || tv.Nodes.Count == 0) return;
 			SaveIt(xfile);
 		}
 
