@@ -256,6 +256,7 @@ namespace Syvetix.StandAloneFiler {
 							}
 						}
 					}
+					rk.Close();
 				}
 				//now, the machined process info.
 				FileVersionInfo fvi = FileVersionInfo.GetVersionInfo(Application.ExecutablePath);
@@ -315,17 +316,25 @@ namespace Syvetix.StandAloneFiler {
 						if(psi.WorkingDirectory == null) {
 							throw new Exception("Unable to register the file msflxgrd.ocx.  The file could not be found.");
 						}
-						Process.Start(psi);
+						using (Process p = Process.Start(psi)) {
+							if(p != null) p.WaitForExit();
+						}
 					} catch(Exception ie) {
 						Logger.WriteToLog("Could not manually register OCX.", ie);
 						throw ce;
 					}
 					try {
+						e = new Editor(mergedfile, FilingInfo.RegistrationInfo.RegistrationKey, FilingInfo.RegistrationInfo.CompanyName, 
+							new TotalDelegate(retotalDelegate), Color.LemonChiffon, Color.PowderBlue, Color.FromKnownColor(KnownColor.Control), 
+							Color.Black);
 						e.ShowDialog();
 					} catch(Exception oe) {
 						Logger.WriteToLog(oe, "Error using the Advanced Mode Editor after registering OCX.");
 						throw new Exception("An error occurred while using the Advanced Mode Editor.", oe);
 					}
+				} else {
+					Logger.WriteToLog(ce, "Error using the Advanced Mode Editor.");
+					throw new Exception("An error occurred while using the Advanced Mode Editor.", ce);
 				}
 			} catch(Exception oe) {
 				Logger.WriteToLog(oe, "Error using the Advanced Mode Editor.");
@@ -338,6 +347,7 @@ namespace Syvetix.StandAloneFiler {
 					Utils.Decrypt64(mergedfile, RegKey, mergedfile + ".retotal");
 				} catch(Exception oe) {
 					Logger.WriteToLog(oe, "Trouble decrypting advanced mode file.");
+					throw;
 				}
 				retotalDelegate(mergedfile + ".retotal", "Example Software, Inc.", RegKey);
 				byte[] ciphertext = Crypto.Encrypt64(mergedfile + ".retotal", RegKey);
