@@ -399,6 +399,8 @@ namespace Syvetix.StandAloneFiler
             this.Totals = new System.Collections.SortedList();
             XmlTextReader xtr = new XmlTextReader(this.OutputDirectory + "tot.tmp");
             xtr.XmlResolver = null;
+            try
+            {
             while (xtr.Read())
             {
                 if (xtr.NodeType != System.Xml.XmlNodeType.Element)
@@ -431,7 +433,11 @@ namespace Syvetix.StandAloneFiler
                 this.Totals[key.Trim()] = tots;
 
             }
-            xtr.Close();
+            }
+            finally
+            {
+                xtr.Close();
+            }
         }
         /// <summary>
         /// This function creates the output totals.html from the totdata in tots.tmp from the output file
@@ -665,10 +671,10 @@ td { padding: 2px 5px; }
         {
             lock (this)
             {
+                XmlTextWriter xtw = null;
                 try
                 {
                     Logger.WriteToLog("Starting to write messages from filinginfo.writemessagesfile");
-                    XmlTextWriter xtw = null;
                     for (int i = 1; i <= 3; i++)
                     {
                         try
@@ -771,6 +777,11 @@ li { margin-left: -25px; }
                 catch (Exception exc)
                 {
                     Logger.WriteToLog(exc, "Error writing messages");
+                    if (xtw != null)
+                    {
+                        try { xtw.Close(); }
+                        catch { }
+                    }
                     throw exc;
                 }
             }
