@@ -53,7 +53,7 @@ namespace Syvetix.StandAloneFiler
 				return false;
 			else if(efo.SpecID == 1 || efo.SpecID == 356)
 				return false;
-			else if((string)efo.JurisdictionAbbr == "CA" && (((string)efo.TaxType).ToUpper() == "SUTA" || ((string)efo.TaxType).ToUpper() == "NEWHIRE") && ((string)efo.Format).ToUpper().IndexOf("AUTOMAT") != -1)
+			else if((string)efo.JurisdictionAbbr == "CA" && efo.TaxType != null && (((string)efo.TaxType).ToUpper() == "SUTA" || ((string)efo.TaxType).ToUpper() == "NEWHIRE") && ((string)efo.Format).ToUpper().IndexOf("AUTOMAT") != -1)
 				return false;
 			else if((string)efo.JurisdictionAbbr == "US" && (efo.TaxType == "1099" || efo.TaxType == "8027" || efo.TaxType == "1042S"))
 				return false;
