@@ -164,10 +164,11 @@ namespace Syvetix.StandAloneFiler
 		#region Events
 		private void bBrowse_Click(object sender, System.EventArgs e)
 		{
-			// The dialog result is not checked, so on Cancel the previous FileName (empty at
-			// first) is written to the box.
-			ofdBrowse.ShowDialog();
-			tbValue.Text = ofdBrowse.FileName;
+			// On Cancel the box keeps its current text.
+			if(ofdBrowse.ShowDialog() == DialogResult.OK)
+			{
+				tbValue.Text = ofdBrowse.FileName;
+			}
 		}
 		#endregion
 
