@@ -528,10 +528,10 @@ namespace Syvetix.StandAloneFiler
                     switch (idType.Trim().ToUpper())
                     {
                         case "EIN":
-                            id.Insert(2, "-");
+                            id = id.Insert(2, "-");
                             break;
                         case "SSN":
-                            id.Insert(3, "-").Insert(7, "-");
+                            id = id.Insert(3, "-").Insert(6, "-");
                             break;
                         case "TIN": break;
                     }
@@ -606,6 +606,7 @@ namespace Syvetix.StandAloneFiler
 
                     if (Errors == null || Errors.Messages == null || Errors.Messages.Count == 0)
                     {
+                        xtw.Close();
                         return null;
                     }
 
