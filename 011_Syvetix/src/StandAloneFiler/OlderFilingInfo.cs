@@ -60,11 +60,11 @@ namespace Syvetix.StandAloneFiler
 
 				if (output != null)
 				{
-					int dslsh = output.IndexOf(@"\\");
+					int dslsh = output.IndexOf(@"\\", 1);
 					while (dslsh != -1)
 					{
-						output = output.Replace(@"\\", @"\");
-						dslsh = output.IndexOf(@"\\");
+						output = output.Substring(0, 1) + output.Substring(1).Replace(@"\\", @"\");
+						dslsh = output.IndexOf(@"\\", 1);
 					}
 					output = output.Replace(@".\", "\\");
 				}
@@ -455,12 +455,13 @@ td { padding: 2px 5px; }
 
 		private string writeMessagesFile()
 		{
+            XmlTextWriter xtw = null;
             try
             {
 
 			
                 Logger.WriteToLog("Starting to write messages from olderfilinginfo.writemessagesfile");
-			XmlTextWriter xtw = new XmlTextWriter(OutputDirectory + "messages.html", Encoding.ASCII);
+			xtw = new XmlTextWriter(OutputDirectory + "messages.html", Encoding.ASCII);
 
 			xtw.WriteStartElement("html");
 			xtw.WriteStartElement("head");
@@ -542,6 +543,11 @@ li { margin-left: -25px; }
             catch (Exception exc)
             {
                 Logger.WriteToLog(exc, "Error writing messages.");
+                if (xtw != null)
+                {
+                    try { xtw.Close(); }
+                    catch { }
+                }
                 return null;
             }
 		}
