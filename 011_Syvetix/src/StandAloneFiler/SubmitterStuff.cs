@@ -209,7 +209,7 @@ namespace Syvetix.StandAloneFiler {
 
 			if(keyData == Keys.Back) {
 				if(midtype) {
-					this.Text = this.Text.Substring(0, this.Text.Length - 2);	
+					if(this.Text.Length > 0) this.Text = this.Text.Substring(0, this.Text.Length - 1);	
 				} else {
 					this.Text = "";
 				}
@@ -218,7 +218,7 @@ namespace Syvetix.StandAloneFiler {
 			if(keyData == Keys.Delete) {
 				//hack to catch up style deletes
 				if(midtype) {
-					this.Text = this.Text.Substring(1);
+					if(this.Text.Length > 0) this.Text = this.Text.Substring(1);
 				} else {
 					this.Text = "";
 				}
@@ -271,7 +271,7 @@ namespace Syvetix.StandAloneFiler {
 					}
 				}
 				double val = ColTotal(colnum);
-				if(val.ToString() == "NaN") {
+				if(double.IsNaN(val)) {
 					//if we got back a NAN, just blank the cell
 					if(totcol == -1) {
 						return;
