@@ -56,7 +56,10 @@ namespace Syvetix.StandAloneFiler
                 {
                     try
                     {
-                        wc.DefaultThumbnail = new Bitmap(Image.FromFile(GeneralProperties.GlobalThemeInfo.ThumbnailLocation));
+                        using (Image img = Image.FromFile(GeneralProperties.GlobalThemeInfo.ThumbnailLocation))
+                        {
+                            wc.DefaultThumbnail = new Bitmap(img);
+                        }
                     }
                     catch (Exception e)
                     {
@@ -73,7 +76,10 @@ namespace Syvetix.StandAloneFiler
 				{
 					try
 					{
-						wc.DefaultTopImage = new Bitmap(Image.FromFile(GeneralProperties.GlobalThemeInfo.BackgroundImage));
+						using (Image img = Image.FromFile(GeneralProperties.GlobalThemeInfo.BackgroundImage))
+						{
+							wc.DefaultTopImage = new Bitmap(img);
+						}
    						wc.DefaultSplitTopColor = System.Drawing.Color.White; 
 						wc.DefaultSplitBottomColor = System.Drawing.Color.Black;
 						wc.DefaultSplitFadeColor = System.Drawing.Color.Empty;
