@@ -43,8 +43,9 @@ namespace Syvetix.StandAloneFiler
 				
 				string logMessage = "Error while trying to capture all available submitters.  Failed Creating Instance " + tempTypeName + ".\r\n";
 				
-				foreach(object o in e.InnerException.Data.Keys) {
-					logMessage += "\tError Data Key: " + o.ToString() + " Value: " + e.InnerException.Data[o].ToString() + "\r\n";
+				Exception dataSource = e.InnerException ?? e;
+				foreach(object o in dataSource.Data.Keys) {
+					logMessage += "\tError Data Key: " + o.ToString() + " Value: " + Convert.ToString(dataSource.Data[o]) + "\r\n";
 				}
 				
 				Logger.WriteToLog(e, logMessage);
@@ -114,6 +115,11 @@ namespace Syvetix.StandAloneFiler
 				ws = newState;
 
 				return wp == null ? isub.GetNext(id) : wp;
+			}
+			catch(UserFriendlyException ufe) {
+				Logger.WriteToLog(ufe, "Error getting next page of Submitter.");
+				MessageBox.Show(ufe.Message, "Error Getting Next Wizard Page", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+				return null;
 			}
 			catch(Exception e) {
 				Logger.WriteToLog(e, "Error getting next page of Submitter.");
