@@ -152,7 +152,11 @@ namespace Syvetix.StandAloneFiler
                             throw new Exception("Unable to register the file msflxgrd.ocx.  The file could not be found.");
                         }
                         p.WorkingDirectory = workingDirectory;
-                        Process.Start(p);
+                        using (Process proc = Process.Start(p))
+                        {
+                            if (proc != null)
+                                proc.WaitForExit();
+                        }
                     }
                     catch (Exception ee)
                     {
@@ -162,6 +166,7 @@ namespace Syvetix.StandAloneFiler
 
                     try
                     {
+                        ed = new Editor(mergedPath, fiToBuild.RegistrationInfo.RegistrationKey, fiToBuild.RegistrationInfo.CompanyName, new TotalDelegate(retotalDelegate), Color.LemonChiffon, Color.PowderBlue, Color.FromKnownColor(KnownColor.Control), Color.Black);
                         ed.ShowDialog();
                     }
                     catch (Exception eee)
@@ -169,6 +174,11 @@ namespace Syvetix.StandAloneFiler
                         Logger.WriteToLog(eee, "Error using the Advanced Mode Editor after registering OCX.");
                         throw new Exception("An error occurred while using the Advanced Mode Editor.", eee);
                     }
+                }
+                else
+                {
+                    Logger.WriteToLog(ce, "Error using the Advanced Mode Editor.");
+                    throw new Exception("An error occurred while using the Advanced Mode Editor.", ce);
                 }
             }
             catch (Exception eee)
@@ -197,6 +207,9 @@ namespace Syvetix.StandAloneFiler
                     catch (Exception ee)
                     {
                         Logger.WriteToLog(ee, "Trouble decrypting advanced mode file.");
+                        if (File.Exists(mergedPath))
+                            File.Delete(mergedPath);
+                        File.Move(mergedPath + ".enc", mergedPath);
                     }
                 }
 
