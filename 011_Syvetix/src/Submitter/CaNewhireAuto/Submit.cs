@@ -293,6 +293,9 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	            if(DialogResult.No == MessageBox.Show("You have not yet transmitted your electronic report.  Are you sure you wish to quit?","Confirm Finish",MessageBoxButtons.YesNo,MessageBoxIcon.Question)) 
 	                return false;
 
+	        statusTimer.Stop();
+	        statusTimer.Tick -= new EventHandler(statusTimer_Tick);
+
 	        /* Call to clean up any temporary files after we are finished */
 	        try
 	        {
@@ -391,7 +394,7 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	            // The assignment runs right to left: the service result becomes a string, is
 	            // stored on efi, then is copied to FilingInfo.EFileID, which the cancel and status
 	            // calls later send back to the service.
-	            ws.FilingInfo.EFileID = efi.EFileID =  service.UploadSubmission(
+	            object uploadedId = service.UploadSubmission(
 	                "SERVICE_SECURITY_KEY_PLACEHOLDER", //security
 	                efi.SendTest,
 	                efi.CompanyID,
@@ -405,7 +408,8 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	                efi.ReturnFile,
 	                GeneralProperties.GlobalThemeInfo.CompanyName,
 	                GeneralProperties.GlobalThemeInfo.SupportName,
-	                out message).ToString();
+	                out message);
+	            ws.FilingInfo.EFileID = efi.EFileID = (uploadedId == null) ? null : uploadedId.ToString();
 
 	            if(efi.EFileID == null)
 	            {
@@ -413,7 +417,9 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	                    VisualUtils.ShowError("An error occurred while submitting your California New Hire file.  Please try again and, if the error persists, contact " + GeneralProperties.GlobalThemeInfo.SupportName,"Submission Error");
 	                else
 	                    VisualUtils.ShowError(message,"Submission Error"); 
-	                return true;
+	                bCancel.Visible = false;
+	                WizButtonsEnablePrev();
+	                return false;
 	            }
 	            else
 	            {
@@ -483,7 +489,11 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	            Cursor = Cursors.WaitCursor;
 	            statusTimer.Stop();
 	            if(submissionCancelled)
+	            {
+	                Cursor = Cursors.Default;
+	                WizButtonsEnablePrev();
 	                return;
+	            }
 
 	            StandAloneFiler.com.syvetix.www2.GSService service = new StandAloneFiler.com.syvetix.www2.GSService();
 	            string message = null;
@@ -494,6 +504,7 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	            {
 	                VisualUtils.ShowError("Your CA New hire submission has failed." + ((message!=null && message != String.Empty)?"  More information: " + message:""),"Submission Aborted");
 	                this.WizButtonsDisableFinish();
+	                Cursor = Cursors.Default;
 	                labTrans.Text = "File not Transmitted.";
 	                WizButtonsEnablePrev();
 	                bCancel.Visible = false;
@@ -526,6 +537,7 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	        {
 	            // Any other error stops polling for good, and the user can only go back with Prev.
 	            Logger.WriteToLog(ex,"Error transmitting CA New Hire file.");
+	            Cursor = Cursors.Default;
 	            VisualUtils.ShowError("An unexpected error occurred while submitting your file.  Please try again and, if the problem persists, contact " + GeneralProperties.GlobalThemeInfo.SupportName + ".","Submission Error");
 	            labTrans.Text = "File not Transmitted.";
 	            WizButtonsEnablePrev();
