@@ -256,6 +256,8 @@ namespace Syvetix.Submitter.CaSutaAuto
 					return false;
 				}
 			}
+			this.statusTimer.Stop();
+			this.statusTimer.Tick -= new EventHandler(this.statusTimer_Tick);
 			try
 			{
 				ws.FilingInfo.OnSubmissionComplete(true);
@@ -328,21 +330,23 @@ namespace Syvetix.Submitter.CaSutaAuto
 				Application.DoEvents();
 
 				string status = null;
-				ws.FilingInfo.EFileID = filingInfo.EFileID = gs.UploadSubmission(
+				ws.FilingInfo.EFileID = filingInfo.EFileID = Convert.ToString(gs.UploadSubmission(
                     ServiceKey, filingInfo.SendTest,
                     filingInfo.CompanyID, filingInfo.CompanyName, filingInfo.ReportingPeriod, filingInfo.TaxType,
                     filingInfo.SubType, filingInfo.ContactName, filingInfo.ContactEmail, filingInfo.ContactPhone,
                     filingInfo.ReturnFile, GeneralProperties.GlobalThemeInfo.CompanyName, GeneralProperties.GlobalThemeInfo.SupportName,
-                    out status).ToString();
+                    out status));
 
-				if (null == filingInfo.EFileID)
+				if (String.IsNullOrEmpty(filingInfo.EFileID))
 				{
 					if (null == status)
 						VisualUtils.ShowError("An error occurred while submitting your California SUTA file.  Please try again and, if the error persists, contact " + GeneralProperties.GlobalThemeInfo.SupportName, "Submission Error");
 					else
 						VisualUtils.ShowError(status, "Submission Error");
 
-					return true;
+					this.bCancel.Visible = false;
+					this.WizButtonsEnablePrev();
+					return false;
 				}
 
 				this.labTrans.Text = "Your file is being transmitted.  This could take several minutes, please be patient.";
@@ -352,6 +356,7 @@ namespace Syvetix.Submitter.CaSutaAuto
 				this.Cursor = Cursors.WaitCursor;
 				this.statusTimer.Stop();
 				this.statusTimer.Interval = 10000;
+				this.statusTimer.Tick -= new EventHandler(this.statusTimer_Tick);
 				this.statusTimer.Tick += new EventHandler(this.statusTimer_Tick);
 				this.statusTimer.Start();
 			}
@@ -397,7 +402,14 @@ namespace Syvetix.Submitter.CaSutaAuto
 
 				this.statusTimer.Stop();
 				if (this.submissionCancelled)
+				{
+					this.submissionCancelled = false;
+					this.Cursor = Cursors.Default;
+					this.WizButtonsEnablePrev();
+					this.bCancel.Visible = false;
+					this.bCancel.Enabled = true;
 					return;
+				}
 
 				Syvetix.StandAloneFiler.com.syvetix.www2.GSService gs = new Syvetix.StandAloneFiler.com.syvetix.www2.GSService();
 				string longMessage;
@@ -406,6 +418,7 @@ namespace Syvetix.Submitter.CaSutaAuto
 				{
 					VisualUtils.ShowError("Your CA SUTA submission has failed." + (null != longMessage && longMessage != String.Empty ? "  More information: " + longMessage : ""), "Submission Aborted");
 					this.WizButtonsDisableFinish();
+					this.Cursor = Cursors.Default;
 					this.labTrans.Text = "File not Transmitted.";
 					this.WizButtonsEnablePrev();
 					this.bCancel.Visible = false;
@@ -437,6 +450,7 @@ namespace Syvetix.Submitter.CaSutaAuto
 			catch(Exception eX)
 			{
 				Logger.WriteToLog(eX, "Error transmitting CA SUTA file.");
+				this.Cursor = Cursors.Default;
 				VisualUtils.ShowError("An unexpected error occurred while submitting your file.  Please try again and, if the problem persists, contact " + GeneralProperties.GlobalThemeInfo.SupportName + ".", "Submission Error");
 				this.labTrans.Text = "File not Transmitted.";
 				this.WizButtonsEnablePrev();
