@@ -73,6 +73,7 @@ namespace Syvetix.Submitter.CommonPages
 			this.bCancel.TabIndex = 33;
 			this.bCancel.Text = "Cancel Submission";
 			this.bCancel.Visible = false;
+			this.bCancel.Click += new System.EventHandler(this.bCancel_Click);
 			// 
 			// panTransmit
 			// 
@@ -228,7 +229,7 @@ namespace Syvetix.Submitter.CommonPages
 		{
 			ws = (Syvetix.StandAloneFiler.SubmitterWizardState) State;
 
-			lReceiveLabel.Text = ws.FilingInfo.SelectedEFileOption.AgencyInfo.Name + " " + lReceiveLabel.Text;
+			lReceiveLabel.Text = ws.FilingInfo.SelectedEFileOption.AgencyInfo.Name + " Received E-File";
 			this.DisplayButtons  = Syvetix.WizardControl.WizardButtonSets.StandardButtonsWithFinish;
 		}
 
@@ -269,6 +270,7 @@ namespace Syvetix.Submitter.CommonPages
 			panTransmit.Visible = true;
 			labTrans.Text = "Preparing to submit your file.";
 			picTransmit.Enabled = true;
+			picTransmit.Visible = true;
 
 			// try to upload it
 			try
@@ -353,7 +355,12 @@ namespace Syvetix.Submitter.CommonPages
 				Application.DoEvents();
 
 				returnPin = string.Empty;
-				ws.FilingInfo.EFileID = eFileInfo.EFileID = gsService.UploadSubmission(Syvetix.StandAloneFiler.SubmitterWizardState.WebKey, eFileInfo.SendTest, eFileInfo.CompanyID, eFileInfo.CompanyName, eFileInfo.ReportingPeriod, eFileInfo.TaxType, eFileInfo.SubType + " NEWAUTO", eFileInfo.ContactName, eFileInfo.ContactEmail, eFileInfo.ContactPhone, eFileInfo.ReturnFile, Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.CompanyName, Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportName, out returnPin).ToString();
+				ws.FilingInfo.EFileID = eFileInfo.EFileID = gsService.UploadSubmission(Syvetix.StandAloneFiler.SubmitterWizardState.WebKey, eFileInfo.SendTest, eFileInfo.CompanyID, eFileInfo.CompanyName, eFileInfo.ReportingPeriod, eFileInfo.TaxType, eFileInfo.SubType + " NEWAUTO", eFileInfo.ContactName, eFileInfo.ContactEmail, eFileInfo.ContactPhone, eFileInfo.ReturnFile, Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.CompanyName, Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportName, out returnPin);
+				if (eFileInfo.EFileID == null)
+				{
+					bCancel.Visible = false;
+					throw new Syvetix.GSUtils.UserFriendlyException(String.IsNullOrEmpty(returnPin) ? "An error occurred while submitting your file.  Please try again and, if the error persists, contact " + Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportName + "." : returnPin);
+				}
 
 				labTrans.Text = "Your file has been transmitted.";
 				picTransmit.Visible = true;
@@ -361,6 +368,7 @@ namespace Syvetix.Submitter.CommonPages
 			}
 			catch(System.Net.WebException ex)
 			{
+				bCancel.Visible = false;
                 throw new Syvetix.GSUtils.UserFriendlyException("A time-out has occurred trying to upload your electronic file.  This is frequently caused by internet traffic at either Syvetix' servers or the IRS itself.  Please try your submission again in a few minutes.  If the problem persists, please contact " + Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportName + ".", ex);
 			}
 
