@@ -161,7 +161,11 @@ namespace Syvetix.Submitter.CommonPages {
 					// Every occurrence of the display text gets the link, including the same words
 					// elsewhere in the line.
 					while(index != -1) {
-						lk.Links.Add(index, display.Length, url.Trim());
+						bool taken = false;
+						foreach (LinkLabel.Link l in lk.Links) {
+							if (index < l.Start + l.Length && l.Start < index + display.Length) { taken = true; break; }
+						}
+						if (!taken) lk.Links.Add(index, display.Length, url.Trim());
 						index = lk.Text.IndexOf(display, index + 1);
 					}
 
