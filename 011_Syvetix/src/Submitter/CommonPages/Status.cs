@@ -236,8 +236,8 @@ namespace Syvetix.Submitter.CommonPages
 
 					string eFileID = state.FilingInfo.EFileID;
 					// Every key read from here on must be present; a missing one throws
-					// KeyNotFoundException, and the catch then replaces labWhat while the panel
-					// stays visible with whatever labels were already filled.
+					// KeyNotFoundException, and the catch then replaces labWhat and hides the
+					// panel again.
 					labWhat.Text = string.Format("Status for {0} submission for '{1}' made at {2} EST.", state.FilingInfo.SubType, displayInfo["CompanyName"].ToString(), displayInfo["TransmittedTime"].ToString());
 					labStatus.Text = displayInfo["Status"];
 					labEFileID.Text = displayInfo["EFileID"];
@@ -266,12 +266,14 @@ namespace Syvetix.Submitter.CommonPages
 				}
 				else
 				{
+					panel1.Visible = false;
 					labWhat.Text = "Please refer to your confirmation emails or contact " + GeneralProperties.GlobalThemeInfo.SupportName + " for status on your filing.";
 				}
 			}
 			catch (Exception e)
 			{
 				Logger.WriteToLog(e, "Error getting 94x status.");
+				panel1.Visible = false;
 				labWhat.Text = "Please refer to your confirmation emails or contact " + GeneralProperties.GlobalThemeInfo.SupportName + " for status on your filing.";
 			}
 		}
