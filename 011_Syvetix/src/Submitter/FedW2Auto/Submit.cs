@@ -243,6 +243,9 @@ namespace Syvetix.Submitter.FedW2Auto
 					return false;
 			}
 
+			statusTimer.Stop();
+			statusTimer.Tick -= new EventHandler(this.statusTimer_Tick);
+
 			try
 			{
 				ws.FilingInfo.OnSubmissionComplete(true);
@@ -319,15 +322,17 @@ namespace Syvetix.Submitter.FedW2Auto
 				WizButtonsDisablePrev();
 				Application.DoEvents();
 				string errorMsgs;
-				ws.FilingInfo.EFileID = einfo.EFileID = gsw.UploadSubmission("SERVICE_KEY_PLACEHOLDER", einfo.SendTest, einfo.CompanyID, einfo.CompanyName, einfo.ReportingPeriod, einfo.TaxType, "NEWAUTO", einfo.ContactName, einfo.ContactEmail, einfo.ContactPhone, einfo.ReturnFile, GeneralProperties.GlobalThemeInfo.CompanyName, GeneralProperties.GlobalThemeInfo.SupportName, out errorMsgs).ToString();
-				if (einfo.EFileID == null)
+				ws.FilingInfo.EFileID = einfo.EFileID = Convert.ToString(gsw.UploadSubmission("SERVICE_KEY_PLACEHOLDER", einfo.SendTest, einfo.CompanyID, einfo.CompanyName, einfo.ReportingPeriod, einfo.TaxType, "NEWAUTO", einfo.ContactName, einfo.ContactEmail, einfo.ContactPhone, einfo.ReturnFile, GeneralProperties.GlobalThemeInfo.CompanyName, GeneralProperties.GlobalThemeInfo.SupportName, out errorMsgs));
+				if (einfo.EFileID == null || einfo.EFileID == string.Empty)
 				{
-					if (errorMsgs != null)
+					if (errorMsgs == null || errorMsgs == string.Empty)
 						VisualUtils.ShowError("An error occurred while submitting your W2 file.  Please try again and, if the error persists, contact "+GeneralProperties.GlobalThemeInfo.SupportName, "Submission Error");
 					else
 						VisualUtils.ShowError(errorMsgs, "Submission Error");
 
-					return true;
+					bCancel.Visible = false;
+					WizButtonsEnablePrev();
+					return false;
 				}
 
 				labTrans.Text = "Your file is being transmitted.  This could take several minutes, please be patient.";
@@ -337,6 +342,7 @@ namespace Syvetix.Submitter.FedW2Auto
 
 				statusTimer.Stop();
 				statusTimer.Interval = 10000;
+				statusTimer.Tick -= new EventHandler(this.statusTimer_Tick);
 				statusTimer.Tick += new EventHandler(this.statusTimer_Tick);
 				statusTimer.Start();
 			}
@@ -382,13 +388,19 @@ namespace Syvetix.Submitter.FedW2Auto
 				statusTimer.Stop();
 
 				if ( submissionCancelled )
+				{
+					submissionCancelled = false;
+					this.Cursor = Cursors.Default;
+					WizButtonsEnablePrev();
 					return;
+				}
 
 				GSService gss = new GSService();
 				string errorMsgs;
 				string ret = gss.GetSubStatus("SERVICE_KEY_PLACEHOLDER", ws.FilingInfo.EFileID, out errorMsgs);
 				if (ret == "Aborted")
 				{
+					this.Cursor = Cursors.Default;
 					VisualUtils.ShowError("Your W2 submission has failed."+ ((errorMsgs != null && errorMsgs != string.Empty) ? ("  More information: "+errorMsgs) : ""), "Submission Aborted");
 					WizButtonsDisableFinish();
 					labTrans.Text = "File not Transmitted.";
@@ -420,6 +432,7 @@ namespace Syvetix.Submitter.FedW2Auto
 			catch(Exception ex)
 			{
 				Logger.WriteToLog(ex, "Error transmitting W2 file.");
+				this.Cursor = Cursors.Default;
 				VisualUtils.ShowError("An unexpected error occurred while submitting your file.  Please try again and, if the problem persists, contact "+GeneralProperties.GlobalThemeInfo.SupportName+".", "Submission Error");
 				labTrans.Text = "File not Transmitted.";
 				WizButtonsEnablePrev();
