@@ -55,7 +55,7 @@ namespace Syvetix.Submitter.FireSubmitter
 					{
 						foreach (EFileOption option in this.state.FilingInfo.EFileOptions)
 						{
-							if (!uniqueOptions.ContainsKey(option.Format))
+							if (option.Format != null && option.Format.Trim().Length > 0 && !uniqueOptions.ContainsKey(option.Format))
 								uniqueOptions.Add(option.Format, option);
 						}
 					}
@@ -74,6 +74,7 @@ namespace Syvetix.Submitter.FireSubmitter
 						{
 							// Normalizing the format to "AUTO" makes the FilingOption branch route
 							// to VerifyContactInfo.
+							this.state.FilingInfo.SelectedEFileOption = uniqueOptions[format];
 							this.state.FilingInfo.SelectedEFileOption.Format = "AUTO"; // We've been double burned by bad initializations...
 							return GetNext("FilingOption");
 						}
