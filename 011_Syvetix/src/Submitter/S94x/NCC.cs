@@ -127,6 +127,7 @@ namespace Syvetix.Submitter.S94x
 			this.WizButtonsEnableNext();
 
 			//Get the companies for multi-company
+			this.panMultiCompanyNCC.Controls.Clear();
 			MultiCompanySetup();
 
 			this.GetNCCs();
@@ -245,6 +246,11 @@ namespace Syvetix.Submitter.S94x
 			catch(Exception ex)
 			{
 				Logger.WriteToLog(ex,"Error getting companies for NCC stuff with multi-company.");
+				base.ResumeLayout();
+				if(this.BNCsForUpdate==null)
+					this.BNCsForUpdate = new UpdatedBusinessNameControlCode[0];
+				this.lbError.Text="The companies for your filing could not be loaded.  Please try again later.";
+				this.WizButtonsDisableNext();
 			}
 			return false;
 		}
@@ -297,7 +303,7 @@ namespace Syvetix.Submitter.S94x
 							else
 							{
 								string replace = "</BusinessName1>";
-								string newString = "</BusinessName1><BusinessNameControl>"+t.Text+"</BusinessNameControl>";
+								string newString = "</BusinessName1><BusinessNameControl>"+System.Security.SecurityElement.Escape(t.Text)+"</BusinessNameControl>";
 
 								if(t.Tag !=null)
 								{
