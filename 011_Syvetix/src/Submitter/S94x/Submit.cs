@@ -315,6 +315,7 @@ namespace Syvetix.Submitter.S94x
 				if (!SubmitFile())
 				{
 					labTrans.Text = "Submission cancelled.";
+					base.WizButtonsEnablePrev();
 					picTransmit.Visible = false;
 					Cursor = Cursors.Default;
 					return;
@@ -335,6 +336,7 @@ namespace Syvetix.Submitter.S94x
 				labTrans.Text = "Submission failed";
 				picTransmit.Visible = false;
 				Cursor = Cursors.Default;
+				base.WizButtonsEnablePrev();
 				VisualUtils.ShowError("An unexpected error occurred while submitting your file.  Please try again and, if the problem persists, contact " + Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportName + ".", "Submission Error");
 			}
 			finally
