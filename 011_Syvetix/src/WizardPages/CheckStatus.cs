@@ -171,6 +171,8 @@ namespace Syvetix.WizardPages
 
 		private void bGo_Click(object sender, System.EventArgs e)
 		{
+			if (ws == null || ws.FilingInfo == null)
+				return;
 			InternetFiler submitter = null;
 			if (ws.FilingInfo.TaxType.IndexOf("1099")!=-1)
 			{
@@ -216,6 +218,9 @@ namespace Syvetix.WizardPages
 			catch(Exception ex)
 			{
 				Logger.WriteToLog("Error retrieving status for EFileID "+ws.FilingInfo.EFileID + ".", ex);
+				lbStatus.Text = "";
+				lbErrors.Items.Clear();
+				gbErrors.Visible=false;
 			}
 			finally
 			{
