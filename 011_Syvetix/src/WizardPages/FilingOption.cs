@@ -12,6 +12,7 @@ namespace Syvetix.WizardPages
 	{
 		private Syvetix.StandAloneFiler.InternetSubmitterWizardState ws = null;
 		private System.ComponentModel.IContainer components = null;
+		private ArrayList optionControls = new ArrayList();
 
 		public FilingOption()
 		{
@@ -68,6 +69,10 @@ namespace Syvetix.WizardPages
 			// Create all the radios and labels, yes it's an extra loop, but i'm lazy
 				// get a valid list to itereate
 			Hashtable tableFormats = new Hashtable();
+			// the radios made on an earlier visit still hold every option (the submitter
+			// narrows EFileOptions to the chosen one when this page is left), so they stay
+			if (optionControls.Count > 0)
+				return;
 			foreach(EFileOption fl in ws.FilingInfo.EFileOptions)
 			{
 				string format = fl.Format;
@@ -93,6 +98,7 @@ namespace Syvetix.WizardPages
 				r.Tag = fl;
 				r.FlatStyle = FlatStyle.System;
 				this.Controls.Add(r);
+				optionControls.Add(r);
 
 				// do the label
 				Label l = new Label();
@@ -100,6 +106,7 @@ namespace Syvetix.WizardPages
 				l.Size = new System.Drawing.Size(this.Width - 4*h, 40);
 				l.Text = details;
 				this.Controls.Add(l);
+				optionControls.Add(l);
 
 				top += l.Size.Height;
 				top += gap;
