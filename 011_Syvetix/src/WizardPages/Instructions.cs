@@ -25,6 +25,7 @@ namespace Syvetix.WizardPages
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 		private bool saved = false;
+		private ArrayList instructionControls = new ArrayList();
 
 		public Instructions()
 		{
@@ -105,6 +106,13 @@ namespace Syvetix.WizardPages
 		{
 			wizardstate = (InternetSubmitterWizardState)State;			
 
+			foreach(Control c in instructionControls)
+			{
+				this.Controls.Remove(c);
+				c.Dispose();
+			}
+			instructionControls.Clear();
+
 			ArrayList al = new ArrayList();
 			al.Add(wizardstate.FilingInfo.SelectedEFileOption.Instructions1);
 			al.Add(wizardstate.FilingInfo.SelectedEFileOption.Instructions2);
@@ -124,6 +132,7 @@ namespace Syvetix.WizardPages
 				lFAN.Text = string.Format("{0})", fano.ToString());
 				lFAN.Location = new Point(8, iTop);
 				this.Controls.Add(lFAN);
+				instructionControls.Add(lFAN);
 
 				LinkLabel ll = new LinkLabel();
 				ll.LinkClicked +=new LinkLabelLinkClickedEventHandler(this.generic_LinkClicked);
@@ -157,18 +166,13 @@ namespace Syvetix.WizardPages
 
 					display = (display!=null && display.Trim()!=string.Empty) ? 
 					display.Trim() : url.Trim();
-					ll.Text=ll.Text.Replace(match.Groups["all"].Value, display);
-
-					int iStart = ll.Text.IndexOf(display);
-					do
-					{
-						ll.Links.Add(iStart, display.Length, url.Trim());
-						iStart = ll.Text.IndexOf(display, iStart+1);
-
-					} while (iStart != -1);
+					int iStart = ll.Text.IndexOf(match.Groups["all"].Value);
+					ll.Text=ll.Text.Substring(0, iStart) + display + ll.Text.Substring(iStart + match.Groups["all"].Value.Length);
+					ll.Links.Add(iStart, display.Length, url.Trim());
 				}
 
 				this.Controls.Add(ll);
+				instructionControls.Add(ll);
 
 				fano++;
 
