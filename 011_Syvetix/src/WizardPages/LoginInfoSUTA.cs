@@ -44,6 +44,12 @@ namespace Syvetix.WizardPages
 		public override void WizSetupPage(NavigationDirection nd) {
 			InternetSubmitterWizardState state = (InternetSubmitterWizardState)State;
 
+			if (paramControls != null) {
+				foreach (LoginParameter old in paramControls) {
+					Controls.Remove(old);
+					old.Dispose();
+				}
+			}
 			paramControls = new ArrayList(state.waAllParms.Count);
 			
 			this.SuspendLayout();
