@@ -193,6 +193,10 @@ namespace Syvetix.WizardPages
             try
             {
 
+                // clear fields used by a previous setup of this page
+                fieldsUsed = 0;
+                join.Clear();
+
                  // tell them to register with the state's website first
                 llbInstructions.Text = "Before you submit your file automatically you must first register with the State of " +
                    ws.FilingInfo.JurisdictionName + "'s website.";
@@ -260,6 +264,8 @@ namespace Syvetix.WizardPages
             catch (ApplicationException ex)
             {
                 Syvetix.GSUtils.Logger.WriteToLog(ex, "The user didn't fill in some information on the plugin page.");
+                SetError("Unexpected error.  Contact " +
+                    Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportName + " for help");
             }
             catch (SystemException ex)
             {
@@ -384,16 +390,23 @@ namespace Syvetix.WizardPages
             if (iFile == null || !File.Exists(iFile))
                 return string.Empty;
             System.Xml.XmlTextReader reader = new System.Xml.XmlTextReader(iFile);
-            reader.XmlResolver = null;
-            while (reader.Read())
+            try
             {
-                if (reader.Name == nodename)
+                reader.XmlResolver = null;
+                while (reader.Read())
                 {
-                    if (nodeatrb != null && nodeatrb != string.Empty)
-                        return reader.GetAttribute(nodeatrb);
-                    else
-                        return reader.GetAttribute("Value");
+                    if (reader.Name == nodename)
+                    {
+                        if (nodeatrb != null && nodeatrb != string.Empty)
+                            return reader.GetAttribute(nodeatrb);
+                        else
+                            return reader.GetAttribute("Value");
+                    }
                 }
+            }
+            finally
+            {
+                reader.Close();
             }
             return string.Empty;
 
@@ -457,23 +470,19 @@ namespace Syvetix.WizardPages
                 // linkdata holds the link
                 string strURL = e.Link.LinkData as string;
 
-                // get the client type string
-                string strClientType =
-                    Registry.LocalMachine.OpenSubKey(
-                        @"SOFTWARE").OpenSubKey(
-                        @"Clients").OpenSubKey(
-                        @"StartMenuInternet").GetValue("").ToString();
+                string strClientType;
+                string strCommand;
+                using (RegistryKey smiKey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Clients\StartMenuInternet"))
+                {
+                    // get the client type string
+                    strClientType = smiKey.GetValue("").ToString();
 
-                // get the command string (it'll always be iexplorer?)
-                string strCommand =
-                    Registry.LocalMachine.OpenSubKey(
-                        @"SOFTWARE").OpenSubKey(
-                        @"Clients").OpenSubKey(
-                        @"StartMenuInternet").OpenSubKey(
-                        strClientType).OpenSubKey(
-                        @"Shell").OpenSubKey(
-                        @"Open").OpenSubKey(
-                        @"Command").GetValue("").ToString();
+                    // get the command string (it'll always be iexplorer?)
+                    using (RegistryKey cmdKey = smiKey.OpenSubKey(strClientType + @"\Shell\Open\Command"))
+                    {
+                        strCommand = cmdKey.GetValue("").ToString();
+                    }
+                }
 
                 // start up the browser, link's already been checked for existance
                 System.Diagnostics.Process.Start(strCommand, strURL);
