@@ -259,7 +259,7 @@ namespace Syvetix.WizardPages
 				catch(Exception ex)
 				{
 					Logger.WriteToLog(ex,"Determining last submission date.");
-					if(System.Windows.Forms.MessageBox.Show(string.Format("Syvetix was unable to determine if you have already submitted your {0}{1} return for {2}.  If you are sure you have not already submitted, please click Yes to continue.  Otherwise, click No.  If you need to submit a correction file to a previously submitted return, please contact Syvetix technical support.",state.FilingInfo.TaxType,ReportType,state.RegistrationInfo.CompanyName),"Error Retrieving Last Submitted Date",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.No)
+					if(System.Windows.Forms.MessageBox.Show(string.Format("Syvetix was unable to determine if you have already submitted your {0} return for {1}.  If you are sure you have not already submitted, please click Yes to continue.  Otherwise, click No.  If you need to submit a correction file to a previously submitted return, please contact Syvetix technical support.",ReportType,state.RegistrationInfo.CompanyName),"Error Retrieving Last Submitted Date",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Asterisk) == System.Windows.Forms.DialogResult.No)
 						return false;
 				}
 				finally
@@ -315,7 +315,11 @@ namespace Syvetix.WizardPages
 									IRSTransmitterControlCode = (service.GetFireTCC("<TCC_SERVICE_KEY>", "1099"));
 								}
 							}
-							catch{}
+							catch(Exception ex)
+							{
+								Logger.WriteToLog(ex,"Retrieving transmitter control code.");
+								throw;
+							}
 							break;
 						case FIREInternetFiler.Type.Form8027:
 							try
@@ -330,7 +334,11 @@ namespace Syvetix.WizardPages
 									IRSTransmitterControlCode = TCCInfo[2];
 								}
 							}
-							catch{}
+							catch(Exception ex)
+							{
+								Logger.WriteToLog(ex,"Retrieving transmitter control code.");
+								throw;
+							}
 							break;
 						case FIREInternetFiler.Type.Form1042:
 							try
@@ -345,7 +353,11 @@ namespace Syvetix.WizardPages
 									IRSTransmitterControlCode = TCCInfo[2];
 								}
 							}
-							catch{}
+							catch(Exception ex)
+							{
+								Logger.WriteToLog(ex,"Retrieving transmitter control code.");
+								throw;
+							}
 							break;
 						case FIREInternetFiler.Type.Unknown:
 							throw new Exception("Unknown IRS Fire Filing Type");
