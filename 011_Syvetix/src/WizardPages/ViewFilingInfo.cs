@@ -207,6 +207,7 @@ namespace Syvetix.WizardPages
 				isError = false;
 				reportFile = ws.FilingInfo.GetTotalsFile();
 				lkPrint.Text = "Print Totals";
+				lksaveTotals.Text = "Save Totals";
 				// The details report is offered only for more than one employee; with one or zero
 				// employees the link is hidden rather than just disabled.
 				if(((Syvetix.StandAloneFiler.SubmitterWizardState)this.State).FilingInfo.TotalEmployees > 1)
