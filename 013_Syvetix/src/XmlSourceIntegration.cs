@@ -81,7 +81,7 @@ namespace Syvetix
 				while(xtr.Read())
 				{
 					totbar.Value = (int)stream.Position;
-          if(xtr.Name == "CreatorName" && xtr.NodeType == XmlNodeType.Element && xtr["Value"].ToString() == "SyveTix Software")
+          if(xtr.Name == "CreatorName" && xtr.NodeType == XmlNodeType.Element && xtr["Value"] == "SyveTix Software")
             mds.combined = true;
 					if(xtr.Name.StartsWith("Vendor"))
 						xtr.Name.ToString();
@@ -287,7 +287,7 @@ namespace Syvetix
 			}
 			catch(System.Exception ex)
 			{
-				ex.ToString();
+				MagDataSet.WriteIfLogging("Error reading Xml file, the import is incomplete: "+ex.Message);
 			}
       MagDataSet.WriteIfLogging("We had "+missingpk.ToString()+" missing/blank primary keys (for speed purposes)");
       if(MagDataSet.logwriter != null)
