@@ -208,7 +208,8 @@ namespace Syvetix.Controls
             }
             // The pen is 3 wide while focused and 1 otherwise; the rectangle is one pixel smaller
             // than the clip size so its right and bottom edges fall inside it.
-            e.Graphics.DrawRectangle(new Pen(new SolidBrush(c), wid), 0f, 0f, e.Graphics.ClipBounds.Size.Width - 1, e.Graphics.ClipBounds.Size.Height - 1);
+            using (Pen pen = new Pen(c, wid))
+                e.Graphics.DrawRectangle(pen, 0f, 0f, e.Graphics.ClipBounds.Size.Width - 1, e.Graphics.ClipBounds.Size.Height - 1);
         }
 
     }

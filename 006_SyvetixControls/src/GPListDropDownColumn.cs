@@ -76,7 +76,13 @@ namespace Syvetix.Controls
             set
             {
                 marked = value;
-                combo.Font = new Font(combo.Font.FontFamily, combo.Font.Size, (marked ? FontStyle.Bold : FontStyle.Regular));
+                Font oldFont = combo.Font;
+                Font newFont = new Font(oldFont.FontFamily, oldFont.Size, (marked ? FontStyle.Bold : FontStyle.Regular));
+                combo.Font = newFont;
+                if (!object.ReferenceEquals(combo.Font, newFont))
+                    newFont.Dispose();
+                else if (!object.ReferenceEquals(oldFont, this.Font))
+                    oldFont.Dispose();
             }
         }
 

@@ -69,7 +69,13 @@ namespace Syvetix.Controls
             set
             {
                 marked = value;
-                lText.Font = new Font(lText.Font.FontFamily, lText.Font.Size, (marked ? FontStyle.Bold : FontStyle.Regular));
+                Font oldFont = lText.Font;
+                Font newFont = new Font(oldFont.FontFamily, oldFont.Size, (marked ? FontStyle.Bold : FontStyle.Regular));
+                lText.Font = newFont;
+                if (!object.ReferenceEquals(lText.Font, newFont))
+                    newFont.Dispose();
+                else if (!object.ReferenceEquals(oldFont, this.Font))
+                    oldFont.Dispose();
             }
         }
 
