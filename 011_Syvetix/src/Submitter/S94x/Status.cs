@@ -50,6 +50,7 @@ namespace Syvetix.Submitter.S94x
 				string[] names, values;
 				if (!gs.GetGenericEFileStatus(state.FilingInfo.EFileID,out names, out values))
 				{
+					panel1.Visible = false;
 					labWhat.Text = ("Please refer to your confirmation emails or contact "+Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportName+" for status on your filing.");
                     return;
 				}
@@ -91,6 +92,7 @@ namespace Syvetix.Submitter.S94x
 			catch (Exception e) 
 			{
 				Syvetix.GSUtils.Logger.WriteToLog(e, "Error getting 94x status.");
+                panel1.Visible = false;
                 labWhat.Text = ("Please refer to your confirmation emails or contact " + Syvetix.GSUtils.GeneralProperties.GlobalThemeInfo.SupportName + " for status on your filing.");
             }
 		}
