@@ -99,7 +99,8 @@ namespace Syvetix.Diskette
 		{
 			ws = (DisktetteSubmitterWizState) this.State;
 			ws.FilingInfo.SelectedEFileOption = (EFileOption) this.lookup[this.comboMedia.SelectedItem.ToString()];
-			ws.mediatype=this.comboMedia.Text;
+			string fmt = this.comboMedia.Text.ToUpper().Trim();
+			ws.mediatype = (fmt == "CD") ? "CD" : (fmt == "DISKETTE") ? "Diskette" : (fmt == "TAPE") ? "Tape" : this.comboMedia.Text;
 		}
 	}
 }
