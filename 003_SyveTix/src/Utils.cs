@@ -396,7 +396,7 @@ namespace SyveTix
                     try { File.Delete(targ); }
                     catch { }
                 }
-                File.Move(fname, targ);
+                File.Copy(fname, targ, true);
                 return;
             }
 
