@@ -131,11 +131,11 @@ namespace Syvetix.StandAloneFiler
                 if (directory != null)
                 {
                     // remove duplicate slashes
-                    int index = directory.IndexOf(@"\\");
+                    int index = directory.IndexOf(@"\\", 1);
                     while (index != -1)
                     {
-                        directory = directory.Replace(@"\\", @"\");
-                        index = directory.IndexOf(@"\\");
+                        directory = directory.Substring(0, 1) + directory.Substring(1).Replace(@"\\", @"\");
+                        index = directory.IndexOf(@"\\", 1);
                     }
 
                
@@ -227,6 +227,8 @@ namespace Syvetix.StandAloneFiler
             Totals = new SortedList();
 
             XmlTextReader xtr = new XmlTextReader(OutputDirectory + "tot.tmp");
+            try
+            {
             while (xtr.Read())
             {
                 if (xtr.NodeType != XmlNodeType.Element)
@@ -272,7 +274,11 @@ namespace Syvetix.StandAloneFiler
                 list.Add(name.Trim() + "~" + value.Trim());
                 Totals[label.Trim()] = list;
             }
-            xtr.Close();
+            }
+            finally
+            {
+                xtr.Close();
+            }
         }
 
 
@@ -544,13 +550,14 @@ namespace Syvetix.StandAloneFiler
 
         private string writeMessagesFile()
         {
+            XmlTextWriter xtw = null;
             try
             {
                 Logger.WriteToLog("Starting to write messages from oldfilinginfo.writemessagesfile");
                 
                 string html = OutputDirectory + "messages.html";
             
-                XmlTextWriter xtw = new XmlTextWriter(html, System.Text.Encoding.ASCII);
+                xtw = new XmlTextWriter(html, System.Text.Encoding.ASCII);
                 xtw.WriteStartElement("html");
 
                 xtw.WriteStartElement("head");
@@ -644,6 +651,11 @@ namespace Syvetix.StandAloneFiler
             catch(Exception x)
             {
                 Logger.WriteToLog(x, "Error writing messages");
+                if (xtw != null)
+                {
+                    try { xtw.Close(); }
+                    catch { }
+                }
                 return null;
             }
         }

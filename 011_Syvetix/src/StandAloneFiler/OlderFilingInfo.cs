@@ -171,6 +171,8 @@ namespace Syvetix.StandAloneFiler
 			Totals = new SortedList();
 			XmlTextReader xtr = new XmlTextReader(OutputDirectory + "tot.tmp");
 			xtr.XmlResolver = null;
+			try
+			{
 			while (xtr.Read())
 			{
 				if (xtr.NodeType != XmlNodeType.Element) continue;
@@ -204,7 +206,11 @@ namespace Syvetix.StandAloneFiler
 				totals.Add(company.Trim() + "~" + val.Trim());
 				Totals[name.Trim()] = totals;
 			}
-			xtr.Close();
+			}
+			finally
+			{
+				xtr.Close();
+			}
 		}
 
 		private string writeTotalsFile()
