@@ -994,7 +994,7 @@ namespace Syvetix.StandAloneFiler
                         continue;
 
                     //Dont c.out any columns that somehow wasn't actually a hidden numeric and resulted in a nan.
-                    if (aTotal.ToString() == "NaN")
+                    if (double.IsNaN(aTotal))
                     {
                         continue;
                     }
