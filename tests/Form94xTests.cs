@@ -131,6 +131,10 @@ namespace FormsLite.Tests
         Assert.Equal("C1", ((Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode)code.Tag).CompanyID);
         code.Text = "ACME";
         wc.GoNext();
+        wc.GoBack();
+        // Coming back lists each company once, with the code given.
+        Assert.Equal("ACME", WizardTests.All(wc.CurrentPage).OfType<TextBox>().Single(t => t.Tag is Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode).Text);
+        wc.GoNext();
         wc.GoNext();
         Assert.IsType<Syvetix.Submitter.S94x.Submit>(wc.CurrentPage);
         Assert.Equal("File Transmitted", WizardTests.All(wc.CurrentPage).OfType<Label>().Single(l => l.Name == "labTrans").Text);
