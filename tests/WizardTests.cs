@@ -223,7 +223,12 @@ namespace FormsLite.Tests
       FilingInfo fi = EngineBuilt("SUTA", 501, "Media");
       SubmitterWizard wizard;
       WizardControl wc = Open(fi, out wizard);
-      using (Dialogs dialogs = new Dialogs("OK")) {
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        DrivesForMedia(wc, "CD");
+        wc.GoBack();
+        // Coming back to the choice lists the media again.
+        Assert.Equal(new object[] { "CD", "Diskette" }, All(wc.CurrentPage).OfType<ComboBox>().Single().Items.Cast<object>());
+        wc.GoBack();
         ComboBox drives = DrivesForMedia(wc, "Diskette");
         Assert.Equal(Syvetix.Diskette.Kernel32.RemovableDrive + " Drive", drives.Text);
         All(wc.CurrentPage).OfType<Button>().Single(b => b.Text.Contains("Save")).PerformClick();
