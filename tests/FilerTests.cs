@@ -167,7 +167,10 @@ namespace FormsLite.Tests
     [Fact]
     public void AnEeoFilingBuildsTheEeo1FileAndItsTotalsThroughFileBuilder()
     {
-      FilingInfo fi = EeoFiling(EeoData(), "eeodata");
+      MagDataSet mds = EeoData();
+      // A termination date that is no date leaves the employee counted.
+      mds.EmployeeInfoTable.Rows[0]["TerminationDate"] = "00/00/0000";
+      FilingInfo fi = EeoFiling(mds, "eeodata");
 
       new FileBuilder(fi).Build(null);
 
