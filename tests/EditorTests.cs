@@ -136,6 +136,8 @@ namespace FormsLite.Tests
 
       Handler(editor, "AddRow");
       Assert.Equal(5, grid.Rows);
+      // The new row follows the one it copies, before the totals.
+      Assert.StartsWith("TotalRecord", Employer(editor).Nodes.Cast<TreeNode>().Last().Text);
       grid.Row = grid.Rows - 1;
       Handler(editor, "DelRow");
       Assert.Equal(4, grid.Rows);
