@@ -150,6 +150,23 @@ namespace FormsLite.Tests
       Assert.Equal(before, File.ReadAllBytes(mgd));
     }
 
+    [Fact]
+    public void BackspaceWhileTypingInACellTakesOffOneCharacter()
+    {
+      string data;
+      Editor editor = Open(Merged(out data));
+      Show(editor, "tablist", Employer(editor));
+      AxMSFlexGridLib.AxMSFlexGrid grid = Named<AxMSFlexGridLib.AxMSFlexGrid>(editor, "grid2");
+      grid.Row = 1;
+      grid.Col = Enumerable.Range(0, grid.Cols).Single(j => grid.get_TextMatrix(0, j) == "Wages");
+      string wages = grid.Text;
+      MethodInfo key = grid.GetType().GetMethod("ProcessDialogKey", BindingFlags.NonPublic | BindingFlags.Instance);
+      key.Invoke(grid, new object[] { Keys.F2 });
+      key.Invoke(grid, new object[] { Keys.Back });
+      Assert.Equal(wages.Substring(0, wages.Length - 1), grid.Text);
+      Menu(editor, "Discard Changes");
+    }
+
     private static void Handler(Editor editor, string name)
     {
       typeof(Editor).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { null, EventArgs.Empty });
