@@ -70,6 +70,9 @@ namespace Syvetix.Submitter.FireSubmitter
 		public override void WizSetupPage(WizardControl.NavigationDirection nd)
 		{
 		    this.ws = (FireSubmitterState) this.State;			
+		    // the radios made on an earlier visit are still there
+		    if (this.Controls.Count > 0)
+		        return;
 		    //lets create some labels and radios
 		    int BORDER = 10;
 		    int x = BORDER, y = BORDER;
