@@ -48,6 +48,11 @@ namespace FormsLite.Tests
         LogIn(wc.CurrentPage, "demo123");
         wc.GoNext();
         Assert.IsType<Syvetix.Submitter.CommonPages.VerifyContactInfo>(wc.CurrentPage);
+        // Coming back asks for the same fields once.
+        wc.GoBack();
+        Assert.Equal(2, WizardTests.All(wc.CurrentPage).OfType<Label>().Count(l => l.Visible && l.Name.StartsWith("lbField")));
+        LogIn(wc.CurrentPage, "demo123");
+        wc.GoNext();
         wc.GoNext();
         Assert.IsType<SubmitFile>(wc.CurrentPage);
         wc.GoNext();
@@ -87,9 +92,17 @@ namespace FormsLite.Tests
         wc.GoNext();
         Assert.Same(login, wc.CurrentPage);
         Assert.Contains("Missing Login Information", dialogs.Captions);
-        foreach (LoginParameter p in asked) {
-          p.Controls.OfType<TextBox>().Single().Text = p.Parameter == "@UserID" ? "demo" : p.Parameter == "@Password" ? "demo123" : "123456789";
-        }
+        Action fill = () => {
+          foreach (LoginParameter p in WizardTests.All(wc.CurrentPage).OfType<LoginParameter>()) {
+            p.Controls.OfType<TextBox>().Single().Text = p.Parameter == "@UserID" ? "demo" : p.Parameter == "@Password" ? "demo123" : "123456789";
+          }
+        };
+        fill();
+        wc.GoNext();
+        // Coming back asks for each parameter once, and the ones given then are used.
+        wc.GoBack();
+        Assert.Equal(3, WizardTests.All(wc.CurrentPage).OfType<LoginParameter>().Count());
+        fill();
         wc.GoNext();
         wc.GoNext();
         Assert.IsType<SubmitFile>(wc.CurrentPage);
@@ -110,6 +123,15 @@ namespace FormsLite.Tests
       Instructions page = Assert.IsType<Instructions>(wc.CurrentPage);
       LinkLabel step = WizardTests.All(page).OfType<LinkLabel>().Single(l => l.Text.StartsWith("E-mail the saved file"));
       Assert.Equal("mailto:efile@agency.example", (string)step.Links[0].LinkData);
+      // Coming back lists each method once, and another can still be chosen.
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        wc.GoBack();
+        RadioButton[] methods = WizardTests.All(Assert.IsType<FilingOption>(wc.CurrentPage)).OfType<RadioButton>().ToArray();
+        Assert.Equal(methods.Length, methods.Select(r => r.Text).Distinct().Count());
+        methods.Single(r => r.Text == "Website Upload AUTO").Checked = true;
+        wc.GoNext();
+        Assert.IsType<LoginInfoSUTA>(wc.CurrentPage);
+      }
       wizard.Close();
     }
 
