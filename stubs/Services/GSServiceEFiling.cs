@@ -633,7 +633,7 @@ namespace Services
         public string Instr1;
     }
 
-    // The client's AutoSubURL has URL in 011_Syvetix/src/InternetFilers (a partial of the proxy class).
+    // The client's AutoSubURL has URL in InternetFilers (a partial of the proxy class).
     [XmlType(Namespace = GSService.Namespace)]
     public class AutoSubURL
     {
