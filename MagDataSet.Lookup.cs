@@ -47,7 +47,6 @@ namespace Syvetix
             dTable.Columns.Add(new System.Data.DataColumn("BusinessNameControlCode"));
             dTable.Columns.Add(new System.Data.DataColumn("ReadOnlyFormsIndicator"));
 
-            // Worldox issue 22329
             if (hideorig)
             {
                 dTable.AddHideColumn("orEIN");
@@ -160,7 +159,6 @@ namespace Syvetix
             dTable.Columns.Add(new System.Data.DataColumn("Email"));
             dTable.Columns.Add(new System.Data.DataColumn("ePSDCode"));
 
-            // Worldox issue 22329
             if (hideorig)
             {
                 dTable.AddHideColumn("orSSN");
@@ -250,7 +248,6 @@ namespace Syvetix
             dTable.Columns.Add(new System.Data.DataColumn("RequesterIDCode"));
             dTable.Columns.Add(new System.Data.DataColumn("KindOfEmployer"));
 
-            // Worldox issue 22329
             if (hideorig)
             {
                 dTable.AddHideColumn("orEmploymentCode");
@@ -275,7 +272,6 @@ namespace Syvetix
             dTable.Columns.Add(new System.Data.DataColumn("StateW2ID"));
             dTable.Columns.Add(new System.Data.DataColumn("DisabilityPlanTypeCode"));
             dTable.Columns.Add(new System.Data.DataColumn("PrivateDisabilityPlanNumber"));
-            // Worldox Issue 23815 
             dTable.Columns.Add(new System.Data.DataColumn("FamilyLeaveInsurancePlanNumber"));
 
             dTable.PrimaryKey = new System.Data.DataColumn[2] 
@@ -993,7 +989,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox ticket 10568
             dTable = new DataTableEx("LiabilityInfo");
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
             dTable.Columns.Add(new System.Data.DataColumn("LiabilityDate"));
@@ -1053,7 +1048,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 12924 
             dTable = new DataTableEx("PaymentInfo");
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
             dTable.Columns.Add(new System.Data.DataColumn("PaymentDate"));
@@ -1080,7 +1074,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 12924 
             dTable = new DataTableEx("PaymentHistoryInfo");
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
             dTable.Columns.Add(new System.Data.DataColumn("PaymentDate"));
@@ -1107,7 +1100,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 23279 
             dTable = new DataTableEx("CompanyEParameterInfo");
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
             dTable.Columns.Add(new System.Data.DataColumn("ParameterName"));
@@ -1150,7 +1142,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 10546 
             dTable = new DataTableEx("TotalInfo");
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
             dTable.Columns.Add(new System.Data.DataColumn("State"));
@@ -1247,7 +1238,6 @@ namespace Syvetix
             dTable.Columns.Add("orBox12L");
             dTable.Columns.Add("orBox12P");
             dTable.Columns.Add("orBox12W");
-            // Worldox Issue 23416
             dTable.Columns.Add("Box12Y");
             dTable.Columns.Add("Box12Z");
             dTable.Columns.Add("Box12AA");
@@ -1282,7 +1272,6 @@ namespace Syvetix
             dTable.Columns.Add(new System.Data.DataColumn("Box14Amount9"));
             dTable.Columns.Add(new System.Data.DataColumn("Box14Label10"));
             dTable.Columns.Add(new System.Data.DataColumn("Box14Amount10"));
-            // Worldox ticket 14529 Errors on Print W2
             dTable.Columns.Add(new System.Data.DataColumn("PuertoRicoWages"));
             dTable.Columns.Add(new System.Data.DataColumn("PuertoRicoCommisions"));
             dTable.Columns.Add(new System.Data.DataColumn("PuertoRicoAllowances"));
@@ -1478,7 +1467,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 23764 
             dTable = new DataTableEx("EmployeeStateOtherInfo");
             dTable.Columns.Add(new System.Data.DataColumn("EmployeeID"));
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
@@ -1550,7 +1538,6 @@ namespace Syvetix
             dTable.Columns.Add(new System.Data.DataColumn("AreaCode"));
             dTable.Columns.Add(new System.Data.DataColumn("SeasonalCode"));
             dTable.Columns.Add(new System.Data.DataColumn("ReportingUnitNumber"));
-            // Worldox Issue 23764 
             dTable.Columns.Add(new System.Data.DataColumn("ProjectCode"));
 
             dTable.PrimaryKey = new System.Data.DataColumn[3] 
@@ -1643,7 +1630,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 12661  
             dTable = new DataTableEx("EmployeeCanadaOtherInfo");
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
             dTable.Columns.Add(new System.Data.DataColumn("EmployeeID"));
@@ -1720,7 +1706,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 27305
             dTable = new DataTableEx("EmployeeContribution401kInfo");
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
             dTable.Columns.Add(new System.Data.DataColumn("EmployeeID"));
@@ -1942,7 +1927,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 12923 
             dTable = new DataTableEx("EmployeeChildSupportInfo");
             dTable.Columns.Add(new System.Data.DataColumn("EmployeeID"));
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
@@ -2087,7 +2071,6 @@ namespace Syvetix
             dTable.Columns.Add(new System.Data.DataColumn("CollectiblesGain"));
             dTable.Columns.Add(new System.Data.DataColumn("NondividendDistributions"));
             dTable.Columns.Add(new System.Data.DataColumn("CashLiquidationDistributions"));
-            // Worldox Issue 12836 
             dTable.Columns.Add(new System.Data.DataColumn("InterestIncome"));
             dTable.Columns.Add(new System.Data.DataColumn("InterestOnBonds"));
             dTable.Columns.Add(new System.Data.DataColumn("TaxExemptInterest"));
@@ -2503,7 +2486,6 @@ namespace Syvetix
 
             Tables.Add(dTable);
 
-            // Worldox Issue 23403  
             dTable = new DataTableEx("Vendor1042Info");
             dTable.Columns.Add(new System.Data.DataColumn("VendorID"));
             dTable.Columns.Add(new System.Data.DataColumn("CompanyID"));
@@ -2551,7 +2533,6 @@ namespace Syvetix
 
 
             // TW8009 & TW6815 - ADDED TO ADDRESS NULL ERROR
-            // Worldox issue 19081
             Relations.Add("Employee Info",
                 Tables["CompanyInfo"].Columns["CompanyID"],
                 Tables["EmployeeInfo"].Columns["CompanyID"]);
