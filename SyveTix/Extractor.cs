@@ -819,10 +819,10 @@ namespace SyveTix
 								// DefineNames and DefineVals are split on '~' and paired by index
 								// onto the record just pushed. For example, "A~B" with "1~2" adds
 								// A:1 and B:2. Unequal counts abort the run.
-								if(((AttributeInfo) ai).DefineNames != null && ((AttributeInfo) ai).DefineVals != null)
+								if(ai.DefineNames != null && ai.DefineVals != null)
 								{
-									string[] defSplitNames = ((AttributeInfo) ai).DefineNames.Split('~');
-									string[] defSplitVals = ((AttributeInfo) ai).DefineVals.Split('~');
+									string[] defSplitNames = ai.DefineNames.Split('~');
+									string[] defSplitVals = ai.DefineVals.Split('~');
 
 									if(defSplitNames.Length != defSplitVals.Length)
 									{
@@ -839,7 +839,7 @@ namespace SyveTix
 							{
 								// Only fields starting at column 1 advance the progress count,
 								// which roughly counts lines.
-								if(((AttributeInfo) ai).Start == 1)
+								if(ai.Start == 1)
 								{
 									elementcount ++;
 									if(UpdateProgressCallback != null)
@@ -850,18 +850,18 @@ namespace SyveTix
 								// the column, the gap is filled with '!' so later columns stay
 								// aligned. For example, at column 10 with Start 15, "!!!!!" is
 								// written. In every mismatch the column jumps to Start.
-								if(((AttributeInfo) ai).Length != 0 && ((AttributeInfo) ai).Start != position && ((AttributeInfo) ai).Delimiter == string.Empty && ((AttributeInfo) ai).XmlNode == null)
+								if(ai.Length != 0 && ai.Start != position && ai.Delimiter == string.Empty && ai.XmlNode == null)
 								{
-									WriteError(errors,"Error","The specification for " + ((AttributeInfo) ai).NodeName + " (Value='"  + ((AttributeInfo) ai).Value + "') starts at position " + ((AttributeInfo) ai).Start + " but the current position in the file is " + position + ".",((AttributeInfo) ai).NodeName,nodehis);
+									WriteError(errors,"Error","The specification for " + ai.NodeName + " (Value='"  + ai.Value + "') starts at position " + ai.Start + " but the current position in the file is " + position + ".",ai.NodeName,nodehis);
 									Complete.AddCriticalError("Position mismatch");
 									succeeded = false;
-									if(((AttributeInfo) ai).Start > position)
+									if(ai.Start > position)
 									{
-										string fort = new String('!',((AttributeInfo) ai).Start - position);
+										string fort = new String('!',ai.Start - position);
 										excel.WriteLine();
 										magmedia.Write(fort);
 									}
-									position = ((AttributeInfo) ai).Start;
+									position = ai.Start;
 								}
 								string val = null;
 
@@ -869,7 +869,7 @@ namespace SyveTix
 								{
 									// A zero-length field with no delimiter produces nothing and
 									// skips FormatNode.
-									if(((AttributeInfo) ai).Length == 0 && ((AttributeInfo) ai).Delimiter == string.Empty)
+									if(ai.Length == 0 && ai.Delimiter == string.Empty)
 									{
 										val = String.Empty;
 									}
@@ -889,19 +889,19 @@ namespace SyveTix
 								// actually written.
 								if(val.StartsWith("EE*"))
 								{                                
-									string fromerrors = WriteError(errors,"Error",val.Substring(3),((AttributeInfo) ai).NodeName,nodehis);
+									string fromerrors = WriteError(errors,"Error",val.Substring(3),ai.NodeName,nodehis);
 
 									succeeded = false;
-									magmedia.Write(((AttributeInfo) ai).Value);
+									magmedia.Write(ai.Value);
 									excel.Write("[Error]");
-									position += ((AttributeInfo) ai).Length;
-									if(((AttributeInfo) ai).WriteLine)
+									position += ai.Length;
+									if(ai.WriteLine)
 									{
 										linenum ++;
 										position = 1;
 										magmedia.WriteLine();
 									}
-									Complete.AddCompletionItem(((AttributeInfo) ai).NodeName,val.Substring(3),fromerrors,((AttributeInfo) ai).Value);
+									Complete.AddCompletionItem(ai.NodeName,val.Substring(3),fromerrors,ai.Value);
 								}
 								else
 								{
@@ -1006,9 +1006,9 @@ namespace SyveTix
 										// WriteLines breaks are written immediately, and only
 										// while writeCRLF is on. Afterwards the column is 1 and no
 										// line break is pending.
-										if(((AttributeInfo) ai).WriteMultLines != 0)
+										if(ai.WriteMultLines != 0)
 										{
-											for(int i = 0; i < ((AttributeInfo) ai).WriteMultLines;i ++)
+											for(int i = 0; i < ai.WriteMultLines;i ++)
 											{
 												magmedia.WriteLine();
 												linenum ++;
