@@ -597,6 +597,13 @@ namespace Syvetix
          this.AddandCombine (dr);
         }
 
+        // A stored amount that is missing or blank counts as zero when a duplicate row is added to it.
+        private static void ZeroIfBlank(DataRow row, string column)
+        {
+          if (row[column] == DBNull.Value || row[column].ToString () == string.Empty)
+            row[column] = "0";
+        }
+
         public void AddandCombine(DataRow dr)
         {
           if (this.DataSet == null)
@@ -623,8 +630,7 @@ namespace Syvetix
             decimal combineddecs = 0;
             if (dr["LiabilityAmount"] != DBNull.Value && (string)dr["LiabilityAmount"] != string.Empty)
             {
-              if (workingrecord["LiabilityAmount"] == DBNull.Value || workingrecord["LiabilityAmount"].ToString () == string.Empty)
-                workingrecord["LiabilityAmount"] = "0";
+              ZeroIfBlank(workingrecord, "LiabilityAmount");
               combineddecs = decimal.Parse((string)workingrecord["LiabilityAmount"])+decimal.Parse((string)dr["LiabilityAmount"]);
               
               
@@ -640,8 +646,7 @@ namespace Syvetix
               
               if (dr["QuarterlySutaWages"] != DBNull.Value && (string)dr["QuarterlySutaWages"] != string.Empty)
               {
-                if (workingrecord["QuarterlySutaWages"] == DBNull.Value || workingrecord["QuarterlySutaWages"].ToString () == string.Empty)
-                  workingrecord["QuarterlySutaWages"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlySutaWages");
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlySutaWages"])+decimal.Parse((string)dr["QuarterlySutaWages"]);
                 
                 
@@ -650,8 +655,7 @@ namespace Syvetix
               
               if (dr["AnnualSutaWages"] != DBNull.Value && (string)dr["AnnualSutaWages"] != string.Empty)
               {
-                if (workingrecord["AnnualSutaWages"] == DBNull.Value || workingrecord["AnnualSutaWages"].ToString () == string.Empty)
-                  workingrecord["AnnualSutaWages"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualSutaWages");
                 combineddecs = decimal.Parse((string)workingrecord["AnnualSutaWages"])+decimal.Parse((string)dr["AnnualSutaWages"]);
                 
                 
@@ -659,8 +663,7 @@ namespace Syvetix
               }
               if (dr["QuarterlySutaExcessWages"] != DBNull.Value && (string)dr["QuarterlySutaExcessWages"] != string.Empty)
               {
-                if (workingrecord["QuarterlySutaExcessWages"] == DBNull.Value || workingrecord["QuarterlySutaExcessWages"].ToString () == string.Empty)
-                  workingrecord["QuarterlySutaExcessWages"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlySutaExcessWages");
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlySutaExcessWages"])+decimal.Parse((string)dr["QuarterlySutaExcessWages"]);
                 
                 
@@ -668,8 +671,7 @@ namespace Syvetix
               }
               if (dr["AnnualSutaExcessWages"] != DBNull.Value && (string)dr["AnnualSutaExcessWages"] != string.Empty)
               {
-                if (workingrecord["AnnualSutaExcessWages"] == DBNull.Value || workingrecord["AnnualSutaExcessWages"].ToString () == string.Empty)
-                  workingrecord["AnnualSutaExcessWages"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualSutaExcessWages");
                 combineddecs = decimal.Parse((string)workingrecord["AnnualSutaExcessWages"])+decimal.Parse((string)dr["AnnualSutaExcessWages"]);
                 
                 
@@ -677,8 +679,7 @@ namespace Syvetix
               }
               if (dr["QuarterlyTaxableWages"] != DBNull.Value && (string)dr["QuarterlyTaxableWages"] != string.Empty)
               {
-                if (workingrecord["QuarterlyTaxableWages"] == DBNull.Value || workingrecord["QuarterlyTaxableWages"].ToString () == string.Empty)
-                  workingrecord["QuarterlyTaxableWages"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlyTaxableWages");
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlyTaxableWages"])+decimal.Parse((string)dr["QuarterlyTaxableWages"]);
                 
                 
@@ -686,8 +687,7 @@ namespace Syvetix
               }
               if (dr["AnnualTaxableWages"] != DBNull.Value && (string)dr["AnnualTaxableWages"] != string.Empty)
               {
-                if (workingrecord["AnnualTaxableWages"] == DBNull.Value || workingrecord["AnnualTaxableWages"].ToString () == string.Empty)
-                  workingrecord["AnnualTaxableWages"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualTaxableWages");
                 combineddecs = decimal.Parse((string)workingrecord["AnnualTaxableWages"])+decimal.Parse((string)dr["AnnualTaxableWages"]);
                 
                 
@@ -696,8 +696,7 @@ namespace Syvetix
               
               if (dr["WeeksWorked"] != DBNull.Value && (string)dr["WeeksWorked"] != string.Empty)
               {
-                if (workingrecord["WeeksWorked"] == DBNull.Value || workingrecord["WeeksWorked"].ToString () == string.Empty)
-                  workingrecord["WeeksWorked"] = "0";
+                ZeroIfBlank(workingrecord, "WeeksWorked");
                 combinedvalue = double.Parse((string)workingrecord["WeeksWorked"])+double.Parse((string)dr["WeeksWorked"]);
                 
                 
@@ -705,8 +704,7 @@ namespace Syvetix
               }
               if (dr["HoursWorked"] != DBNull.Value && (string)dr["HoursWorked"] != string.Empty)
               {
-                if (workingrecord["HoursWorked"] == DBNull.Value || workingrecord["HoursWorked"].ToString () == string.Empty)
-                  workingrecord["HoursWorked"] = "0";
+                ZeroIfBlank(workingrecord, "HoursWorked");
                 combinedvalue = double.Parse((string)workingrecord["HoursWorked"])+double.Parse((string)dr["HoursWorked"]);
                 
                 
@@ -735,8 +733,7 @@ namespace Syvetix
               decimal combineddecs = 0;
               if (dr["QuarterlyDisabilityWages"] != DBNull.Value && (string)dr["QuarterlyDisabilityWages"] != string.Empty)
               {
-                if (workingrecord["QuarterlyDisabilityWages"] == DBNull.Value || workingrecord["QuarterlyDisabilityWages"].ToString () == string.Empty)
-                  workingrecord["QuarterlyDisabilityWages"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlyDisabilityWages");
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlyDisabilityWages"])+decimal.Parse((string)dr["QuarterlyDisabilityWages"]);
                 
                 
@@ -744,8 +741,7 @@ namespace Syvetix
               }
               if (dr["AnnualDisabilityWages"] != DBNull.Value && (string)dr["AnnualDisabilityWages"] != string.Empty)
               {
-                if (workingrecord["AnnualDisabilityWages"] == DBNull.Value || workingrecord["AnnualDisabilityWages"].ToString () == string.Empty)
-                  workingrecord["AnnualDisabilityWages"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualDisabilityWages");
                 combineddecs = decimal.Parse((string)workingrecord["AnnualDisabilityWages"])+decimal.Parse((string)dr["AnnualDisabilityWages"]);
                 
                 
@@ -753,8 +749,7 @@ namespace Syvetix
               }
               if (dr["QuarterlyDisabilityTaxWithheld"] != DBNull.Value && (string)dr["QuarterlyDisabilityTaxWithheld"] != string.Empty)
               {
-                if (workingrecord["QuarterlyDisabilityTaxWithheld"] == DBNull.Value || workingrecord["QuarterlyDisabilityTaxWithheld"].ToString () == string.Empty)
-                  workingrecord["QuarterlyDisabilityTaxWithheld"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlyDisabilityTaxWithheld");
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlyDisabilityTaxWithheld"])+decimal.Parse((string)dr["QuarterlyDisabilityTaxWithheld"]);
                 
                 
@@ -762,8 +757,7 @@ namespace Syvetix
               }
               if (dr["AnnualDisabilityTaxWithheld"] != DBNull.Value && (string)dr["AnnualDisabilityTaxWithheld"] != string.Empty)
               {
-                if (workingrecord["AnnualDisabilityTaxWithheld"] == DBNull.Value || workingrecord["AnnualDisabilityTaxWithheld"].ToString () == string.Empty)
-                  workingrecord["AnnualDisabilityTaxWithheld"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualDisabilityTaxWithheld");
                 combineddecs = decimal.Parse((string)workingrecord["AnnualDisabilityTaxWithheld"])+decimal.Parse((string)dr["AnnualDisabilityTaxWithheld"]);
                 
                 
@@ -783,8 +777,7 @@ namespace Syvetix
               decimal combineddecs = 0;
               if (dr["AnnualStateWages"] != DBNull.Value && (string)dr["AnnualStateWages"] != string.Empty)
               {
-                if (workingrecord["AnnualStateWages"] == DBNull.Value || workingrecord["AnnualStateWages"].ToString () == string.Empty)
-                  workingrecord["AnnualStateWages"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualStateWages");
                 combineddecs = decimal.Parse((string)workingrecord["AnnualStateWages"])+decimal.Parse((string)dr["AnnualStateWages"]);
                 
                 
@@ -792,8 +785,7 @@ namespace Syvetix
               }
               if (dr["AnnualStateTaxWithheld"] != DBNull.Value && (string)dr["AnnualStateTaxWithheld"] != string.Empty)
               {
-                if (workingrecord["AnnualStateTaxWithheld"] == DBNull.Value || workingrecord["AnnualStateTaxWithheld"].ToString () == string.Empty)
-                  workingrecord["AnnualStateTaxWithheld"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualStateTaxWithheld");
                 combineddecs = decimal.Parse((string)workingrecord["AnnualStateTaxWithheld"])+decimal.Parse((string)dr["AnnualStateTaxWithheld"]);
                 
                 
@@ -801,8 +793,7 @@ namespace Syvetix
               }
               if (dr["QuarterlyStateTaxWithheld"] != DBNull.Value && (string)dr["QuarterlyStateTaxWithheld"] != string.Empty)
               {
-                if (workingrecord["QuarterlyStateTaxWithheld"] == DBNull.Value || workingrecord["QuarterlyStateTaxWithheld"].ToString () == string.Empty)
-                  workingrecord["QuarterlyStateTaxWithheld"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlyStateTaxWithheld");
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlyStateTaxWithheld"])+decimal.Parse((string)dr["QuarterlyStateTaxWithheld"]);
                 
                 
@@ -810,8 +801,7 @@ namespace Syvetix
               }
               if (dr["QuarterlyStateWages"] != DBNull.Value && (string)dr["QuarterlyStateWages"] != string.Empty)
               {
-                if (workingrecord["QuarterlyStateWages"] == DBNull.Value || workingrecord["QuarterlyStateWages"].ToString () == string.Empty)
-                  workingrecord["QuarterlyStateWages"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlyStateWages");
                 combineddecs = decimal.Parse((string)workingrecord["QuarterlyStateWages"])+decimal.Parse((string)dr["QuarterlyStateWages"]);
                 
                 
@@ -819,8 +809,7 @@ namespace Syvetix
               }
               if (dr["StateW2MiscMoney1"] != DBNull.Value && (string)dr["StateW2MiscMoney1"] != string.Empty)
               {
-                if (workingrecord["StateW2MiscMoney1"] == DBNull.Value || workingrecord["StateW2MiscMoney1"].ToString () == string.Empty)
-                  workingrecord["StateW2MiscMoney1"] = "0";
+                ZeroIfBlank(workingrecord, "StateW2MiscMoney1");
                 combineddecs = decimal.Parse((string)workingrecord["StateW2MiscMoney1"])+decimal.Parse((string)dr["StateW2MiscMoney1"]);
                 
                 
@@ -828,8 +817,7 @@ namespace Syvetix
               }
               if (dr["StateW2MiscMoney2"] != DBNull.Value && (string)dr["StateW2MiscMoney2"] != string.Empty)
               {
-                if (workingrecord["StateW2MiscMoney2"] == DBNull.Value || workingrecord["StateW2MiscMoney2"].ToString () == string.Empty)
-                  workingrecord["StateW2MiscMoney2"] = "0";
+                ZeroIfBlank(workingrecord, "StateW2MiscMoney2");
                 combineddecs = decimal.Parse((string)workingrecord["StateW2MiscMoney2"])+decimal.Parse((string)dr["StateW2MiscMoney2"]);
                 
                 
@@ -837,8 +825,7 @@ namespace Syvetix
               }
               if (dr["StateW2MiscMoney3"] != DBNull.Value && (string)dr["StateW2MiscMoney3"] != string.Empty)
               {
-                if (workingrecord["StateW2MiscMoney3"] == DBNull.Value || workingrecord["StateW2MiscMoney3"].ToString () == string.Empty)
-                  workingrecord["StateW2MiscMoney3"] = "0";
+                ZeroIfBlank(workingrecord, "StateW2MiscMoney3");
                 combineddecs = decimal.Parse((string)workingrecord["StateW2MiscMoney3"])+decimal.Parse((string)dr["StateW2MiscMoney3"]);
                 
                 
@@ -860,8 +847,7 @@ namespace Syvetix
               
               if (dr["AnnualLocalWages"] != DBNull.Value && (string)dr["AnnualLocalWages"] != string.Empty)
               {
-                if (workingrecord["AnnualLocalWages"] == DBNull.Value || workingrecord["AnnualLocalWages"].ToString () == string.Empty)
-                  workingrecord["AnnualLocalWages"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualLocalWages");
                 combineddoubles = double.Parse((string)workingrecord["AnnualLocalWages"])+double.Parse((string)dr["AnnualLocalWages"]);
                 
                 
@@ -869,8 +855,7 @@ namespace Syvetix
               }
               if (dr["AnnualLocalTaxWithheld"] != DBNull.Value && (string)dr["AnnualLocalTaxWithheld"] != string.Empty)
               {
-                if (workingrecord["AnnualLocalTaxWithheld"] == DBNull.Value || workingrecord["AnnualLocalTaxWithheld"].ToString () == string.Empty)
-                  workingrecord["AnnualLocalTaxWithheld"] = "0";
+                ZeroIfBlank(workingrecord, "AnnualLocalTaxWithheld");
                 combineddoubles = double.Parse((string)workingrecord["AnnualLocalTaxWithheld"])+double.Parse((string)dr["AnnualLocalTaxWithheld"]);
                 
                 
@@ -878,8 +863,7 @@ namespace Syvetix
               }
               if (dr["QuarterlyLocalTaxWithheld"] != DBNull.Value && (string)dr["QuarterlyLocalTaxWithheld"] != string.Empty)
               {
-                if (workingrecord["QuarterlyLocalTaxWithheld"] == DBNull.Value || workingrecord["QuarterlyLocalTaxWithheld"].ToString () == string.Empty)
-                  workingrecord["QuarterlyLocalTaxWithheld"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlyLocalTaxWithheld");
                 combineddoubles = double.Parse((string)workingrecord["QuarterlyLocalTaxWithheld"])+double.Parse((string)dr["QuarterlyLocalTaxWithheld"]);
                 
                 
@@ -887,8 +871,7 @@ namespace Syvetix
               }
               if (dr["QuarterlyLocalWages"] != DBNull.Value && (string)dr["QuarterlyLocalWages"] != string.Empty)
               {
-                if (workingrecord["QuarterlyLocalWages"] == DBNull.Value || workingrecord["QuarterlyLocalWages"].ToString () == string.Empty)
-                  workingrecord["QuarterlyLocalWages"] = "0";
+                ZeroIfBlank(workingrecord, "QuarterlyLocalWages");
                 combineddoubles = double.Parse((string)workingrecord["QuarterlyLocalWages"])+double.Parse((string)dr["QuarterlyLocalWages"]);
                 
                 
@@ -908,8 +891,7 @@ namespace Syvetix
               double combineddoubles = 0;
               if (dr["DeductionAmount1"] != DBNull.Value && (string)dr["DeductionAmount1"]  != string.Empty)
               {
-                if (workingrecord["DeductionAmount1"] == DBNull.Value || workingrecord["DeductionAmount1"].ToString () == string.Empty)
-                  workingrecord["DeductionAmount1"] = "0";
+                ZeroIfBlank(workingrecord, "DeductionAmount1");
                 combineddoubles = double.Parse((string)workingrecord["DeductionAmount1"])+double.Parse((string)dr["DeductionAmount1"]);
                 
                 
@@ -917,8 +899,7 @@ namespace Syvetix
               }
               if (dr["DeductionAmount2"] != DBNull.Value && (string)dr["DeductionAmount2"]  != string.Empty)
               {
-                if (workingrecord["DeductionAmount2"] == DBNull.Value || workingrecord["DeductionAmount2"].ToString () == string.Empty)
-                  workingrecord["DeductionAmount2"] = "0";
+                ZeroIfBlank(workingrecord, "DeductionAmount2");
                 combineddoubles = double.Parse((string)workingrecord["DeductionAmount2"])+double.Parse((string)dr["DeductionAmount2"]);
                 
                 
@@ -926,8 +907,7 @@ namespace Syvetix
               }
               if (dr["DeductionAmount3"] != DBNull.Value && (string)dr["DeductionAmount3"]  != string.Empty)
               {
-                if (workingrecord["DeductionAmount3"] == DBNull.Value || workingrecord["DeductionAmount3"].ToString () == string.Empty)
-                  workingrecord["DeductionAmount3"] = "0";
+                ZeroIfBlank(workingrecord, "DeductionAmount3");
                 combineddoubles = double.Parse((string)workingrecord["DeductionAmount3"])+double.Parse((string)dr["DeductionAmount3"]);
                 
                 
