@@ -76,13 +76,7 @@ namespace Syvetix.Controls
             set
             {
                 marked = value;
-                Font oldFont = combo.Font;
-                Font newFont = new Font(oldFont.FontFamily, oldFont.Size, (marked ? FontStyle.Bold : FontStyle.Regular));
-                combo.Font = newFont;
-                if (!object.ReferenceEquals(combo.Font, newFont))
-                    newFont.Dispose();
-                else if (!object.ReferenceEquals(oldFont, this.Font))
-                    oldFont.Dispose();
+                GPListPlainColumn.SetMarkedFont(combo, marked, this.Font);
             }
         }
 

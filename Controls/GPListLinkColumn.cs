@@ -69,13 +69,7 @@ namespace Syvetix.Controls
             set
             {
                 marked = value;
-                Font oldFont = lText.Font;
-                Font newFont = new Font(oldFont.FontFamily, oldFont.Size, (marked ? FontStyle.Bold : FontStyle.Regular));
-                lText.Font = newFont;
-                if (!object.ReferenceEquals(lText.Font, newFont))
-                    newFont.Dispose();
-                else if (!object.ReferenceEquals(oldFont, this.Font))
-                    oldFont.Dispose();
+                GPListPlainColumn.SetMarkedFont(lText, marked, this.Font);
             }
         }
 

@@ -80,20 +80,26 @@ namespace Syvetix.Controls
                 marked = value;
                 
                 // Change the font of the text on this column appropriately.
-                // The previous font is released once replaced, unless it is the ambient font
-                // inherited from this control; a new font the label did not take is released.
-                Font oldFont = this.lText.Font;
-                Font newFont = new Font(oldFont.FontFamily,
-                    oldFont.Size, ((value) ? FontStyle.Bold : FontStyle.Regular));
-                this.lText.Font = newFont;
-                if (!object.ReferenceEquals(this.lText.Font, newFont))
-                {
-                    newFont.Dispose();
-                }
-                else if (!object.ReferenceEquals(oldFont, this.Font))
-                {
-                    oldFont.Dispose();
-                }
+                SetMarkedFont(this.lText, value, this.Font);
+            }
+        }
+
+        // Gives target a bold font when marked and a regular one otherwise. The previous font is
+        // released once replaced, unless it is the ambient font inherited from the column; a new
+        // font the control did not take is released.
+        internal static void SetMarkedFont(Control target, bool marked, Font ambient)
+        {
+            Font oldFont = target.Font;
+            Font newFont = new Font(oldFont.FontFamily,
+                oldFont.Size, (marked ? FontStyle.Bold : FontStyle.Regular));
+            target.Font = newFont;
+            if (!object.ReferenceEquals(target.Font, newFont))
+            {
+                newFont.Dispose();
+            }
+            else if (!object.ReferenceEquals(oldFont, ambient))
+            {
+                oldFont.Dispose();
             }
         }
 
