@@ -215,14 +215,14 @@ namespace Syvetix
 			}
 
 			try 
-			{	string s = avalue.ToString();
+			{	string s = avalue.ToString().Trim();
 				if (s.Trim().Length > 0) 
 				{
 					// Zero amounts are not sent.
                     bool numeric = true;
 					for (int i = 0; i < s.Trim().Length; i++) 
 					{
-						if (!Char.IsDigit(s.Trim()[i]) && s.Trim()[i] != '.' && s.Trim()[i] != ',')
+						if (!Char.IsDigit(s[i]) && s[i] != '.' && s[i] != ',')
 						{
 							numeric = false;
 							break;
