@@ -394,7 +394,7 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	            // The assignment runs right to left: the service result becomes a string, is
 	            // stored on efi, then is copied to FilingInfo.EFileID, which the cancel and status
 	            // calls later send back to the service.
-	            object uploadedId = service.UploadSubmission(
+	            ws.FilingInfo.EFileID = efi.EFileID = service.UploadSubmission(
 	                "SERVICE_SECURITY_KEY_PLACEHOLDER", //security
 	                efi.SendTest,
 	                efi.CompanyID,
@@ -409,7 +409,6 @@ namespace Syvetix.Submitter.CaNewhireAuto
 	                GeneralProperties.GlobalThemeInfo.CompanyName,
 	                GeneralProperties.GlobalThemeInfo.SupportName,
 	                out message);
-	            ws.FilingInfo.EFileID = efi.EFileID = (uploadedId == null) ? null : uploadedId.ToString();
 
 	            if(efi.EFileID == null)
 	            {

@@ -330,12 +330,12 @@ namespace Syvetix.Submitter.CaSutaAuto
 				Application.DoEvents();
 
 				string status = null;
-				ws.FilingInfo.EFileID = filingInfo.EFileID = Convert.ToString(gs.UploadSubmission(
+				ws.FilingInfo.EFileID = filingInfo.EFileID = gs.UploadSubmission(
                     ServiceKey, filingInfo.SendTest,
                     filingInfo.CompanyID, filingInfo.CompanyName, filingInfo.ReportingPeriod, filingInfo.TaxType,
                     filingInfo.SubType, filingInfo.ContactName, filingInfo.ContactEmail, filingInfo.ContactPhone,
                     filingInfo.ReturnFile, GeneralProperties.GlobalThemeInfo.CompanyName, GeneralProperties.GlobalThemeInfo.SupportName,
-                    out status));
+                    out status);
 
 				if (String.IsNullOrEmpty(filingInfo.EFileID))
 				{

@@ -322,7 +322,7 @@ namespace Syvetix.Submitter.FedW2Auto
 				WizButtonsDisablePrev();
 				Application.DoEvents();
 				string errorMsgs;
-				ws.FilingInfo.EFileID = einfo.EFileID = Convert.ToString(gsw.UploadSubmission("SERVICE_KEY_PLACEHOLDER", einfo.SendTest, einfo.CompanyID, einfo.CompanyName, einfo.ReportingPeriod, einfo.TaxType, "NEWAUTO", einfo.ContactName, einfo.ContactEmail, einfo.ContactPhone, einfo.ReturnFile, GeneralProperties.GlobalThemeInfo.CompanyName, GeneralProperties.GlobalThemeInfo.SupportName, out errorMsgs));
+				ws.FilingInfo.EFileID = einfo.EFileID = gsw.UploadSubmission("SERVICE_KEY_PLACEHOLDER", einfo.SendTest, einfo.CompanyID, einfo.CompanyName, einfo.ReportingPeriod, einfo.TaxType, "NEWAUTO", einfo.ContactName, einfo.ContactEmail, einfo.ContactPhone, einfo.ReturnFile, GeneralProperties.GlobalThemeInfo.CompanyName, GeneralProperties.GlobalThemeInfo.SupportName, out errorMsgs);
 				if (einfo.EFileID == null || einfo.EFileID == string.Empty)
 				{
 					if (errorMsgs == null || errorMsgs == string.Empty)
