@@ -1029,7 +1029,7 @@ namespace Syvetix.FileBuilder
                         {
                             storeMessages(new ErrorMsg("error", cName, "1", "0", "QtrEndDate", "Missing or bad Quarter End Date.  Contact Syvetix support for assistance with this problem."));
                             retVal++;
-                            GSUtils.Logger.WriteToLog(x, "Could not Parse Hidden Date Field: " + dataFilingQtr.InnerText + ".");
+                            GSUtils.Logger.WriteToLog(x, "Could not Parse Hidden Date Field: " + dataFilingQtr?.InnerText + ".");
                             pageOneDataDate = DateTime.Now; //So, that if its value is zero because the Date is bad, it'll compare to FALSE, not fail.
                             while ((pageOneDataDate = pageOneDataDate.AddDays(-1 * pageOneDataDate.Day)).Month % 3 != 0) ;
                         }

@@ -128,7 +128,7 @@ namespace Syvetix.StandAloneFiler
                 "Click No to stop this load and resolve any issues (check your internet, etc)"
                       , "No web service", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    supressCreate = false;
+                    throw new UserFriendlyException("The " + fiToBuild.SubType + " load was stopped because the web service could not be reached.");
                 }
             }
 
@@ -392,7 +392,7 @@ namespace Syvetix.StandAloneFiler
                     //State Credit Reductions
                     DataRow[] reductions = mds.Company940StateCreditReductions.Select("CompanyID = '" + cid.Replace("'", "''") + "'");
 
-                    if (reductions.Length == 0 && crs[state] > 0)
+                    if (reductions.Length == 0 && crs.ContainsKey(state) && crs[state] > 0)
                     {
                         //no valid row, create it
                         DataRow scr = mds.Company940StateCreditReductions.NewRow();
@@ -476,7 +476,7 @@ namespace Syvetix.StandAloneFiler
             }
             decimal ss = .104M;
             decimal mediCare = .029M;
-            if (reportingDate.Year < 2011)
+            if (reportingDate.Year < 2011 || reportingDate.Year > 2012)
             {
                 ss = .124M;
             }

@@ -19,7 +19,8 @@ namespace FormsLite.Tests
     {
       MagDataSet mds = PayrollDataTests.MakeData("C1", "E1", "50000.00");
       mds.Tables["Company941ScheduleB"].Rows.Clear();
-      foreach (string[] v in new[] { new[] { "cState", "CA" }, new[] { "ContactName", "Pat Smith" },
+      foreach (string[] v in new[] { new[] { "cAddress1", "1 Main St" }, new[] { "cCity", "Fresno" }, new[] { "cState", "CA" },
+          new[] { "cZip", "93650" }, new[] { "ContactName", "Pat Smith" },
           new[] { "ContactPhone", "559-555-0100" }, new[] { "ContactEmail", "pat@acme.example" } }) {
         mds.CompanyInfoTable.Rows[0][v[0]] = v[1];
       }
@@ -74,6 +75,8 @@ namespace FormsLite.Tests
       Assert.Equal(FilingStatus.Complete, fi.Status);
       Assert.Contains("Total Wages\" Value=\"$50,000.00", Totals(fi));
       Assert.Contains("Number of Employees\" Value=\"3", Totals(fi));
+      // Social security is taxed at 12.4% again after the reduced rate of 2011 and 2012.
+      Assert.Contains("<SocialSecurityTaxRate Value=\"0.124\" />", File.ReadAllText(fi.InputXML + "_941.xml"));
     }
 
     [Fact]
@@ -95,6 +98,12 @@ namespace FormsLite.Tests
 
       Assert.Equal(FilingStatus.Complete, fi.Status);
       Assert.Contains("Credit Reduction\" Value=\"$105.00", Totals(fi));
+
+      // A company without a state has no credit reduction rate and is still built.
+      MagDataSet mds = Data("12/31/2026");
+      mds.CompanyInfoTable.Rows[0]["cState"] = "";
+      mds.Tables["Company940StateCreditReductions"].Rows.Clear();
+      Assert.Equal(FilingStatus.Complete, Build(mds, "940", "f940nostate").Status);
     }
 
     [Fact]
@@ -115,6 +124,40 @@ namespace FormsLite.Tests
       new FileBuilder(fi).Build(null);
       Assert.Equal(1, fi.ErrorCount);
       Assert.Contains("EIN has missing or invalid digits", File.ReadAllText(fi.OutputDirectory + "log.tmp"));
+    }
+
+    [Fact]
+    public void A941Before2011WithoutItsPageOneReportingDateIsCheckedAsAnError()
+    {
+      FilingInfo fi = Build(Data("12/31/2010"), "941", "f941old");
+      Assert.DoesNotContain("Quarter End Date", File.ReadAllText(fi.OutputDirectory + "log.tmp"));
+
+      string gsf = fi.OutputDirectory + "output.gsf";
+      File.WriteAllText(gsf, System.Text.RegularExpressions.Regex.Replace(File.ReadAllText(gsf), "<FormBox BoxID=\"HiddenReportingDate\">[^<]*</FormBox>", ""));
+      new FileBuilder(fi).Build(null);
+      Assert.Contains("Missing or bad Quarter End Date", File.ReadAllText(fi.OutputDirectory + "log.tmp"));
+    }
+
+    [Fact]
+    public void A941ThatFailsTheServicesChecksForSubmissionIsNotSent()
+    {
+      MagDataSet mds = Data("12/31/2026");
+      mds.CompanyInfoTable.Rows[0]["cCity"] = "";
+      FormsWindow window = BuildInWindow(mds, "941", "f941nocity");
+      SubmitterWizard wizard;
+      WizardControl wc = WizardTests.OpenFromRow(FilerTests.ToFile(window).Single(), out wizard);
+      FilingInfo fi = FilerTests.ToFile(window).Single().FilingInfo;
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        wc.GoNext();
+        WizardTests.All(wc.CurrentPage).OfType<TextBox>().Single(t => t.Tag is Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode).Text = "ACME";
+        wc.GoNext();
+        wc.GoNext();
+        Assert.Equal("Submission failed", WizardTests.All(wc.CurrentPage).OfType<Label>().Single(l => l.Name == "labTrans").Text);
+        Assert.Contains("Submission Error", dialogs.Captions);
+      }
+      Assert.Null(fi.EFileID);
+      wizard.Close();
+      window.Close();
     }
 
     [Fact]

@@ -391,6 +391,9 @@ namespace Syvetix.Submitter.S94x
 			System.DateTime quarterEndDate = ws.FilingInfo.RepDate;
 			int bob = service.GetExistingFilingSnapshotID(myKey, LoginAuthID, CompanyCode, formID, quarterEndDate);
 			Syvetix.StandAloneFiler.Form94xWebServiceSpace.ValidationResult res = service.ValidateFilingSnapshot(myKey, bob, LoginAuthID, CompanyCode, contactId, formID, quarterEndDate); 
+			if (res == null || res.Errors.Length > 0)
+				throw new Syvetix.GSUtils.UserFriendlyException("Your " + ws.FilingInfo.SubType + " did not pass validation and was not submitted."
+					+ (res == null ? "" : "  " + string.Join("  ", Array.ConvertAll(res.Errors, e => e.Message))));
 			
 			if (!efi.SendTest)
 			{
