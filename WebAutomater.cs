@@ -1374,6 +1374,7 @@ namespace Syvetix
 			{
 				Logger.WriteToLog("Was told to set '" + inputName + "' to '" + elementValue
 					+ "', but i could not find the input field on this page.");
+				return;
 			}
 
 			el.value = elementValue;
@@ -1499,7 +1500,8 @@ namespace Syvetix
 		void IDisposable.Dispose()
 		{
 			this.pageLoadTimer.Dispose();
-			IE.Quit();
+			if (IE != null)
+				IE.Quit();
 			//mild hack to make sure that when the quit method fails or does not work
 			//that the ie.exe starter process is running.
 			//process is null for cases where the attach method is used instead of the start method.

@@ -182,6 +182,8 @@ namespace Syvetix.WizardPages
 
 		public override bool WizLeavingPage(NavigationDirection nd)
 		{
+			if (nd == NavigationDirection.Previous)
+				return true;
 			if (!saved)
 			{
 				if (MessageBox.Show("Are you sure you wish to close the wizard without saving a copy of your electronic file?", 

@@ -352,7 +352,22 @@ namespace Syvetix.WizardPages
 			Cursor = Cursors.WaitCursor;
 
 			WS.GSService srv = new WS.GSService();
-			if (!srv.CanIProcessSSNV(ws.RegistrationInfo.ParentCompanyID))
+			bool canProcess;
+			try
+			{
+				canProcess = srv.CanIProcessSSNV(ws.RegistrationInfo.ParentCompanyID);
+			}
+			catch(Exception e)
+			{
+				Logger.WriteToLog(e, "Error reaching the verification service");
+				VisualUtils.ShowError("We were unable to reach the verification service.  Please try again and, if the error persists, contact support or go back and choose to continue e-filing without verifying your employee information.", "Unable to Verify Information");
+				bVerify.Enabled = true;
+				bVerify.Visible = bVerify.Enabled;
+				bCancel.Visible = !bVerify.Visible;
+				Cursor = Cursors.Default;
+				return;
+			}
+			if (!canProcess)
 			{
 				VisualUtils.ShowError(GeneralProperties.GlobalThemeInfo.CompanyName + "'s servers are currently too busy with verification requests to accept any more employees at this time.  Please try back later or go back one screen and choose to continue without verifying your employees.", "Server Too Busy");
 				bVerify.Enabled = true;

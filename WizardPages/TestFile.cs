@@ -114,9 +114,9 @@ namespace Syvetix.WizardPages
 			ws=(InternetSubmitterWizardState)this.State;
 			
 			if(ws.SendTest==true)
-				rbLive.Checked=true;
-			else
 				rbTest.Checked=true;
+			else
+				rbLive.Checked=true;
 		}
 
 		public override bool WizLeavingPage(NavigationDirection nd)

@@ -372,6 +372,27 @@ namespace FormsLite.Tests
     }
 
     [Fact]
+    public void AServiceThatCannotBeReachedIsReportedAndVerifyCanBePressedAgain()
+    {
+      FormsWindow window;
+      WizardControl wc = OpenWizard(Data("ssnvdown.xml", Staff), out window);
+      System.Configuration.ApplicationSettingsBase settings = (System.Configuration.ApplicationSettingsBase)typeof(FilingInfo).Assembly
+        .GetType("Syvetix.StandAloneFiler.Properties.Settings").GetProperty("Default").GetValue(null);
+      object url = settings["Submitter_com_syvetix_www_GSService"];
+      settings["Submitter_com_syvetix_www_GSService"] = "http://127.0.0.1:9/webservices/GSService/GSService.asmx";
+      try {
+        using (Dialogs dialogs = new Dialogs("OK")) {
+          StartVerifying(wc.CurrentPage, "All Active Employees", DateTime.Today);
+          Assert.Equal(new[] { "Unable to Verify Information" }, dialogs.Captions);
+        }
+        Assert.True(Named<Button>(wc.CurrentPage, "bVerify").Visible);
+      } finally {
+        settings["Submitter_com_syvetix_www_GSService"] = url;
+        window.Close();
+      }
+    }
+
+    [Fact]
     public void TheSsaChecksTheSsnsNumberRulesThenTheNameThenTheBirthDateAndGender()
     {
       WSBriefTypicaEmployee[] emps =

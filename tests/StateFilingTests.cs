@@ -126,6 +126,8 @@ namespace FormsLite.Tests
       // Coming back lists each method once, and another can still be chosen.
       using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
         wc.GoBack();
+        // Going back is not quitting: nothing asks to save first.
+        Assert.DoesNotContain("Quit Without Saving?", dialogs.Captions);
         RadioButton[] methods = WizardTests.All(Assert.IsType<FilingOption>(wc.CurrentPage)).OfType<RadioButton>().ToArray();
         Assert.Equal(methods.Length, methods.Select(r => r.Text).Distinct().Count());
         methods.Single(r => r.Text == "Website Upload AUTO").Checked = true;
@@ -146,6 +148,21 @@ namespace FormsLite.Tests
 
       Assert.Equal(new[] { "@UserID", "@Filename" }, parameters.Select(p => p.Variable));
       Assert.Equal("demo", parameters[0].TestValue);
+    }
+
+    [Fact]
+    public void AScriptGoesOnPastAFieldThePageLacksAndItsAutomaterMayBeClosedInAUsingBlock()
+    {
+      string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "script2.xml");
+      File.WriteAllText(script, "<WebAutomater><Navigate url=\"http://127.0.0.1:8731/agency/login\" />"
+        + "<SetInputStringValueByName inputName=\"nosuchfield\" elementValue=\"x\" />"
+        + "<SetInputStringValueByName inputName=\"username\" elementValue=\"demo\" /></WebAutomater>");
+
+      using (Syvetix.WebAutomater automater = Syvetix.WebAutomater.Attach(new SHDocVw.InternetExplorer())) {
+        automater.RunXml(script, null);
+        Assert.Equal("demo", automater.GetInputValue("username"));
+        automater.Close();
+      }
     }
   }
 }

@@ -235,6 +235,18 @@ namespace FormsLite.Tests
       }
       Assert.Equal(File.ReadAllText(fi.OutputFileName), File.ReadAllText(Syvetix.Diskette.Kernel32.RemovableDrive + "CASUTA.txt"));
       wizard.Close();
+
+      // A filing offered only on multiple diskettes is saved to the drive too.
+      File.Delete(Syvetix.Diskette.Kernel32.RemovableDrive + "CASUTA.txt");
+      fi.SelectedEFileOption.Format = "Multiple Diskettes";
+      fi.EFileOptions = new[] { fi.SelectedEFileOption };
+      wc = Open(fi, out wizard);
+      using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
+        wc.GoNext();
+        All(Assert.IsType<SaveMedia>(wc.CurrentPage)).OfType<Button>().Single(b => b.Text.Contains("Save")).PerformClick();
+      }
+      Assert.True(File.Exists(Syvetix.Diskette.Kernel32.RemovableDrive + "CASUTA.txt"));
+      wizard.Close();
     }
 
     [Fact]
@@ -245,6 +257,12 @@ namespace FormsLite.Tests
       WizardControl wc = Open(fi, out wizard);
       wc.GoNext();
       All(wc.CurrentPage).OfType<RadioButton>().Single(r => r.Name == "radManual").Checked = true;
+      wc.GoNext();
+      // Going back is not quitting: nothing asks to save first.
+      using (Dialogs dialogs = new Dialogs("Yes")) {
+        wc.GoBack();
+        Assert.DoesNotContain("Quit Without Saving?", dialogs.Captions);
+      }
       wc.GoNext();
 
       Syvetix.Submitter.CommonPages.Instructions page = Assert.IsType<Syvetix.Submitter.CommonPages.Instructions>(wc.CurrentPage);

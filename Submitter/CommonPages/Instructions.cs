@@ -182,8 +182,9 @@ namespace Syvetix.Submitter.CommonPages {
 		}
 		public override bool WizLeavingPage(NavigationDirection nd) {
 			
-			// This runs for any navigation direction; answering No keeps the user on the page, and
-			// otherwise the submission is reported complete.
+			// Going back neither asks nor reports the submission complete. Otherwise answering No
+			// keeps the user on the page, and else the submission is reported complete.
+			if (nd == NavigationDirection.Previous) return true;
 			if (!saved) {
 				if (MessageBox.Show("Are you sure you wish to close the wizard without saving a copy of your electronic file?", "Quit Without Saving?",
 					MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
