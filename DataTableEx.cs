@@ -722,6 +722,7 @@ namespace Syvetix
             catch (Exception e)
             {
               Syvetix.MagDataSet.WriteIfLogging("Error while combining records: " + e.Message);
+              throw;
             }
             return;
           }
@@ -767,6 +768,7 @@ namespace Syvetix
             catch (Exception e)
             {
               Syvetix.MagDataSet.WriteIfLogging("Error while combining records: " + e.Message);
+              throw;
             }
             return;
           }
@@ -835,6 +837,7 @@ namespace Syvetix
             catch (Exception e)
             {
               Syvetix.MagDataSet.WriteIfLogging("Error while combining statew2: " + e.Message);
+              throw;
             }
 
             return;
@@ -881,6 +884,7 @@ namespace Syvetix
             catch (Exception e) 
             {
               Syvetix.MagDataSet.WriteIfLogging("Error while combining local w2 records: " + e.Message);
+              throw;
             }
             return;
           }
@@ -917,6 +921,7 @@ namespace Syvetix
             catch (Exception e)
             {
               Syvetix.MagDataSet.WriteIfLogging("Error while combining other deduction records: " + e.Message);
+              throw;
             }
             return;
           }

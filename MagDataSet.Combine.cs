@@ -711,6 +711,9 @@ namespace Syvetix
                         logwriter = new StreamWriter(fbase + i + ".log");
                         break;
                     } catch {
+                        // Where no log file can be written, the import goes on without one.
+                        logwriter = null;
+                        return;
                     }
                 }
             }

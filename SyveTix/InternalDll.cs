@@ -422,6 +422,15 @@ namespace SyveTix
 			//Load the spec out of the resource file
 			string resinname = "pfile.tmp";
 
+			//Decrypt the resource file as GetAvailableSpecsOffline decrypts the archive
+			DESCryptoServiceProvider cryptoProv = new DESCryptoServiceProvider();
+			ICryptoTransform decryptor = cryptoProv.CreateDecryptor (
+				System.Text.Encoding.ASCII.GetBytes (skey.Substring (0,8) ),
+				System.Text.Encoding.ASCII.GetBytes (skey.Substring (8,8) ) );
+			using ( CryptoStream cryptoStream = new CryptoStream ( new FileStream ( resourcefname, FileMode.Open, FileAccess.Read ), decryptor, CryptoStreamMode.Read ) )
+			using ( FileStream fs = new FileStream ( resinname, FileMode.Create ) )
+				cryptoStream.CopyTo ( fs );
+
 			if ( !File.Exists ( resinname ) )
 				throw new Exception("Error occured while extracting the specification from your local archive: buffer could not be written to file.");
 

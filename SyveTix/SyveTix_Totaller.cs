@@ -150,6 +150,7 @@ namespace SyveTix{
 									decVal = val == null || val.Replace("$","").Replace("%","").Trim() == string.Empty ? new decimal(0) : decimal.Parse(val.Replace("$","").Replace("%",""));
 								}
 								catch {
+									throw;
 								}
 								string format = reader.GetAttribute("Format");
 								if (format != null && format.ToLower().IndexOf("money") != -1) {

@@ -72,6 +72,17 @@ namespace FormsLite.Tests
     }
 
     [Fact]
+    public void AnAmountThatIsTotalledButNotANumberIsAFormatError()
+    {
+      string data;
+      string dir = NewFiling("w2text", PayrollDataTests.MakeData("C1", "E1", "fifty"), out data);
+
+      Exception ex = Assert.ThrowsAny<Exception>(() => new InternalDll().ProduceMM("", Company, data, 356, dir, "log.tmp", null));
+
+      Assert.Contains("was fifty and was expected to be numeric", ex.Message);
+    }
+
+    [Fact]
     public void TheCompanyCheckRefusesABuildForAnotherCompany()
     {
       string data;
