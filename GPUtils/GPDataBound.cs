@@ -73,7 +73,7 @@ namespace Syvetix.GPUtils
                     "{0}sysobjects so inner join {0}syscolumns sc " +
                     "on sc.id = so.id " +
                     "inner join {0}systypes st " +
-                    "on st.xtype = sc.xtype " +
+                    "on st.xusertype = sc.xusertype " +
                     "where so.name = @tablename", systemdbdbo);
                 cmd.Parameters.AddWithValue("tablename", table);
                 GSSqlDataReader dr = (GSSqlDataReader)cmd.ExecuteReader();
@@ -255,7 +255,8 @@ namespace Syvetix.GPUtils
         }
 
         /// <summary>
-        /// Character and date types are wrapped in single quotes with embedded quotes doubled.
+        /// Character, date and bit types are wrapped in single quotes with embedded quotes doubled
+        /// (SQL Server reads 'True' and 'False' as bits).
         /// Every other type, such as int or numeric, goes in as the bare string it was given.
         /// </summary>
         private static string UpdateSqlPrep(string val, string sqlType)
@@ -270,6 +271,7 @@ namespace Syvetix.GPUtils
                 case "nvarchar":
                 case "nchar":
                 case "ntext":
+                case "bit":
                     return GPDataBound.FixSingleQuotes(val);
 
                 default:
