@@ -183,7 +183,7 @@ namespace Syvetix.Submitter.CommonPages {
 		public override bool WizLeavingPage(NavigationDirection nd) {
 			
 			// Going back neither asks nor reports the submission complete. Otherwise answering No
-			// keeps the user on the page, and else the submission is reported complete.
+			// keeps the user on the page, and leaving reports the submission complete.
 			if (nd == NavigationDirection.Previous) return true;
 			if (!saved) {
 				if (MessageBox.Show("Are you sure you wish to close the wizard without saving a copy of your electronic file?", "Quit Without Saving?",
