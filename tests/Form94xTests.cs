@@ -62,6 +62,12 @@ namespace FormsLite.Tests
       return fi;
     }
 
+    // The name-control page's box for the one company.
+    private static TextBox NameControl(WizardControl wc)
+    {
+      return WizardTests.All(wc.CurrentPage).OfType<TextBox>().Single(t => t.Tag is Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode);
+    }
+
     private static string Totals(FilingInfo fi)
     {
       return File.ReadAllText(fi.OutputDirectory + "tot.tmp");
@@ -149,7 +155,7 @@ namespace FormsLite.Tests
       FilingInfo fi = FilerTests.ToFile(window).Single().FilingInfo;
       using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
         wc.GoNext();
-        WizardTests.All(wc.CurrentPage).OfType<TextBox>().Single(t => t.Tag is Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode).Text = "ACME";
+        NameControl(wc).Text = "ACME";
         wc.GoNext();
         wc.GoNext();
         Assert.Equal("Submission failed", WizardTests.All(wc.CurrentPage).OfType<Label>().Single(l => l.Name == "labTrans").Text);
@@ -170,13 +176,13 @@ namespace FormsLite.Tests
       using (Dialogs dialogs = new Dialogs("Yes", "OK")) {
         wc.GoNext();
         Assert.IsType<Syvetix.Submitter.S94x.NCC>(wc.CurrentPage);
-        TextBox code = WizardTests.All(wc.CurrentPage).OfType<TextBox>().Single(t => t.Tag is Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode);
+        TextBox code = NameControl(wc);
         Assert.Equal("C1", ((Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode)code.Tag).CompanyID);
         code.Text = "ACME";
         wc.GoNext();
         wc.GoBack();
         // Coming back lists each company once, with the code given.
-        Assert.Equal("ACME", WizardTests.All(wc.CurrentPage).OfType<TextBox>().Single(t => t.Tag is Syvetix.StandAloneFiler.Form94xWebServiceSpace.UpdatedBusinessNameControlCode).Text);
+        Assert.Equal("ACME", NameControl(wc).Text);
         wc.GoNext();
         wc.GoNext();
         Assert.IsType<Syvetix.Submitter.S94x.Submit>(wc.CurrentPage);
