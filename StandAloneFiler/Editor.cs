@@ -626,7 +626,7 @@ namespace Syvetix.StandAloneFiler
 			{
 				if(xn.NamespaceURI == parent.XNode.NamespaceURI)
 				{
-					if(xn.Attributes.GetNamedItem("IsRecord") != null && xn.Attributes.GetNamedItem("IsRecord").Value == "True")
+					if(xn.Attributes?.GetNamedItem("IsRecord") != null && xn.Attributes.GetNamedItem("IsRecord").Value == "True")
 					{
 						//We know for sure this child is an IsRecord.
 						XmlNode intnames = xn.Attributes.GetNamedItem("DefineVals");
@@ -826,7 +826,7 @@ namespace Syvetix.StandAloneFiler
 
                 foreach (XmlNode xx in xn.ChildNodes)
                 {
-                    XmlAttribute xa = xx.Attributes["IsRecord"];
+                    XmlAttribute xa = xx.Attributes?["IsRecord"];
                     if (xa == null || xa.Value.Trim() != "True") continue;
                     if (typer == "") typer = xx.Name;
                     if (xx.Name != typer) continue;
@@ -1081,6 +1081,7 @@ namespace Syvetix.StandAloneFiler
 			//Iterate through all of <contd.nps., added ,remrk,pretax> etc.
 			foreach(XmlNode xa in x.ChildNodes)
 			{
+				if(xa.Attributes == null) continue;
 				XmlAttribute ra = xa.Attributes["IsRecord"];
 				//Found the record indicator node.
 				if(ra != null && ra.Value.Trim() == "1") 
@@ -1215,6 +1216,7 @@ namespace Syvetix.StandAloneFiler
 
                 foreach (XmlNode xoldDeComp in xe.ChildNodes)
                 {
+                    if (xoldDeComp.Attributes == null) continue;
                     if (xoldDeComp.Attributes["IsRecord"] != null && xoldDeComp.Attributes["IsRecord"].Value.Trim() == "1")
                     {
                         if (ht[xoldDeComp.Name] != null) continue;

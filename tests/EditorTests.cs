@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Syvetix.StandAloneFiler;
 using SyveTix;
@@ -34,7 +35,9 @@ namespace FormsLite.Tests
       Editor editor = new Editor(mgd, "", Company, delegate(string f, string c, string k) {
         File.WriteAllBytes(f, new InternalDll().ReTotal(File.ReadAllBytes(f), c, k, Path.GetDirectoryName(f)));
       }, System.Drawing.Color.LemonChiffon, System.Drawing.Color.PowderBlue, System.Drawing.SystemColors.Control, System.Drawing.Color.Black);
-      editor.Show();
+      using (new Dialogs("OK")) {
+        editor.Show();
+      }
       return editor;
     }
 
@@ -73,7 +76,10 @@ namespace FormsLite.Tests
     public void TheEditorShowsRecordsFieldsAndSiblingsWithTotals()
     {
       string data;
-      Editor editor = Open(Merged(out data));
+      string mgd = Merged(out data);
+      // A CDATA section before and in the first employee's record is passed over.
+      File.WriteAllText(mgd, new Regex("<EmployeeRecord [^>]*>").Replace(File.ReadAllText(mgd), "<![CDATA[note]]>$0<![CDATA[note]]>", 1));
+      Editor editor = Open(mgd);
       TreeNode employer = Employer(editor);
       Assert.Equal(new[] { "EmployeeRecord - Doe, Jane", "EmployeeRecord - Roe2, Rich", "EmployeeRecord - Roe3, Rich", "TotalRecord - Acme Payroll C1" },
         employer.Nodes.Cast<TreeNode>().Select(n => n.Text));
