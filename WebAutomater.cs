@@ -641,7 +641,7 @@ namespace Syvetix
 
 			foreach (IHTMLElement ele in eleCol)
 			{
-				if (ele.tagName == "A" || ele.className != null && ele.className.Contains("nav"))
+				if ((ele.tagName == "A" || ele.className != null && ele.className.Contains("nav")) && ele is IHTMLAnchorElement)
 				{
 					IHTMLAnchorElement iele = (IHTMLAnchorElement)ele;
 					vals.Add(iele);
@@ -659,7 +659,7 @@ namespace Syvetix
 			foreach (IHTMLElement ele in eleCol)
 			{
 				IHTMLElement2 temp = (IHTMLElement2)ele;
-				if (IsInputElement(ele))
+				if (IsInputElement(ele) && ele is HTMLInputButtonElementClass)
 				{
 					HTMLInputButtonElementClass iele = (HTMLInputButtonElementClass)ele;
 					vals.Add(iele);
@@ -759,7 +759,7 @@ namespace Syvetix
 					IHTMLInputElement iele2 = (IHTMLInputElement)ele;
 				}
 
-				if (IsInputElement(ele))
+				if (IsInputElement(ele) && ele is IHTMLInputElement)
 				{
 					IHTMLInputElement iele = (IHTMLInputElement)ele;
 					vals.Add(iele);
@@ -1422,7 +1422,7 @@ namespace Syvetix
 		{
 			HTMLSelectElementClass el = (HTMLSelectElementClass)GetSelectElement(inputId);
 			string innerHTML = el.innerHTML;
-			string re = "<OPTION value=(?<val>\\d+)>" + option + "<";
+			string re = "<OPTION value=(?<val>\\d+)>" + Regex.Escape(option) + "<";
 			Regex regex = new Regex(re, RegexOptions.Singleline | RegexOptions.IgnoreCase);
 			Match m = regex.Match(innerHTML);
 			if (m.Success)

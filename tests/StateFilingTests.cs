@@ -158,9 +158,19 @@ namespace FormsLite.Tests
         + "<SetInputStringValueByName inputName=\"nosuchfield\" elementValue=\"x\" />"
         + "<SetInputStringValueByName inputName=\"username\" elementValue=\"demo\" /></WebAutomater>");
 
-      using (Syvetix.WebAutomater automater = Syvetix.WebAutomater.Attach(new SHDocVw.InternetExplorer())) {
+      SHDocVw.InternetExplorer ie = new SHDocVw.InternetExplorer();
+      using (Syvetix.WebAutomater automater = Syvetix.WebAutomater.Attach(ie)) {
         automater.RunXml(script, null);
         Assert.Equal("demo", automater.GetInputValue("username"));
+
+        // A menu in a div of class nav, a select of class select, and an option whose text has parentheses.
+        ((mshtml.HTMLDocument)ie.Document).body.innerHTML += "<div class=\"nav\"><a href=\"/agency/register\">Register</a></div>"
+          + "<select class=\"select\" id=\"plan\"><option value=1>Plan A</option><option value=2>Plan (A)</option></select>";
+        automater.SetInputStringValueByName("username", "demo2");
+        automater.SelectValueByOption("plan", "Plan (A)");
+        Assert.Equal("2", ((mshtml.HTMLSelectElementClass)((mshtml.HTMLDocument)ie.Document).getElementById("plan")).value);
+        automater.ClickAnchorWithHREF("http://127.0.0.1:8731/agency/register");
+        Assert.Contains("/agency/register", ((mshtml.HTMLDocument)ie.Document).URL);
         automater.Close();
       }
     }
